@@ -1,0 +1,14 @@
+using CommonError.Interface;
+using System;
+
+namespace ASTRO.RadioFeatures.Constraints.FCCExceptionHandler
+{
+    /// <summary>
+    /// Distinguishes a single value from a span of values.
+    /// </summary>
+    internal enum SectionType
+    {
+        Point,
+        Range
+    }
+}
