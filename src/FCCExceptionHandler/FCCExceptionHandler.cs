@@ -31,7 +31,7 @@ namespace ASTRO.RadioFeatures.Constraints.FCCExceptionHandler
         {
             // The file is looked up next to the application base directory, so the working
             // directory has no effect on which file is read.
-            this.ExceptionConfigFile = AppDomain.CurrentDomain.BaseDirectory + "\\msiapxfel.cps";
+            this.ExceptionConfigFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "msiapxfel.cps");
         }
 
         /// <summary>

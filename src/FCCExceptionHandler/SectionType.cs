@@ -1,4 +1,3 @@
-using CommonError.Interface;
 using System;
 
 namespace ASTRO.RadioFeatures.Constraints.FCCExceptionHandler

@@ -6,7 +6,6 @@ using BL.Core.Interface;
 using ASTRO.RadioFeatures.Constraints.FCCExceptionHandler;
 using ASTRO.RadioFeatures.Utility;
 using ASTRO.RadioFeatures.Consts;
-using BL.Utility;
 
 namespace ASTRO.RadioFeatures.Constraints.Utility
 {

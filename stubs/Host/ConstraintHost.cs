@@ -1,0 +1,162 @@
+// Stand-in for the host program's constraint engine (BL.Core.Host): finds the library's
+// [ConstraintSettingClass] classes and their [HostNode] methods by reflection and calls them on the
+// nodes of a loaded codeplug, as the host does.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using BL.Core.Interface;
+using Pritatro.CommonCPS.Server.EntityModel;
+
+namespace BL.Core.Host
+{
+    public class ConstraintHost
+    {
+        public const string ActiveValueSetter = "ActiveValueSetter";
+        public const string PassiveValueSetter = "PassiveValueSetter";
+
+        /// <summary>One method hosted on one node name for one kind.</summary>
+        public class Rule
+        {
+            public string SetName;
+            public string Kind;
+            public string Target;
+            public MethodInfo Method;
+            public ProductCPVersionAttribute[] Versions;
+            public TriggerAttribute[] Triggers;
+        }
+
+        public List<Rule> Rules { get; } = new List<Rule>();
+
+        public ConstraintHost(Assembly library)
+        {
+            const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+            foreach (Type type in library.GetTypes())
+            {
+                foreach (ConstraintSettingClassAttribute setting in type.GetCustomAttributes<ConstraintSettingClassAttribute>())
+                {
+                    foreach (MethodInfo method in type.GetMethods(all))
+                    {
+                        foreach (HostNodeAttribute host in method.GetCustomAttributes<HostNodeAttribute>())
+                        {
+                            Rules.AddRange(host.Nodes.Select(target => new Rule
+                            {
+                                SetName = setting.name, Kind = host.type, Target = target, Method = method,
+                                Versions = method.GetCustomAttributes<ProductCPVersionAttribute>().ToArray(),
+                                Triggers = method.GetCustomAttributes<TriggerAttribute>().ToArray(),
+                            }));
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>"R17.00.00" or "17.00.00" as a comparable version.</summary>
+        public static Version ParseVersion(string text) => Version.Parse(new string(text.SkipWhile(c => !char.IsDigit(c)).ToArray()));
+
+        /// <summary>"-14.00.00": below 14; "14.00.00" or "14.00.00-": 14 and above; "14.00.00-15.00.00": from 14 to below 15.</summary>
+        public static bool InRange(string range, string codeplugVersion)
+        {
+            Version version = ParseVersion(codeplugVersion);
+            int dash = range.IndexOf('-');
+            string from = dash < 0 ? range : range.Substring(0, dash);
+            string below = dash < 0 ? "" : range.Substring(dash + 1);
+            return (from.Length == 0 || version >= ParseVersion(from)) && (below.Length == 0 || version < ParseVersion(below));
+        }
+
+        private static bool Hosts(Rule rule, Node node)
+        {
+            switch (rule.Target)
+            {
+                case "Record": return node is Record && node.RecSet?.Name == rule.SetName;
+                case "RecSet": return node is RecordSet && node.Name == rule.SetName;
+                default: return node is Field && node.Name == rule.Target;
+            }
+        }
+
+        /// <summary>The rules of that kind hosted on the node whose versions hold the codeplug's.</summary>
+        public IEnumerable<Rule> RulesOn(Node node, string kind) => Rules.Where(r => r.Kind == kind && Hosts(r, node)
+            && (r.Versions.Length == 0 || r.Versions.Any(v => v.Version == null || InRange(v.Version, node.Doc.CodeplugVersion))));
+
+        /// <summary>The kinds hosted on the node, setters left out.</summary>
+        public IEnumerable<string> KindsOn(Node node) => Rules.Where(r => Hosts(r, node) && r.Kind != ActiveValueSetter && r.Kind != PassiveValueSetter)
+            .Select(r => r.Kind).Distinct().Where(k => RulesOn(node, k).Any());
+
+        /// <summary>
+        /// Calls every rule of that kind on the node: boolean answers are combined with AND, any
+        /// other answer is the last one; null when nothing is hosted. A method that takes a second
+        /// argument gets <paramref name="argument"/>, by default what the field holds: the record a
+        /// ref field selects where it takes a record, else the field's value (the candidate of
+        /// Valid_ItemValue run on a codeplug).
+        /// </summary>
+        public object Evaluate(Node node, string kind, object argument = null)
+        {
+            object result = null;
+            foreach (Rule rule in RulesOn(node, kind).ToList())
+            {
+                object answer = Invoke(rule, node, argument);
+                result = answer is bool b && result is bool r ? r && b : answer;
+            }
+            return result;
+        }
+
+        private static object Invoke(Rule rule, Node node, object argument)
+        {
+            ParameterInfo[] parameters = rule.Method.GetParameters();
+            if (argument == null && parameters.Length > 1)
+            {
+                argument = typeof(IRecord).IsAssignableFrom(parameters[1].ParameterType) ? (node as IRefField)?.SelRecord : (object)(node as Field)?.Text;
+            }
+            object[] args = parameters.Length == 1 ? new object[] { node } : new[] { node, argument };
+            object target = rule.Method.IsStatic ? null : Activator.CreateInstance(rule.Method.DeclaringType, true);
+            try
+            {
+                return rule.Method.Invoke(target, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
+        }
+
+        /// <summary>A user's edit: sets the field from its file text and runs what it triggers.</summary>
+        public void SetValue(Field field, string text)
+        {
+            field.Text = text;
+            foreach (Rule rule in Rules.Where(r => r.Kind == ActiveValueSetter && r.Triggers.Any(t => t.FieldName == field.Name && t.SetName == field.RecSet.Name)).ToList())
+            {
+                foreach (Node self in TriggerTargets(rule, field).Where(n => RulesOn(n, ActiveValueSetter).Contains(rule)))
+                {
+                    Invoke(rule, self, field);
+                }
+            }
+        }
+
+        /// <summary>The record or set of the rule's set that the changed field belongs to or owns.</summary>
+        private static IEnumerable<Node> TriggerTargets(Rule rule, Field trigger)
+        {
+            var record = (Record)trigger.ParentNode;
+            var ownSets = record.children.OfType<RecordSet>().Where(s => s.Name == rule.SetName).ToList();
+            if (record.RecSet.Name == rule.SetName)
+            {
+                return rule.Target == "RecSet" ? new Node[] { (RecordSet)record.RecSet } : new Node[] { record };
+            }
+            if (ownSets.Count == 0)
+            {
+                ownSets.AddRange(new[] { trigger.Doc.FindSet(rule.SetName) }.Where(s => s != null));
+            }
+            return rule.Target == "RecSet" ? ownSets : ownSets.SelectMany(s => s.Records).ToList();
+        }
+
+        /// <summary>Runs every PassiveValueSetter on every node of the codeplug.</summary>
+        public void RunPassiveValueSetters(Codeplug doc)
+        {
+            foreach (Node node in doc.AllNodes().ToList())
+            {
+                Evaluate(node, PassiveValueSetter);
+            }
+        }
+    }
+}
