@@ -123,7 +123,7 @@ namespace Pritatro.CommonCPS.Server.CommonDBConstants
 {
     public enum ProductFamily
     {
-        ASTRO, APXNEXT, ASTRO_CONV, Astro = ASTRO, BSR, CAP_PLUS, CENTRACOM, CPR, CPT, DeanLi, Flex, LpLtr, MTN, P,
+        ASTRO, APXNEXT, ASTRO_CONV, ASTRO25, Astro = ASTRO, BSR, CAP_PLUS, CENTRACOM, CPR, CPT, DeanLi, Flex, LpLtr, MTN, P,
         RADIO_FEATURES, RF, TaitNE, WPV, XTL
     }
 }

@@ -108,7 +108,8 @@ namespace BL.Core.Host
     {
         public List<Record> Records { get; } = new List<Record>();
 
-        public IRecord this[int index] => Records[index];
+        /// <summary>The record at that position, null where there is none.</summary>
+        public IRecord this[int index] => Records.ElementAtOrDefault(index);
 
         public int TotalNum => Records.Count;
 
