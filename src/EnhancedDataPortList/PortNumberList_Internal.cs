@@ -1,9 +1,5 @@
-using BL.Constructor.Attribute.DotNet;
 using BL.Core.Interface;
 using Pritatro.Common.CustomException;
-using Pritatro.CommonCPS.Server.ConfusabilityBridge.CfBridgeRecord;
-using Pritatro.CommonCPS.Server.ConfusabilityBridge.CfBridgeRecord.Impl;
-using Pritatro.CommonCPS.Server.SharedUtility;
 using System;
 using System.Collections.Generic;
 

@@ -3,7 +3,6 @@ using System.Linq;
 using ASTRO.RadioFeatures.Constraints.Utility;
 using ASTRO.RadioFeatures.Consts;
 using BL.Core.Interface;
-using BL.RFHooksInterfaces;
 using Pritatro.Common.CustomException;
 
 namespace ASTRO.RadioFeatures.Constraints.Call_List_Configuration.Contact

@@ -1,6 +1,5 @@
 using BL.Core.Interface;
 using System.Linq;
-using BL.RFHooksInterfaces;
 using Pritatro.Common.CustomException;
 using BL.Core;
 using System.Collections.Generic;

@@ -1,0 +1,26 @@
+// Stand-in for the host program's node API (BL.Core.Interface), the members the call lists read:
+// whether a ref field holds a prepend key or a record position that selects no record.
+using System.Globalization;
+using BL.Core.Interface;
+
+namespace BL.Core.Interface
+{
+    public partial interface IRefField
+    {
+        /// <summary>The value is a prepend key such as "ID_UNASSIGNED", not a record.</summary>
+        bool IsValuePrepend { get; }
+
+        /// <summary>The value is a record position of the referred set that holds no record.</summary>
+        bool IsCurValueIsInvalidIndex { get; }
+    }
+}
+
+namespace BL.Core.Host
+{
+    public partial class RefField
+    {
+        public bool IsValuePrepend => Value != null && SelRecord == null && !IsCurValueIsInvalidIndex;
+
+        public bool IsCurValueIsInvalidIndex => SelRecord == null && int.TryParse(Value, NumberStyles.None, CultureInfo.InvariantCulture, out _);
+    }
+}
