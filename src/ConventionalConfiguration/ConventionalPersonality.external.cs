@@ -1,10 +1,7 @@
 using System.Linq;
 using BL.RF.Hooks.Constants.Interface;
-using BL.RF.Hooks.Extension.Interface;
 using Pritatro.Common.CustomException;
-using BL.Constructor.Attribute;
 using BL.Core.Interface;
-using BL.Core.Utility.Interface;
 using ASTRO.RadioFeatures.Consts;
 using Pritatro.CommonCPS.Server.EntityModel;
 using ASTRO.RadioFeatures.Utility;

@@ -1,15 +1,9 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using Pritatro.CommonCPS.Server.EntityModel;
-using Pritatro.CommonCPS.Server.EntityModel.EntityFramework;
 using BL.Core.Interface;
-using BL.Constructor.Attributes;
 using Pritatro.Common.CustomException;
-using ASTRO.Utility.Common;
 using ASTRO.RadioFeatures.Consts;
-using Pritatro.CommonCPS.Server.EntityModel.Data;
-using Pritatro.CommonCPS.Server.EntityModel.CPEntity;
-using Pritatro.CommonCPS.Server.Utility;
 
 namespace ASTRO.RadioFeatures.Constraints.ConventionalConfiguration
 {

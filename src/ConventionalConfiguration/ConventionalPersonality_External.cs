@@ -2,10 +2,6 @@ using System;
 using ASTRO.RadioFeatures.Constraints.Utility;
 using ASTRO.RadioFeatures.Consts;
 using BL.Core.Interface;
-using CommonDBConstants;
-using EntityModel.ValueInfo.Lov;
-using EntityModel.ValueInfo.Lov.LovHelper;
-using Helpers.Utility;
 using Pritatro.CommonCPS.Server.EntityModel;
 using Pritatro.Common.CustomException;
 

@@ -1,8 +1,5 @@
 using BL.Core.Interface;
-using BL.Utility;
-using BL.Utility.Extensions;
 using Pritatro.Common.CustomException;
-using Pritatro.Common.Resources;
 using Pritatro.CommonCPS.Server.EntityModel;
 using ASTRO.RadioFeatures.Consts;
 
@@ -812,6 +809,7 @@ namespace ASTRO.RadioFeatures.Constraints.ConventionalConfiguration
                     return true;
                 }
                 self.SendInvalidError(CPSErrorCodes.CNV_FIELD_VALIDATION_INVALID_CRITICAL_SECUREVOICE_SIGTYPE);
+                return false;
             }
             else if (value == CnvPerSecureSecureVoiceSignalType_A9086_Lov.ID_ASTRO.Key)
             {
@@ -1165,6 +1163,7 @@ namespace ASTRO.RadioFeatures.Constraints.ConventionalConfiguration
                     && fldRptrAccess.Value)
                     return true;
                 self.SendInvalidError(CPSErrorCodes.CNV_FIELD_VALIDATION_INVALID_RTT_PREREQUISITE_SELECTION_MANUAL);
+                return false;
             }
             //Automatic Button Access = Valid when Rx Voice Type = not astro and signalling type = mdc and 
             //Tx Type = nonastro and Repeater access enabled and Repeater Acceess Type not Auto
@@ -1181,6 +1180,7 @@ namespace ASTRO.RadioFeatures.Constraints.ConventionalConfiguration
                     && fldRptrAccess.Value)
                     return true;
                 self.SendInvalidError(CPSErrorCodes.CNV_FIELD_VALIDATION_INVALID_RTT_PREREQUISITE_SELECTION_AUTO);
+                return false;
             }
             // Any value other than None, Manual or Auto reaches this line directly, so it is
             // rejected with the general prerequisite error.

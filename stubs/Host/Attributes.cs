@@ -87,7 +87,7 @@ namespace BL.Core.Interface
     public enum ConsExceptionType
     {
         ConData, Entity, External, Field, InGradeService, MSG, Microcode, Node, PassiveValueInit,
-        PrependValue, Relative, StackOverFlow, torlalio_condition
+        PrependValue, Relative, StackOverFlow, torlalio_condition, ConventionalPersonalityLabtoolLevel, ConstraintUtility
     }
 
     public enum ConstraintLevel
