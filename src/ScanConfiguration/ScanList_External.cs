@@ -5,10 +5,8 @@ using ASTRO.RadioFeatures.Consts;
 using ASTRO.RadioFeatures.Utility;
 
 using BL.Core.Interface;
-using Pritatro.Common.Container;
 using Pritatro.Common.CustomException;
 using Pritatro.CommonCPS.Server.EntityModel;
-using Pritatro.CommonCPS.View;
 
 namespace ASTRO.RadioFeatures.Constraints.ScanConfiguration
 {
@@ -115,7 +113,7 @@ namespace ASTRO.RadioFeatures.Constraints.ScanConfiguration
             // A missing data profile reference or record counts as terminal data off rather than
             // failing validation.
             bool dataProfileBool = (dataProfileRefField != null && dataProfileRefField.SelRecord != null)
-                ? (dataProfileRefField.SelRecord.GetField(DataProfiles.DataProfFeaturesTerminalData_A9288) as IBoolField).Value
+                ? (dataProfileRefField.SelRecord.GetField(ASTRO.RadioFeatures.Consts.DataProfiles.DataProfFeaturesTerminalData_A9288) as IBoolField).Value
                 : false;
             // Only the first secure-wide record is read, so that set must hold at least one
             // record.
@@ -274,7 +272,7 @@ namespace ASTRO.RadioFeatures.Constraints.ScanConfiguration
             bool designatedTypeBool = designatedType.Value == ScanLstGeneralDesignatedDataTxRxType_A21525_Lov.ID_FIXED.Key;
             IRefField dataProfileRefField = signalSharedField.SelRecord.GetField(CnvSystemGeneral.CnvSysGeneralDataProfileSelection_A13266) as IRefField;
             bool dataProfileBool = (dataProfileRefField != null && dataProfileRefField.SelRecord != null)
-                ? (dataProfileRefField.SelRecord.GetField(DataProfiles.DataProfFeaturesTerminalData_A9288) as IBoolField).Value
+                ? (dataProfileRefField.SelRecord.GetField(ASTRO.RadioFeatures.Consts.DataProfiles.DataProfFeaturesTerminalData_A9288) as IBoolField).Value
                 : false;
             IRecSet secureWideSet = self.GetRecSetOfTopLevel(ReferSets.SecureWide);
             IListField secWideGeneralSecureOperationField = (secureWideSet[0].GetField(SecWideGeneral.SecWideGeneralSecureOperation_A9067) as IListField);
@@ -420,7 +418,7 @@ namespace ASTRO.RadioFeatures.Constraints.ScanConfiguration
             bool designatedTypeBool = designatedType.Value == ScanLstGeneralDesignatedDataTxRxType_A21525_Lov.ID_FIXED.Key;
             IRefField dataProfileRefField = signalSharedField.SelRecord.GetField(CnvSystemGeneral.CnvSysGeneralDataProfileSelection_A13266) as IRefField;
             bool dataProfileBool = (dataProfileRefField != null && dataProfileRefField.SelRecord != null)
-                ? (dataProfileRefField.SelRecord.GetField(DataProfiles.DataProfFeaturesTerminalData_A9288) as IBoolField).Value
+                ? (dataProfileRefField.SelRecord.GetField(ASTRO.RadioFeatures.Consts.DataProfiles.DataProfFeaturesTerminalData_A9288) as IBoolField).Value
                 : false;
             IRecSet secureWideSet = self.GetRecSetOfTopLevel(ReferSets.SecureWide);
             IListField secWideGeneralSecureOperationField = (secureWideSet[0].GetField(SecWideGeneral.SecWideGeneralSecureOperation_A9067) as IListField);

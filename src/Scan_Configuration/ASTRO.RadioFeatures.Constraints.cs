@@ -1,18 +1,10 @@
 using System;
 using Pritatro.Common.CustomException;
 using Pritatro.CommonCPS.Server.EntityModel;
-using Pritatro.CommonCPS.Server.BL.Core.LogHelper;
 using System.Reflection;
-using Pritatro.CommonCPS.Server.BL.Utility;
-using BL.Utility.Log;
 using BL.Core.Interface;
-using BL.Utility;
-using BL.Constructor.Attribute;
-using BL.RFHooksInterfaces;
 using BL.Core;
 using ASTRO.RadioFeatures.Consts;
-using Pritatro.CommonCPS.ResourceRepository.Constraint;
-using ASK.Service;
 
 namespace ASTRO.RadioFeatures.Constraints.Scan_Configuration
 {

@@ -1,7 +1,6 @@
 using Pritatro.CommonCPS.Server.EntityModel;
 using Pritatro.Common.CustomException;
 using System.Collections.Generic;
-using System.Device.Location;
 using System.Linq;
 using ASTRO.RadioFeatures.Consts;
 using ASTRO.RadioFeatures.Constraints.Utility;
@@ -174,7 +173,7 @@ namespace ASTRO.RadioFeatures.Constraints.Scan_Configuration
         [ReferSet("ASTROConvPersonality")]
         [ReferSet("ConventionalFreqOptions")]
         [ReferSet("VirtualRadioOptions")]
-        [ProductCPVersion(Version = "-17.00.00")]
+        [ProductCPVersion(Version = "-14.00.00")]
         public static bool ConIsScanChanMbrRecRefValid_Conventional(INode self, IRecord record)
         {
             IListField scanListType = ((self.GetIntraTopSetRecord("ScanList") as INodePath)
@@ -223,7 +222,6 @@ namespace ASTRO.RadioFeatures.Constraints.Scan_Configuration
             return false;
         }
 
-        [HostNode("Valid_Record", "ScanLstScanListChannel_A7620")]
         [ReferSet("Zones")]
         [ReferSet("Channel")]
         [ReferSet("ScanList")]
@@ -566,7 +564,7 @@ namespace ASTRO.RadioFeatures.Constraints.Scan_Configuration
         [ReferSet("ConventionalFreqOptions", Optional = true)]
         [ReferSet("ASTROConvPersonality", Optional = true)]
         [ConsException(Source = ConsExceptionType.torlalio_condition)]
-        [ProductCPVersion(Version = "-17.00.00")]
+        [ProductCPVersion(Version = "-14.00.00")]
         public static bool ConIsScanChanMbrRecRefValid_Conventional_FreqOption(INode self, IRecord record)
         {
             IListField scanListType = ((self.GetIntraTopSetRecord("ScanList") as INodePath)
@@ -604,7 +602,6 @@ namespace ASTRO.RadioFeatures.Constraints.Scan_Configuration
             return false;
         }
 
-        [HostNode("Valid_Record", "ScanLstScanListChannel_A7620")]
         [ReferSet("Zones")]
         [ReferSet("Channel")]
         [ReferSet("ScanList")]
@@ -2584,7 +2581,7 @@ namespace ASTRO.RadioFeatures.Constraints.Scan_Configuration
                             channelConvPerSelRecord.GetField("CnvPerConventionalChannelOptionsInterferenceFreqAllowed_A42257") as IBoolField;
                         // A broadband or broadband-LTE data profile on the ASTRO signaling system
                         // conflicts with allowing interference frequencies.
-                        if ((dataprofile != null) && dataprofile.IsDataProfileCnvBrdOrBrdLTE() && interferenceFreqAllow.Value)
+                        if ((dataprofile != null) && ConstraintUtility.IsDataProfileCnvBrdOrBrdLTE(dataprofile) && interferenceFreqAllow.Value)
                         {
                             self.SendInvalidError(CPSErrorCodes.TORLALIOScanConInvalidDataBrdlteWhenInterferenceSet);
                             return false;
@@ -2623,7 +2620,7 @@ namespace ASTRO.RadioFeatures.Constraints.Scan_Configuration
                         IRecord dataprofile = (signalingSystemRecord.GetField("CnvSysGeneralDataProfileSelection_A13266") as IRefField).SelRecord;
                         IBoolField interferenceFreqAllow =
                             channelConvPerSelRecord.GetField("CnvPerConventionalChannelOptionsInterferenceFreqAllowed_A42257") as IBoolField;
-                        if ((dataprofile != null) && dataprofile.IsDataProfileCnvBrdOrBrdLTE_717() && interferenceFreqAllow.Value)
+                        if ((dataprofile != null) && ConstraintUtility.IsDataProfileCnvBrdOrBrdLTE_717(dataprofile) && interferenceFreqAllow.Value)
                         {
                             self.SendInvalidError(CPSErrorCodes.TORLALIOScanConInvalidDataBrdlteWhenInterferenceSet);
                             return false;
@@ -2679,7 +2676,7 @@ namespace ASTRO.RadioFeatures.Constraints.Scan_Configuration
                     IRecord theOtherConvPer = GetConvPer(self.RecSet[i]);
 
                     theOtherReceiveOnlyPersonality = ((IBoolField)(((INodePath)theOtherConvPer)
-                        .GetField("CnvPerRxOptionsReceiveOnlyPersonality_A8916")));
+                        ?.GetField("CnvPerRxOptionsReceiveOnlyPersonality_A8916")));
                     if ((theOtherConvPer != null) && (theOtherReceiveOnlyPersonality != null) &&
                         (!theOtherReceiveOnlyPersonality.Value))
                     {
@@ -2793,13 +2790,13 @@ namespace ASTRO.RadioFeatures.Constraints.Scan_Configuration
                             // has a frequency option. Tx frequency and channel spacing must both
                             // match.
                             if (((bool)(receiveOnly.Value)) || ((decimal)(curTxFreq.Value) !=
-                                    (decimal)otherTxFreq.Value) || ((int)(dvrsChanBandwidth.Value) != (int)otherDvrsChanBandwidth.Value))
+                                    (decimal)otherTxFreq.Value) || ((dvrsChanBandwidth.Value) != otherDvrsChanBandwidth.Value))
                             {
                                 consistentTxFreq = false;
                             }
 
-                            if ((int)(curTxVoiceType.Value) !=
-                                (int)otherTxVoiceType.Value)
+                            if ((curTxVoiceType.Value) !=
+                                otherTxVoiceType.Value)
                             {
                                 consistentTxVoiceType = false;
                             }
@@ -2814,16 +2811,16 @@ namespace ASTRO.RadioFeatures.Constraints.Scan_Configuration
 
                             otherSquelchType = otherCnvFreqOption
                                 .GetField("CnvPerConventionalChannelOptionsTxSquelchType_A9426") as IListField;
-                            if ((int)(curSquelchType.Value) !=
-                                (int)otherSquelchType.Value)
+                            if ((curSquelchType.Value) !=
+                                otherSquelchType.Value)
                             {
                                 consistentSquelchType = false;
                             }
 
                             otherPlCode = otherCnvFreqOption
                                 .GetField("CnvPerConventionalChannelOptionsTxPLCode_A9418") as IListField;
-                            if ((int)(curPlCode.Value) !=
-                                (int)otherPlCode.Value)
+                            if ((curPlCode.Value) !=
+                                otherPlCode.Value)
                             {
                                 consistentPlCode = false;
                             }
@@ -2832,8 +2829,8 @@ namespace ASTRO.RadioFeatures.Constraints.Scan_Configuration
                                 .GetField("CnvPerConventionalChannelOptionsTxDPLCode_A9409") as IListField;
                             otherDplInvert = otherCnvFreqOption
                                 .GetField("CnvPerConventionalChannelOptionsTxDPLInvert_A9410") as IBoolField;
-                            if (((int)(curDplCode.Value) !=
-                                (int)otherDplCode.Value) || ((bool)(curDplInvert.Value) != (bool)otherDplInvert.Value))
+                            if (((curDplCode.Value) !=
+                                otherDplCode.Value) || ((bool)(curDplInvert.Value) != (bool)otherDplInvert.Value))
                             {
                                 consistentDplCode = false;
                             }
@@ -2866,8 +2863,8 @@ namespace ASTRO.RadioFeatures.Constraints.Scan_Configuration
 
             // ASTRO Tx voice needs only a matching network ID. Squelch type and codes are not
             // compared for it.
-            if (((int)(curTxVoiceType.Value) ==
-                    (int)CnvPerTxOptionsTxVoiceSignalType_A9574_Lov.ID_ASTRO.Key))
+            if (((curTxVoiceType.Value) ==
+                    CnvPerTxOptionsTxVoiceSignalType_A9574_Lov.ID_ASTRO.Key))
             {
                 if (consistentNet)
                 {
@@ -2884,8 +2881,8 @@ namespace ASTRO.RadioFeatures.Constraints.Scan_Configuration
                 self.SendInvalidError(CPSErrorCodes.TORLALIOScanConNotAllSquelchTypeFromOneType);
                 return false;
             }
-            else if (((int)(curSquelchType.Value) ==
-                    (int)CnvPerConventionalChannelOptionsTxSquelchType_A9426_Lov.ID_PL.Key))
+            else if (((curSquelchType.Value) ==
+                    CnvPerConventionalChannelOptionsTxSquelchType_A9426_Lov.ID_PL.Key))
             {
                 if (consistentPlCode)
                 {
@@ -2897,8 +2894,8 @@ namespace ASTRO.RadioFeatures.Constraints.Scan_Configuration
                     return false;
                 }
             }
-            else if (((int)(curSquelchType.Value) ==
-                    (int)CnvPerConventionalChannelOptionsTxSquelchType_A9426_Lov.ID_DPL.Key))
+            else if (((curSquelchType.Value) ==
+                    CnvPerConventionalChannelOptionsTxSquelchType_A9426_Lov.ID_DPL.Key))
             {
                 if (consistentDplCode)
                 {
@@ -2910,8 +2907,8 @@ namespace ASTRO.RadioFeatures.Constraints.Scan_Configuration
                     return false;
                 }
             }
-            else if (((int)(curSquelchType.Value) ==
-                    (int)CnvPerConventionalChannelOptionsTxSquelchType_A9426_Lov.ID_DISABLED.Key))
+            else if (((curSquelchType.Value) ==
+                    CnvPerConventionalChannelOptionsTxSquelchType_A9426_Lov.ID_DISABLED.Key))
             {
                 return true;
             }
