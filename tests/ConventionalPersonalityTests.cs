@@ -12,17 +12,16 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         private static string Ref(string name, string set, object value, string attributes = "") => $"<Field Name=\"{name}\" Type=\"Ref\" Set=\"{set}\"{attributes}>{value}</Field>";
 
         /// <summary>
-        /// A radio with a control set (PortableControl, MobileControl or none), two conventional
+        /// A radio of the given model number (H: portable, M: mobile), two conventional
         /// systems (MDC, QCII), zones whose first holds a channel on personality 0, scan lists 0
         /// (conventional) and 1 (voting, over that channel), and personality 0 with the given fields.
         /// </summary>
-        private static Codeplug Personality(string version, string fields, string control = "PortableControl", bool zoneCloning = false,
+        private static Codeplug Personality(string version, string fields, string modelNumber = "H98UCF9PW6AN", bool zoneCloning = false,
             string secureOperation = "ID_HARDWARE", bool radioWideCloning = false, params bool[] moreZonesCloning)
         {
             return Load(version,
-                Set("VirtualRadioModel", F("RadInfoLabtoolProductModelIdentifier_A37178", "Integer", 0)),
+                Set("VirtualRadioModel", F("RadInfoLabtoolProductModelIdentifier_A37178", "Integer", 0) + F("RadInfoGeneralModelNumber_A8539", "String", modelNumber)),
                 Set("VirtualRadioOptions", F("RadioWideDVRSTrunkingStatusCapability_A42772", "Bool", false)),
-                control == null ? "" : Set(control, ""),
                 Set("RadioWide", F("RadWideFeaturesZoneCloneEnable_43130", "Bool", radioWideCloning)),
                 Set("DVRSWide", F("RadErgoWideDigitalVehicularRepeaterSystemDVRSHardwareEnable_A7911", "Bool", false)),
                 Set("SecureWide", F("SecWideGeneralSecureOperation_A9067", "List", secureOperation)),
@@ -124,12 +123,12 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
 
         /// <summary>The scan list rules by model: a portable takes a conventional list, a mobile refuses one while flat audio is on, any other radio refuses all.</summary>
         [Theory]
-        [InlineData("PortableControl", true, null)]
-        [InlineData("MobileControl", false, CPSErrorCodes.ERR_SCANLIST_ERROR_INVALIDREFMOBILECANNOTUSEFWSTRAPPING)]
+        [InlineData("H98UCF9PW6AN", true, null)]
+        [InlineData("M25URS9PW1AN", false, CPSErrorCodes.ERR_SCANLIST_ERROR_INVALIDREFMOBILECANNOTUSEFWSTRAPPING)]
         [InlineData(null, false, CPSErrorCodes.ERR_SCANLIST_ERROR_INVALIDREFMOBILECANNOTUSECLOCKTIMESTAMPING)]
-        public void TheRadioModelDecidesTheScanListRules(string control, bool valid, CPSErrorCodes? code)
+        public void TheRadioModelDecidesTheScanListRules(string modelNumber, bool valid, CPSErrorCodes? code)
         {
-            Codeplug codeplug = Personality("R16.00.00", Rx("ID_NONASTRO") + ScanList(0, true), control);
+            Codeplug codeplug = Personality("R16.00.00", Rx("ID_NONASTRO") + ScanList(0, true), modelNumber);
             Field scanList = Field(codeplug, "CnvPerLabtoolScanListSelection_A9054");
 
             Assert.Equal(valid, Host.Evaluate(scanList, "Valid_Record"));

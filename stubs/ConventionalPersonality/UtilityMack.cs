@@ -1,6 +1,6 @@
 // Stand-in for the maker's radio-model helper (ASTRO.RadioFeatures.Utility), the tests the
-// conventional personality rules make of the VirtualRadioModel record: a portable codeplug holds
-// the PortableControl set, a mobile one the MobileControl set; APX4000XH is a product model.
+// conventional personality rules make of the VirtualRadioModel record: mobile only, and the
+// APX4000XH product model.
 using ASTRO.RadioFeatures.Consts;
 using BL.Core.Interface;
 
@@ -8,17 +8,6 @@ namespace ASTRO.RadioFeatures.Utility
 {
     public static partial class UtilityMack
     {
-        /// <summary>The radio of that VirtualRadioModel record (or any node of its codeplug) is a portable.</summary>
-        public static bool IsPortable(INode virtualRadioModel)
-        {
-            return virtualRadioModel?.GetRecSetOfTopLevel("PortableControl") != null;
-        }
-
-        public static bool IsMobile(IRecord virtualRadioModel)
-        {
-            return virtualRadioModel?.GetRecSetOfTopLevel("MobileControl") != null;
-        }
-
         /// <summary>A mobile that is not a portable as well.</summary>
         public static bool IsMobileOnly(IRecord virtualRadioModel)
         {

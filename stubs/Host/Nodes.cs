@@ -73,7 +73,7 @@ namespace BL.Core.Interface
 
     public partial interface IRecSet : INodePath, IEnumerable<IRecord>
     {
-        IRecord this[int index] { get; }
+        new IRecord this[int index] { get; }
 
         int TotalNum { get; }
     }

@@ -10,12 +10,12 @@ namespace ASTRO.RadioFeatures.Utility
         public const string ModelNumber = "RadInfoGeneralModelNumber_A8539";
 
         /// <summary>True for a VirtualRadioModel record of a portable; a missing record is neither.</summary>
-        public static bool IsPortable(IRecord virtualRadioModel) => ModelNumberStartsWith(virtualRadioModel, "H");
+        public static bool IsPortable(INode virtualRadioModel) => ModelNumberStartsWith(virtualRadioModel, "H");
 
         /// <summary>True for a VirtualRadioModel record of a mobile; a missing record is neither.</summary>
         public static bool IsMobile(IRecord virtualRadioModel) => ModelNumberStartsWith(virtualRadioModel, "M");
 
-        private static bool ModelNumberStartsWith(IRecord virtualRadioModel, string prefix)
+        private static bool ModelNumberStartsWith(INode virtualRadioModel, string prefix)
         {
             return (virtualRadioModel?.GetField(ModelNumber) as IStrField)?.Value?.StartsWith(prefix, StringComparison.Ordinal) == true;
         }
