@@ -7,7 +7,6 @@ using System.Net;
 using ASTRO.RadioFeatures.Consts;
 using Pritatro.Common.CustomException;
 using Pritatro.CommonCPS.Server.EntityModel;
-using ASTRO.RadioFeatures.Consts.Product.AstroTetraIP;
 
 namespace ASTRO.RadioFeatures.Constraints.Data_Wide
 {

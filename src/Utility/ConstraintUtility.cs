@@ -2239,7 +2239,7 @@ namespace ASTRO.RadioFeatures.Constraints.Utility
             // three octets, as in a /24 match.
             if (self.Name == "DataWideGeneralInternalRadioSubnet_A42073")
             {
-                byte[] selfIPAddress = IPAddress.Parse(((IStrField)self).Value).GetAddressBytes();
+                byte[] selfIPAddress = baseAddressBytes;
                 foreach (IPAddress allIPAdd in allIPAddresses)
                 {
                     byte[] tempBaseAddressBytes = allIPAdd.GetAddressBytes();

@@ -98,7 +98,7 @@ namespace BL.Core.Interface
         INT_CPS, ITEM, Internal, InternalConstraintLevel, LEVEL1, LEVEL3, MixLevel, Model, NodeInternalMemeber,
         NodeLevel, OnlinePersonality, P6117, PARENT, Parent, PreAssemblyAndRawConstraint_Level3, Product,
         REFER_SET, Radio, RadioLevel, Record, RecordLevel, RecordSet, Root, Serial, Standard, Template,
-        Upstream, Validation, Value, VirtualRadioLevel, internalConstraint
+        Upstream, Validation, Value, VirtualRadioLevel, internalConstraint = Internal
     }
 }
 

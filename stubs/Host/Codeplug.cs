@@ -157,14 +157,14 @@ namespace BL.Core.Host
         public override string Text { get => Value.ToString(CultureInfo.InvariantCulture); set => Value = decimal.Parse(value, CultureInfo.InvariantCulture); }
     }
 
-    public class StrField : Field, IStrField
+    public partial class StrField : Field, IStrField
     {
         public string Value { get; set; }
 
         public override string Text { get => Value; set => Value = value; }
     }
 
-    public class ListField : Field, IListField, IValueChoiceMap
+    public partial class ListField : Field, IListField, IValueChoiceMap
     {
         /// <summary>The keys the list offers, in the order of their stored numbers.</summary>
         public List<string> Choices { get; } = new List<string>();
@@ -180,7 +180,7 @@ namespace BL.Core.Host
         public string FindStringValueByCPValue(int value) => value >= 0 && value < Choices.Count ? Choices[value] : null;
     }
 
-    public class RefField : Field, IRefField
+    public partial class RefField : Field, IRefField
     {
         public string Value { get; set; }
 
@@ -248,6 +248,7 @@ namespace BL.Core.Host
                     field.Doc = this;
                     field.Name = (string)child.Attribute("Name");
                     field.ParentNode = record;
+                    field.DefaultText = (string)child.Attribute("Default");
                     record.children.Add(field);
                     if (field is RefField refField)
                     {

@@ -125,7 +125,9 @@ namespace BL.Core.Host
         public void SetValue(Field field, string text)
         {
             field.Text = text;
-            foreach (Rule rule in Rules.Where(r => r.Kind == ActiveValueSetter && r.Triggers.Any(t => t.FieldName == field.Name && t.SetName == field.RecSet.Name)).ToList())
+            // A record's setter that names no trigger runs on every change of a field of that record.
+            foreach (Rule rule in Rules.Where(r => r.Kind == ActiveValueSetter && (r.Triggers.Any(t => t.FieldName == field.Name && t.SetName == field.RecSet.Name)
+                || (r.Triggers.Length == 0 && r.Target == "Record" && r.SetName == field.RecSet.Name))).ToList())
             {
                 foreach (Node self in TriggerTargets(rule, field).Where(n => RulesOn(n, ActiveValueSetter).Contains(rule)))
                 {

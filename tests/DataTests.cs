@@ -1,0 +1,209 @@
+using System.Linq;
+using BL.Core.Host;
+using Pritatro.Common.CustomException;
+using Xunit;
+using static ASTRO.RadioFeatures.Constraints.Tests.TestCodeplug;
+
+namespace ASTRO.RadioFeatures.Constraints.Tests
+{
+    /// <summary>Data profiles (DataProfiles/) and data-wide settings (Data_Wide/).</summary>
+    public class DataTests
+    {
+        private const string Version = "R17.00.00";
+
+        /// <summary>Evaluates the kind on the field at the path: accepted without codes when no error is expected, else refused with that one.</summary>
+        private static void Expect(object error, Codeplug codeplug, string path, string kind = "Valid")
+        {
+            var field = (Field)codeplug.Find(path);
+            Assert.Equal(error == null, Host.Evaluate(field, kind));
+            Assert.Equal(error == null ? new object[0] : new[] { error }, field.Errors);
+        }
+
+        private static string RadioWide(bool bluetooth = false) => Set("RadioWide", F("RadWideBluetoothBluetoothEnable_A37028", "Bool", bluetooth)
+            + F("RadWideLocationLocationEnable_A8448", "Bool", false) + F("RadWideLocP25LocationReporting_42412", "Bool", false));
+
+        private static string Radios() => Set("Radios", F("DataWideGeneralSubscriberIPAddress1_A9222", "String", "192.168.10.1")
+            + F("DataWideGeneralPeerIPAddress1_A8524", "String", "192.168.10.2"));
+
+        /// <summary>A conventional data profile with hand-typed addresses, its fields replaced or added by <paramref name="fields"/>.</summary>
+        private static string Profile(params string[] fields)
+        {
+            string[] names = fields.Select(f => f.Split('"')[1]).ToArray();
+            string[] standard =
+            {
+                F("DataProfGeneralDataProfileType_A21320", "List", "ID_CONVENTIONAL"), F("DataProfGeneralPacketDataMode_A8689", "List", "ID_DIRECT"),
+                F("DataProfGeneralAutoGenerateIPAddress_A19320", "Bool", false), F("DataWideGeneralNATEnable_A38866", "Bool", false),
+                F("DataProfGeneralSubscriberIPAddress_A21157", "String", "10.0.0.1"), F("DataProfGeneralMobileComputerIPAddress_A8523", "String", "10.0.0.2"),
+                F("DataProfGeneralSubscriberAirInterfaceIPAddress_A9220", "String", "12.0.0.1"),
+                F("DataProfilesGeneralBTDUNSUIPAddress_A41126", "String", "10.5.0.1"), F("DataProfilesGeneralBTDUNPeerIPAddress_A41127", "String", "10.5.0.2"),
+                F("DataProfilesGeneralBTDUNPeerIPAddressAssignmentType_A41128", "List", "ID_DYNAMIC"),
+                F("DataProfFeaturesARSMode_A7465", "List", "ID_SERVER"), F("DataProfFeaturesAutomaticRegistrationServerAddress_A7524", "String", "10.9.9.9"),
+            };
+            return Set("DataProfiles", string.Concat(standard.Where(f => !names.Contains(f.Split('"')[1])).Concat(fields)));
+        }
+
+        private static Codeplug DataProfiles(params string[] fields) => Load(Version, RadioWide(true), Radios(), Set("DataWide", ""), Profile(fields));
+
+        [Theory]
+        [InlineData(80, "ID_SENTENCE", true)]
+        [InlineData(0, "ID_SENTENCE", false)]
+        [InlineData(0, "ID_DISABLED", true)]
+        public void DestinationPortZeroIsAcceptedOnlyWithPadDisabled(int port, string padMode, bool valid)
+        {
+            Codeplug codeplug = Load(Version, Set("DataProfiles",
+                F("DatProFeaturesPADMode_A20536", "List", padMode) + F("DatProFeaturesDestinationPort_A20544", "Integer", port)));
+
+            object error = valid ? null : (object)CPSErrorCodes.ERR_DATAPROF_DESTINATIONPORT_INVALID;
+            Expect(error, codeplug, "DataProfiles[0]/DatProFeaturesDestinationPort_A20544");
+        }
+
+        [Theory]
+        [InlineData(null, "10.1.1.1", "10.1.1.2")]
+        [InlineData(CPSErrorCodes.ERR_DATAPROF_EIDBYPASSLIST_IP_DUPLICATED, "10.1.1.1", "10.1.1.1")]
+        [InlineData(CPSErrorCodes.ERR_DATAPROF_EIDBYPASSLIST_IP_INVALID, "127.0.0.1")]
+        public void BypassAddressIsAUnicastAddressListedOnce(CPSErrorCodes? error, params string[] addresses)
+        {
+            string bypass = Set("EIDBypassList", addresses.Select(a => F("DataProfEIDByPassListIPAddr_A36417", "String", a)).ToArray());
+            Codeplug codeplug = Load(Version, Set("RadioWide", ""), Set("DataProfiles", bypass));
+
+            Expect(error, codeplug, "DataProfiles[0]/EIDBypassList[0]/DataProfEIDByPassListIPAddr_A36417");
+        }
+
+        private const string Mobile = "DataProfGeneralMobileComputerIPAddress_A8523", Air = "DataProfGeneralSubscriberAirInterfaceIPAddress_A9220";
+
+        /// <summary>
+        /// Profile addresses go through the shared checks: the mobile computer may not be the
+        /// subscriber and must share its network; the air interface may be no other address of the
+        /// profile or the radio, and a malformed one gets another message.
+        /// </summary>
+        [Theory]
+        [InlineData(Mobile, "10.0.0.2", null)]
+        [InlineData(Mobile, "10.0.0.1", CPSErrorCodes.InvalidDataProfilePeerIPSubscriberIPSameSubnetIPAddress)]
+        [InlineData(Mobile, "11.0.0.2", CPSErrorCodes.InvalidDataProfilePeerIPAddress)]
+        [InlineData(Air, "12.0.0.1", null)]
+        [InlineData(Air, "10.0.0.1", CPSErrorCodes.DataProfGeneralSubscriberAirInteSameAsDataPro)]
+        [InlineData(Air, "192.168.10.2", CPSErrorCodes.DataProfGeneralSubscriberAirInteSameAsDataPro)]
+        [InlineData(Air, "12.0.0", CPSErrorCodes.DataProfGeneralSubscriberAirInteSameAsBlueADial)]
+        public void ProfileAddressesGoThroughTheSharedChecks(string name, string address, CPSErrorCodes? error)
+        {
+            Expect(error, DataProfiles(F(name, "String", address)), "DataProfiles[0]/" + name);
+        }
+
+        [Theory]
+        [InlineData("ID_CONVENTIONAL", "ID_DIRECT", true, true)]
+        [InlineData("ID_CONVENTIONAL", "ID_FNE", true, false)]
+        [InlineData("ID_TRUNKING", "ID_DIRECT", false, false)]
+        public void ProfileAddressesAreTypedInOnlyForConventionalProfilesOutsideNatWithFne(string type, string mode, bool nat, bool applicable)
+        {
+            Codeplug codeplug = DataProfiles(F("DataProfGeneralDataProfileType_A21320", "List", type), F("DataProfGeneralPacketDataMode_A8689", "List", mode),
+                F("DataWideGeneralNATEnable_A38866", "Bool", nat));
+
+            Assert.Equal(applicable, Host.Evaluate((Field)codeplug.Find("DataProfiles[0]/DataProfGeneralMobileComputerIPAddress_A8523"), "Applicable"));
+        }
+
+        [Theory]
+        [InlineData("0", "0", true)]
+        [InlineData("0", "1", false)]
+        [InlineData("ID_DISABLED", "1", true)]
+        public void NlsKeyMustBeReferencedByTheSelectedKmfProfile(string kmfProfile, string key, bool valid)
+        {
+            Codeplug codeplug = Load(Version,
+                Set("EncryptionKeyList", "", ""),
+                Set("SecureKMFProfile", Set("SecureHardwareEncryptionKeyReferencesList",
+                    "<Field Name=\"SecKmfProfSecureHardwareEncryptionKeyReferencesListHardwareKeyReference_A8194\" Type=\"Ref\" Set=\"EncryptionKeyList\">0</Field>")),
+                Set("DataProfiles", $"<Field Name=\"DataProfNLSKMFProfSele_A36419\" Type=\"Ref\" Set=\"SecureKMFProfile\">{kmfProfile}</Field>"
+                    + $"<Field Name=\"DataProfNLSKeySele_A36410\" Type=\"Ref\" Set=\"EncryptionKeyList\">{key}</Field>"));
+
+            object error = valid ? null : (object)CPSErrorCodes.DP_SecureWan_KeyReferences_NotFound_ERROR;
+            Expect(error, codeplug, "DataProfiles[0]/DataProfNLSKeySele_A36410", "Valid_Record");
+        }
+
+        [Theory]
+        [InlineData(5000, null)]
+        [InlineData(49223, CPSErrorCodes.ReservedPortFor_OTAP)]
+        [InlineData(7000, CPSErrorCodes.WifiNATPort_And_TCPPort_Uniqueness)]
+        public void WifiPortAvoidsReservedAndNatPorts(int port, CPSErrorCodes? error)
+        {
+            Codeplug codeplug = Load(Version, RadioWide(), Set("DataWide", F("DataWideWIFIOTAPTCPPort_42627", "Integer", port)
+                + F("DataConfDataWidePortConAuthenticationUDPPort_A37608", "Integer", 4001) + F("DataWideP25LocationReportingUDPPort_42413", "Integer", 4100)
+                + Set("NATList", F("DataWideNATListLANPort_A8385", "Integer", 7000) + F("DataWideNATListWANPort_A9677", "Integer", 7001))));
+
+            Expect(error, codeplug, "DataWide[0]/DataWideWIFIOTAPTCPPort_42627");
+        }
+
+        [Theory]
+        [InlineData("DataWideNATListLANPort_A8385", 0, false)]
+        [InlineData("DataWideNATListWANPort_A9677", 0, false)]
+        [InlineData("DataWideNATListWANPort_A9677", 7001, true)]
+        public void NatPortsMayNotBeZero(string name, int port, bool valid)
+        {
+            Codeplug codeplug = Load(Version, Set("DataWide", Set("NATList", F(name, "Integer", port))));
+
+            Expect(valid ? null : (object)CPSErrorCodes.InvalidNATLANPort, codeplug, "DataWide[0]/NATList[0]/" + name);
+        }
+
+        [Theory]
+        [InlineData("abcdefgh", null)]
+        [InlineData("abc", CPSErrorCodes.DataWideWiFiNetworkPasswordLengthIsNotValid)]
+        [InlineData("abcdefgé", CPSErrorCodes.DataWideWiFiNetworkPasswordIsNotValid)]
+        public void WifiPasswordFitsTheSecurityType(string password, CPSErrorCodes? error)
+        {
+            Codeplug codeplug = Load(Version, Set("DataWide", Set("ConfiguredNetworksList", F("DataWideWiFiNetworkSecurityType_42516", "List", "ID_WPA2WPA")
+                + F("DataWideWiFiNetworkEncryptedNetworkPassword_42517", "String", password))));
+
+            Expect(error, codeplug, "DataWide[0]/ConfiguredNetworksList[0]/DataWideWiFiNetworkEncryptedNetworkPassword_42517");
+        }
+
+        [Theory]
+        [InlineData("pass.word-1", true)]
+        [InlineData("ab", false)]
+        public void ModemPasswordFollowsThePasswordValidator(string password, bool valid)
+        {
+            const string name = "DataWideEncryptedModemPassword_43363";
+            Codeplug codeplug = Load(Version, Set("DataWide", Set("WirelessModemConfigurationList", F(name, "String", password))));
+
+            Expect(valid ? null : (object)CPSErrorCodes.PasswordMismatchWithSelectedSecurityType, codeplug, "DataWide[0]/WirelessModemConfigurationList[0]/" + name);
+        }
+
+        /// <summary>The subnet "a.b.c" is compared as a.b.c.0: an address in a.b.c conflicts, one in a.b.0 does not.</summary>
+        [Theory]
+        [InlineData("200.1.2.5", false)]
+        [InlineData("200.1.0.7", true)]
+        public void InternalRadioSubnetMustNotHoldAnotherAddress(string dvrAddress, bool valid)
+        {
+            Codeplug codeplug = Load(Version, Set("DataWide", F("DataWideGeneralInternalRadioSubnet_A42073", "String", "200.1.2")
+                + F("DataWideGeneralDVRIPAddress_A41818", "String", dvrAddress)));
+
+            object error = valid ? null : (object)CPSErrorCodes.INTERNAL_RADIO_SUBNET_IP_CONFLICTION;
+            Expect(error, codeplug, "DataWide[0]/DataWideGeneralInternalRadioSubnet_A42073");
+        }
+
+        [Fact]
+        public void TrunkingProfilesTakeTheDataWideAssignmentTypesAndGiveThemBackOnLeaving()
+        {
+            string[] types = { "DataWideGeneralPeerIPAddressAssignmentType_A22263", "DataProfilesGeneralBTDUNPeerIPAddressAssignmentType_A41128" };
+            Codeplug codeplug = Load(Version, Set("DataWide", F("DataWideGeneralPeerIPAddressAssignmentType1_A22376", "List", "ID_STATIC")
+                + F("DataWideGeneralBTDUNPeerIPAddressAssignmentType_A41124", "List", "ID_STATIC")),
+                Set("DataProfiles", F("DataProfGeneralDataProfileType_A21320", "List", "ID_CONVENTIONAL")
+                    + string.Concat(types.Select(t => $"<Field Name=\"{t}\" Type=\"List\" Default=\"ID_DYNAMIC\">ID_DYNAMIC</Field>"))));
+            var type = (Field)codeplug.Find("DataProfiles[0]/DataProfGeneralDataProfileType_A21320");
+
+            Host.SetValue(type, "ID_TRUNKING");
+            Assert.All(types, t => Assert.Equal("ID_STATIC", ((Field)codeplug.Find("DataProfiles[0]/" + t)).Text));
+            Host.SetValue(type, "ID_CONVENTIONAL");
+            Assert.All(types, t => Assert.Equal("ID_DYNAMIC", ((Field)codeplug.Find("DataProfiles[0]/" + t)).Text));
+        }
+
+        [Fact]
+        public void SwitchingWifiOffClearsEveryModemNetworkPassword()
+        {
+            string modem = "<Field Name=\"DataWideEncryptedNetworkPassword_43361\" Type=\"String\" Default=\"\">secret123</Field>";
+            Codeplug codeplug = Load(Version, Set("DataWide",
+                F("DataWideWIFIEnable_42506", "Bool", true) + Set("WirelessModemConfigurationList", modem, modem)));
+
+            Host.SetValue((Field)codeplug.Find("DataWide[0]/DataWideWIFIEnable_42506"), "false");
+
+            Assert.All(codeplug.AllNodes().OfType<StrField>(), f => Assert.Equal("", f.Value));
+        }
+    }
+}
