@@ -39,9 +39,9 @@ namespace BL.Core.Host
         public bool IsExistingChild(string name) => GetChild(name) != null;
     }
 
-    public abstract partial class Field
+    public partial class ListField
     {
-        /// <summary>IListField.Default: the key the list stores as 0 (ListField is not partial).</summary>
-        public string Default => (this as ListField)?.FindStringValueByCPValue(0);
+        /// <summary>The key the list stores as 0.</summary>
+        public string Default => FindStringValueByCPValue(0);
     }
 }
