@@ -7,7 +7,6 @@ using RFResourceRepository;
 using Pritatro.CommonCPS.Server.EntityModel;
 using Pritatro.CommonCPS.Server.CommonDBConstants;
 using Pritatro.Common.CustomException;
-using Pritatro.Utility.SharedUtility;
 
 namespace ASTRO.RadioFeatures.Constraints
 {

@@ -2331,7 +2331,7 @@ namespace ASTRO.RadioFeatures.Constraints.Utility
         /// </summary>
         /// <param name="node">A node in the DZP example objects tree, but not in the DZP enabled zone</param>
         /// <returns>If a node in the tree is in not dynamic zone configuration zone, return false</returns>
-        public static bool IsDZPDisabled(INode node)
+        public static bool IsDZPDisabled(this INode node)
         {
             return !((IBoolField)((IRecord)node.GetIntraTopSetRecord("Zones")).GetChild("ZnChanCfgZoneDynamicZoneEnable_A41257")).Value;
         }

@@ -6,25 +6,16 @@ using System.Linq;
 using Pritatro.Common.CustomException;
 
 using BL.Core.Interface;
-using BL.Core.Operation;
 
-using CustomizationConstraint.TransactionProcess;
 
-using Pritatro.CommonCPS.Server.FunctionalityDefinition;
 using Pritatro.CommonCPS.Server.CommonDBConstants;
-using Pritatro.CommonCPS.Server.CommonLog.Interface;
-using Pritatro.CommonCPS.Server.CommonLog.Utilities;
 using Pritatro.CommonCPS.Server.EntityModel;
 
 using ASTRO.RadioFeatures.Consts;
-using ASTRO.RadioFeatures.Constraints.LOV;
-using COMMON_CMD_STATUS = Pritatro.CommonCPS.Server.CommonDBConstants.CommonCommandStatus;
 using ASTRO.Utility;
 using ConfusabilityBridge;
 using ASTRO.RadioFeatures.Constraints.Utility;
-using Pritatro.CommonCPS.WebServerResources.Common;
 using Pritatro.CommonCPS.ResourceRepository;
-using ASTRO.RadioFeatures.Constraints.UtilityECC;
 
 namespace ASTRO.RadioFeatures.Constraints.Zones
 {

@@ -1,6 +1,5 @@
 using BL.Core.Interface;
 using BL.Core.Interface.xml;
-using EntityModel;
 using Pritatro.Common.CustomException;
 using Pritatro.CommonCPS.Server.CommonDBConstants;
 using Pritatro.CommonCPS.Server.EntityModel;

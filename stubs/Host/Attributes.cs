@@ -124,6 +124,6 @@ namespace Pritatro.CommonCPS.Server.CommonDBConstants
     public enum ProductFamily
     {
         ASTRO, APXNEXT, ASTRO_CONV, ASTRO25, Astro = ASTRO, BSR, CAP_PLUS, CENTRACOM, CPR, CPT, DeanLi, Flex, LpLtr, MTN, P,
-        RADIO_FEATURES, RF, TaitNE, WPV, XTL
+        RADIO_FEATURES, RF, TaitNE, WPV, XTL, Astro25_MDC
     }
 }

@@ -143,7 +143,7 @@ namespace BL.Core.Host
         public override string Text { get => Value ? "true" : "false"; set => Value = bool.Parse(value); }
     }
 
-    public class IntegerField : Field, IIntegerField
+    public partial class IntegerField : Field, IIntegerField
     {
         public int Value { get; set; }
 
@@ -180,7 +180,7 @@ namespace BL.Core.Host
         public string FindStringValueByCPValue(int value) => value >= 0 && value < Choices.Count ? Choices[value] : null;
     }
 
-    public class RefField : Field, IRefField
+    public partial class RefField : Field, IRefField
     {
         public string Value { get; set; }
 
@@ -208,7 +208,7 @@ namespace BL.Core.Host
         public Codeplug(string version)
         {
             CodeplugVersion = version;
-            RootRecord = new Record { Doc = this, Name = "Root" };
+            RootRecord = new Record { Doc = this, Name = "Configs" };
         }
 
         public static Codeplug Load(string path) => Parse(XDocument.Load(path).Root);
@@ -232,7 +232,7 @@ namespace BL.Core.Host
             {
                 if (child.Name == "RecSet")
                 {
-                    var set = new RecordSet { Doc = this, Name = (string)child.Attribute("Name"), ParentNode = record };
+                    var set = new RecordSet { Doc = this, Name = (string)child.Attribute("Name"), ParentNode = record, Schema = child };
                     record.children.Add(set);
                     foreach (XElement rec in child.Elements("Record"))
                     {
@@ -248,6 +248,7 @@ namespace BL.Core.Host
                     field.Doc = this;
                     field.Name = (string)child.Attribute("Name");
                     field.ParentNode = record;
+                    field.Schema = child;
                     record.children.Add(field);
                     if (field is RefField refField)
                     {

@@ -69,7 +69,7 @@ namespace BL.Core.Host
         {
             switch (rule.Target)
             {
-                case "Record": return node is Record && node.RecSet?.Name == rule.SetName;
+                case "Record": return node is Record && (node.RecSet?.Name ?? node.Name) == rule.SetName;
                 case "RecSet": return node is RecordSet && node.Name == rule.SetName;
                 default: return node is Field && node.Name == rule.Target;
             }
@@ -95,7 +95,10 @@ namespace BL.Core.Host
             object result = null;
             foreach (Rule rule in RulesOn(node, kind).ToList())
             {
-                object answer = Invoke(rule, node, argument);
+                // A rule on a set that takes one of its records is asked about each record.
+                object answer = argument == null && node is RecordSet set && rule.Method.GetParameters().Skip(1).Any(p => p.ParameterType == typeof(IRecord))
+                    ? set.Records.ToList().Select(r => Invoke(rule, node, r)).Aggregate((object)null, (a, b) => b is bool x ? (a as bool? ?? true) && x : a)
+                    : Invoke(rule, node, argument);
                 result = answer is bool b && result is bool r ? r && b : answer;
             }
             return result;
@@ -108,11 +111,18 @@ namespace BL.Core.Host
             {
                 argument = typeof(IRecord).IsAssignableFrom(parameters[1].ParameterType) ? (node as IRefField)?.SelRecord : (object)(node as Field)?.Text;
             }
-            object[] args = parameters.Length == 1 ? new object[] { node } : new[] { node, argument };
+            // ValidAll: the set and every node of that name in it, each valid until the rule says not.
+            var all = rule.Kind == "ValidAll" ? ((RecordSet)node.RecSet).Records.Select(r => r.GetChild(node.Name)).Where(n => n != null).ToDictionary(n => n, n => true) : null;
+            if (all == null && argument is IConvertible && parameters.Length > 1 && !parameters[1].ParameterType.IsInstanceOfType(argument))
+            {
+                argument = Convert.ChangeType(argument, parameters[1].ParameterType, CultureInfo.InvariantCulture);
+            }
+            object[] args = all != null ? new object[] { node.RecSet, all } : parameters.Length == 1 ? new object[] { node } : new[] { node, argument };
             object target = rule.Method.IsStatic ? null : Activator.CreateInstance(rule.Method.DeclaringType, true);
             try
             {
-                return rule.Method.Invoke(target, args);
+                object answer = rule.Method.Invoke(target, args);
+                return all != null ? all[node] : answer;
             }
             catch (TargetInvocationException e)
             {
@@ -130,6 +140,14 @@ namespace BL.Core.Host
                 foreach (Node self in TriggerTargets(rule, field).Where(n => RulesOn(n, ActiveValueSetter).Contains(rule)))
                 {
                     Invoke(rule, self, field);
+                }
+            }
+            // A record's setter that names no trigger runs on any change under that record.
+            for (Node record = field.ParentNode; record != null; record = record.ParentNode?.ParentNode)
+            {
+                foreach (Rule rule in RulesOn(record, ActiveValueSetter).Where(r => r.Triggers.Length == 0).ToList())
+                {
+                    Invoke(rule, record, field);
                 }
             }
         }

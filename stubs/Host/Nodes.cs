@@ -8,7 +8,10 @@ namespace BL.Core.Interface
     {
         Error,
         andmsgErr = Error,
+        ERROR = Error,
+        MsgError = Error,
         Warning,
+        WARNING = Warning,
         Info
     }
 
