@@ -33,7 +33,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
                 Set("ASTROConvPersonality", fields + Ref("CnvPerSignalingASTROSystem_A7498", "ConventionalSystem", "ID_NONE")
                     + Ref("CnvPerFeaturesDVRSProf_A41794", "DVRSProfiles", "ID_NONE") + F("CnvPerFeaturesMixedVoteScanEnable_A38723", "Bool", false)
                     + F("CnvPerConventionalChannelOptionsInterferenceFreqAllowed_A42257", "Bool", false) + F("CnvPerRxOptionsReceiveOnlyPersonality_A8916", "Bool", false))
-                    .Replace("<RecSet Name=\"ASTROConvPersonality\">", "<RecSet Name=\"ASTROConvPersonality\" MinNum=\"240\">"));
+                    .Replace("<RecSet Name=\"ASTROConvPersonality\">", "<RecSet Name=\"ASTROConvPersonality\" Min=\"240\">"));
         }
 
         private static Field Field(Codeplug codeplug, string name) => codeplug.AllNodes().OfType<Field>().First(f => f.Name == name);

@@ -143,7 +143,7 @@ namespace BL.Core.Host
         public override string Text { get => Value ? "true" : "false"; set => Value = bool.Parse(value); }
     }
 
-    public class IntegerField : Field, IIntegerField
+    public partial class IntegerField : Field, IIntegerField
     {
         public int Value { get; set; }
 
@@ -208,7 +208,7 @@ namespace BL.Core.Host
         public Codeplug(string version)
         {
             CodeplugVersion = version;
-            RootRecord = new Record { Doc = this, Name = "Root" };
+            RootRecord = new Record { Doc = this, Name = "Configs" };
         }
 
         public static Codeplug Load(string path) => Parse(XDocument.Load(path).Root);

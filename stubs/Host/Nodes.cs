@@ -8,7 +8,10 @@ namespace BL.Core.Interface
     {
         Error,
         andmsgErr = Error,
+        ERROR = Error,
+        MsgError = Error,
         Warning,
+        WARNING = Warning,
         Info
     }
 
@@ -80,7 +83,6 @@ namespace BL.Core.Interface
 
     public partial interface IField : INodePath
     {
-        void RegisterConcreteMessage(MessageLevel level, object code);
     }
 
     public partial interface IBoolField : IField
