@@ -1,10 +1,7 @@
-using ASTRO.Mack.WorkBench.Common;
 using ASTRO.RadioFeatures.Constraints.Utility;
 using ASTRO.RadioFeatures.Consts;
 using ASTRO.RadioFeatures.Utility;
 using BL.Core.Interface;
-using BL.RFHooksInterfaces;
-using BL.Utility;
 using Pritatro.Common.CustomException;
 using Pritatro.CommonCPS.Server.EntityModel;
 using System;

@@ -6,7 +6,6 @@ using Pritatro.CommonCPS.Server.EntityModel;
 
 using BL.Core.Interface;
 using BL.Core.Interface.HostConfig;
-using BL.BLConstructorLib;
 
 
 using ASTRO.RadioFeatures.Utility;

@@ -1,5 +1,4 @@
 using BL.Core.Interface;
-using BL.Constructor.Attribute;
 using Pritatro.CommonCPS.Server.EntityModel;
 using ASTRO.RadioFeatures.Consts;
 namespace ASTRO.RadioFeatures.Constraints.ConventionalConfiguration

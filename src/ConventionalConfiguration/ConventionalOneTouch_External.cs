@@ -3,7 +3,6 @@
 using System;
 using System.Linq;
 using BL.Core.Interface;
-using BL.RFHooksInterfaces.Attribute.Constraint;
 using Pritatro.Common.CustomException;
 using ASTRO.RadioFeatures.Consts;
 using ASTRO.RadioFeatures.Utility;

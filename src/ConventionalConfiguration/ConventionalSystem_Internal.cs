@@ -1,18 +1,9 @@
 using System;
-using Pritatro.CommonCPS.Common;
-using Pritatro.CommonCPS.Common.Resource;
-using Pritatro.CommonCPS.Server.EntityModel.DataModel;
 using Pritatro.CommonCPS.Server.EntityModel;
 using BL.Core.Interface;
-using BL.Constructor.Attribute;
 using ASTRO.RadioFeatures.Utility;
 using Pritatro.Common.CustomException;
 using System.Linq.Expressions;
-using TableNames = Pritatro.CommonCPS.Server.DBConstants.Common.Resource.EntityTables;
-using LiteralConstants = Pritatro.CommonCPS.Server.DBConstants.Common.Resource.Literal;
-using Pritatro.CommonCPS.Server.BLConstants;
-using Pritatro.CommonCPS.Server.Utility;
-using EnumTable = Pritatro.CommonCPS.Common.Resource.EnumTable;
 
 namespace ASTRO.RadioFeatures.Constraints.ConventionalConfiguration
 {

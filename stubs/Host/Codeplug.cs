@@ -164,7 +164,7 @@ namespace BL.Core.Host
         public override string Text { get => Value; set => Value = value; }
     }
 
-    public class ListField : Field, IListField, IValueChoiceMap
+    public class ListField : Field, IListField
     {
         /// <summary>The keys the list offers, in the order of their stored numbers.</summary>
         public List<string> Choices { get; } = new List<string>();
@@ -173,14 +173,10 @@ namespace BL.Core.Host
 
         public override string Text { get => Value; set => Value = value; }
 
-        public IValueChoiceMap ValueChoiceMap => this;
-
-        public int FindCPValueByStringValue(string value) => Choices.IndexOf(value);
-
-        public string FindStringValueByCPValue(int value) => value >= 0 && value < Choices.Count ? Choices[value] : null;
+        public IValueChoiceMap ValueChoiceMap => new ValueChoiceMap(Choices);
     }
 
-    public class RefField : Field, IRefField
+    public partial class RefField : Field, IRefField
     {
         public string Value { get; set; }
 

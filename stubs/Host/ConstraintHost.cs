@@ -15,6 +15,10 @@ namespace BL.Core.Host
     {
         public const string ActiveValueSetter = "ActiveValueSetter";
         public const string PassiveValueSetter = "PassiveValueSetter";
+        public const string WeakTypeTieredOut = "WeakTypeTieredOut";
+
+        /// <summary>The field whose value a WeakTypeTieredOut rule gets: the record's type.</summary>
+        public const string WeakTypeField = "CnvSysGeneralSystemType_A13262";
 
         /// <summary>One method hosted on one node name for one kind.</summary>
         public class Rule
@@ -89,6 +93,7 @@ namespace BL.Core.Host
         /// argument gets <paramref name="argument"/>, by default what the field holds: the record a
         /// ref field selects where it takes a record, else the field's value (the candidate of
         /// Valid_ItemValue run on a codeplug).
+        /// A WeakTypeTieredOut rule gets the value of the record's type field by default.
         /// </summary>
         public object Evaluate(Node node, string kind, object argument = null)
         {
@@ -106,7 +111,8 @@ namespace BL.Core.Host
             ParameterInfo[] parameters = rule.Method.GetParameters();
             if (argument == null && parameters.Length > 1)
             {
-                argument = typeof(IRecord).IsAssignableFrom(parameters[1].ParameterType) ? (node as IRefField)?.SelRecord : (object)(node as Field)?.Text;
+                argument = rule.Kind == WeakTypeTieredOut ? (node.GetSibling(WeakTypeField) as Field)?.Text
+                    : typeof(IRecord).IsAssignableFrom(parameters[1].ParameterType) ? (node as IRefField)?.SelRecord : (object)(node as Field)?.Text;
             }
             object[] args = parameters.Length == 1 ? new object[] { node } : new[] { node, argument };
             object target = rule.Method.IsStatic ? null : Activator.CreateInstance(rule.Method.DeclaringType, true);

@@ -1,6 +1,7 @@
 // Stand-in for the host program's node API (BL.Core.Interface): the in-memory codeplug as the
 // constraint library sees it. Plain interfaces; Codeplug.cs holds the classes behind them.
 using System.Collections.Generic;
+using BL.Core.Interface.HostConfig;
 
 namespace BL.Core.Interface
 {
@@ -111,12 +112,9 @@ namespace BL.Core.Interface
         IValueChoiceMap ValueChoiceMap { get; }
     }
 
-    /// <summary>Maps a list field's keys to the numbers the radio stores (their position).</summary>
-    public interface IValueChoiceMap
+    /// <summary>Maps the numbers the radio stores to a list field's keys; its lookups are extensions.</summary>
+    public interface IValueChoiceMap : IList<KeyValuePair<int, ValueChoiceInfo>>
     {
-        int FindCPValueByStringValue(string value);
-
-        string FindStringValueByCPValue(int value);
     }
 
     /// <summary>Value is the referenced record's UUID, or a prepend key such as "ID_UNASSIGNED".</summary>
