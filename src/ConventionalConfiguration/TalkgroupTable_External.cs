@@ -169,7 +169,7 @@ namespace ASTRO.RadioFeatures.Constraints.ConventionalConfiguration
             {
                 IRecord recRadWide = (rec.GetRecSetOfTopLevel("RadioWide")[0]);
                 IBoolField toozillaFeatureEnabled = recRadWide.GetField("RadWideFeaturesZoneCloneEnable_43130") as IBoolField;
-                if (toozillaFeatureEnabled.Value)
+                if (toozillaFeatureEnabled != null && toozillaFeatureEnabled.Value)
                 {
                     return 240;
                 }
@@ -194,7 +194,7 @@ namespace ASTRO.RadioFeatures.Constraints.ConventionalConfiguration
             {
                 IRecord recRadWide = (rec.GetRecSetOfTopLevel("RadioWide")[0]);
                 IBoolField toozillaFeatureEnabled = recRadWide.GetField("RadWideFeaturesZoneCloneEnable_43130") as IBoolField;
-                if (toozillaFeatureEnabled.Value)
+                if (toozillaFeatureEnabled != null && toozillaFeatureEnabled.Value)
                 {
                     return 240;
                 }

@@ -83,9 +83,13 @@ namespace BL.Core.Host
         public IEnumerable<Rule> RulesOn(Node node, string kind) => Rules.Where(r => r.Kind == kind && Hosts(r, node)
             && (r.Versions.Length == 0 || r.Versions.Any(v => v.Version == null || InRange(v.Version, node.Doc.CodeplugVersion))));
 
-        /// <summary>The kinds hosted on the node, setters left out.</summary>
+        /// <summary>
+        /// The kinds hosted on the node, setters left out; a ref field's Valid_Record only where it
+        /// selects a record, its Valid_PrependValue only where it does not.
+        /// </summary>
         public IEnumerable<string> KindsOn(Node node) => Rules.Where(r => Hosts(r, node) && r.Kind != ActiveValueSetter && r.Kind != PassiveValueSetter)
-            .Select(r => r.Kind).Distinct().Where(k => RulesOn(node, k).Any());
+            .Select(r => r.Kind).Distinct().Where(k => RulesOn(node, k).Any())
+            .Where(k => !(node is RefField f) || (k == "Valid_Record" ? f.SelRecord != null : k != "Valid_PrependValue" || f.SelRecord == null));
 
         /// <summary>
         /// Calls every rule of that kind on the node: boolean answers are combined with AND, any
