@@ -1,5 +1,4 @@
 using BL.Core.Interface;
-using BL.Constructor.Attribute;
 using Pritatro.CommonCPS.Server.EntityModel;
 using ASTRO.RadioFeatures.Consts;
 namespace ASTRO.RadioFeatures.Constraints.ConventionalConfiguration
@@ -170,7 +169,7 @@ namespace ASTRO.RadioFeatures.Constraints.ConventionalConfiguration
             {
                 IRecord recRadWide = (rec.GetRecSetOfTopLevel("RadioWide")[0]);
                 IBoolField toozillaFeatureEnabled = recRadWide.GetField("RadWideFeaturesZoneCloneEnable_43130") as IBoolField;
-                if (toozillaFeatureEnabled.Value)
+                if (toozillaFeatureEnabled != null && toozillaFeatureEnabled.Value)
                 {
                     return 240;
                 }
@@ -195,7 +194,7 @@ namespace ASTRO.RadioFeatures.Constraints.ConventionalConfiguration
             {
                 IRecord recRadWide = (rec.GetRecSetOfTopLevel("RadioWide")[0]);
                 IBoolField toozillaFeatureEnabled = recRadWide.GetField("RadWideFeaturesZoneCloneEnable_43130") as IBoolField;
-                if (toozillaFeatureEnabled.Value)
+                if (toozillaFeatureEnabled != null && toozillaFeatureEnabled.Value)
                 {
                     return 240;
                 }

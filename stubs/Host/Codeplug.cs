@@ -164,7 +164,7 @@ namespace BL.Core.Host
         public override string Text { get => Value; set => Value = value; }
     }
 
-    public partial class ListField : Field, IListField, IValueChoiceMap
+    public partial class ListField : Field, IListField
     {
         /// <summary>The keys the list offers, in the order of their stored numbers.</summary>
         public List<string> Choices { get; } = new List<string>();
@@ -173,7 +173,7 @@ namespace BL.Core.Host
 
         public override string Text { get => Value; set => Value = value; }
 
-        public IValueChoiceMap ValueChoiceMap => this;
+        public IValueChoiceMap ValueChoiceMap => new ValueChoiceMap(Choices);
 
         public int FindCPValueByStringValue(string value) => Choices.IndexOf(value);
 
