@@ -55,13 +55,13 @@ namespace ASTRO.RadioFeatures.Constraints
                 else
                 {
                     #region Check if the frequency value for trunking rx failsoft out of the trunking channel IDs
-                    IList<IRecord> recList = (self as INodeInteraction).GetIntraTopSetRecord("ASTRO25FixedNetworkEquipment").GetRecSetByAbsOrRelPath("ASTRO25FNEChannelID");
+                    IRecSet recList = (self as INodeInteraction).GetIntraTopSetRecord("ASTRO25FixedNetworkEquipment").GetRecSetByAbsOrRelPath("ASTRO25FNEChannelID");
                     foreach (IRecord rdSetAstro25fneChannelID in recList)
                     {
                         IBoolField trkSysChannelIdIndentifyEnable = rdSetAstro25fneChannelID.GetField("TrkSysASTRO25ChannelIDIdentifierEnable_A8222") as IBoolField;
-                        // The spacing may be zero, which is why isCanBeZero is passed here and not
-                        // for the base frequency.
-                        int channelIdSpacingValue = ConstraintUtility.FrequencyConvertBack((rdSetAstro25fneChannelID.GetField("TrkSysASTRO25ChannelIDChannelSpacingkHz_A7660") as IDecimalField).Value, 1, isCanBeZero:true);
+                        // The spacing is given in kHz, which is why kiloHertz is passed here and
+                        // not for the base frequency.
+                        int channelIdSpacingValue = ConstraintUtility.FrequencyConvertBack((rdSetAstro25fneChannelID.GetField("TrkSysASTRO25ChannelIDChannelSpacingkHz_A7660") as IDecimalField).Value, 1, true);
                         int baseFreValue = ConstraintUtility.FrequencyConvertBack((rdSetAstro25fneChannelID.GetChild("TrkSysASTRO25ChannelIDBaseFrequencyMHz_A7546") as IDecimalField).Value, 1);
                         //the channel id item is enabled
                         if (trkSysChannelIdIndentifyEnable.Value)
@@ -144,11 +144,11 @@ namespace ASTRO.RadioFeatures.Constraints
                 else
                 {
                     #region Check if the frequency value for trunking rx failsoft out of the trunking channel IDs
-                    IList<IRecord> recList = (self as INodeInteraction).GetIntraTopSetRecord("ASTRO25FixedNetworkEquipment").GetRecSetByAbsOrRelPath("ASTRO25FNEChannelID");
+                    IRecSet recList = (self as INodeInteraction).GetIntraTopSetRecord("ASTRO25FixedNetworkEquipment").GetRecSetByAbsOrRelPath("ASTRO25FNEChannelID");
                     foreach (IRecord rdSetAstro25fneChannelID in recList)
                     {
                         IBoolField trkSysChannelIdIndentifyEnable = rdSetAstro25fneChannelID.GetField("TrkSysASTRO25ChannelIDIdentifierEnable_A8222") as IBoolField;
-                        int channelIdSpacingValue = ConstraintUtility.FrequencyConvertBack((rdSetAstro25fneChannelID.GetField("TrkSysASTRO25ChannelIDChannelSpacingkHz_A7660") as IDecimalField).Value, 1, isCanBeZero: true);
+                        int channelIdSpacingValue = ConstraintUtility.FrequencyConvertBack((rdSetAstro25fneChannelID.GetField("TrkSysASTRO25ChannelIDChannelSpacingkHz_A7660") as IDecimalField).Value, 1, true);
                         int baseFreValue = ConstraintUtility.FrequencyConvertBack((rdSetAstro25fneChannelID.GetChild("TrkSysASTRO25ChannelIDBaseFrequencyMHz_A7546") as IDecimalField).Value, 1);
                         //the channel id item is enabled
                         if (trkSysChannelIdIndentifyEnable.Value)
@@ -435,7 +435,7 @@ namespace ASTRO.RadioFeatures.Constraints
                                     foreach (IRecord recItem in TrkSysAstro25ChannelIDs)
                                     {
                                         IBoolField bFIdIndentifyEnable = recItem.GetField("TrkSysASTRO25ChannelIDIdentifierEnable_A8222") as IBoolField;
-                                        // The third argument lets the spacing be zero, as in the
+                                        // The third argument reads the spacing in kHz, as in the
                                         // receive checks.
                                         int iIdSpace = ConstraintUtility.FrequencyConvertBack((recItem.GetField("TrkSysASTRO25ChannelIDChannelSpacingkHz_A7660") as IDecimalField).Value, 1, true);
                                         int iBase = ConstraintUtility.FrequencyConvertBack((recItem.GetChild("TrkSysASTRO25ChannelIDBaseFrequencyMHz_A7546") as IDecimalField).Value, 1);

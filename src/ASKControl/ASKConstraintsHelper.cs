@@ -1,6 +1,5 @@
 using ASK.Interface;
 using ASTRO.RadioFeatures.Consts;
-using BL.Constructor.Attribute;
 using BL.Core.Interface;
 using BL.RFHooksInterfaces;
 using CommonASK;

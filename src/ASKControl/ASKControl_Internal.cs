@@ -1,20 +1,12 @@
 using BL.Core;
-using BL.Core.RF;
-using BL.Core.RF.Interface;
 using BL.Core.Interface;
 using CommonASK;
-using Mapping;
 using BL.Core.Utility;
-using BL.Constructor.Attribute;
-using Pritatro.Common.Utility;
-using ConstraintCommunication;
 using Pritatro.Common.CustomException;
 using DependencyInjection;
 using Pritatro.CommonCPS.Server.EntityModel;
 using ASK.Interface;
-using Utility;
 using BL.RFHooksInterfaces;
-using Pritatro.CommonCPS.ResourceRepository;
 
 namespace ASTRO.RadioFeatures.Constraints.ASKControl
 {

@@ -1,5 +1,4 @@
 using BL.Core.Interface;
-using BL.RFHooksInterfaces.GuiCustomControl.FQCheck;
 using Pritatro.Common.CustomException;
 
 

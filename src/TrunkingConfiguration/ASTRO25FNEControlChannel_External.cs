@@ -1,6 +1,5 @@
 using System;
 using Pritatro.CommonCPS.Server.EntityModel;
-using ASTRO.Utility;
 using BL.Core.Interface;
 using BL.Utility;
 using ASTRO.RadioFeatures.Consts;

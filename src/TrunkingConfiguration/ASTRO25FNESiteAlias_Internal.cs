@@ -4,7 +4,6 @@ using Pritatro.Common.CustomException;
 using ASTRO.RadioFeatures.Consts;
 
 using BL.Core.Interface;
-using BL.RFHooksInterfaces.GuiCustomControl.FQCheck;
 
 namespace ASTRO.RadioFeatures.Constraints.TrunkingConfiguration
 {

@@ -2,7 +2,6 @@ using System;
 using Pritatro.Common.CustomException;
 
 using BL.Core.Interface;
-using BL.RFHooksInterfaces.GuiCustomControl.FQCheck;
 
 using ASTRO.RadioFeatures.Consts;
 

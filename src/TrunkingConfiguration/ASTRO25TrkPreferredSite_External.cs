@@ -1,12 +1,7 @@
 using System;
 using ASTRO.RadioFeatures.Consts;
-using ASTRO.RadioFeatures.Constraints.PublicLib;
 using BL.Core.Interface;
-using BL.Core.Interface.MetaModel;
 using BL.RFHooksInterfaces;
-using EntityModel;
-using CommonDBConstants;
-using CommonError;
 using Pritatro.CommonCPS.Server.EntityModel;
 using SharedUtility;
 

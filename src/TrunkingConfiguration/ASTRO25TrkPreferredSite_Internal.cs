@@ -1,9 +1,5 @@
 using ASTRO.RadioFeatures.Consts;
-using ASTRO.RadioFeatures.Constraints.PublicLib;
 using BL.Core.Interface;
-using BL.Core.Interface.MetaModel;
-using CommonError;
-using EntityModel;
 using SharedUtility;
 
 namespace ASTRO.RadioFeatures.Constraints.TrunkingConfiguration

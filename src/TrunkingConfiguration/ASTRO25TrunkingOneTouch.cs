@@ -1,8 +1,5 @@
 using BL.Core.Interface;
-using Pritatro.CommonCPS.Interface;
 using Pritatro.CommonCPS.Server.EntityModel;
-using Pritatro.CommonCPS.Utility;
-using Pritatro.CommonCPS.Utility.Extension;
 using CPSErrorCodes = Pritatro.Common.CustomException.CPSErrorCodes;
 using ASTRO.RadioFeatures.Consts;
 using ASTRO.RadioFeatures.Utility;

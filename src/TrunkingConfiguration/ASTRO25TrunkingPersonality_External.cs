@@ -4,7 +4,6 @@ using ASTRO.RadioFeatures.Constraints.Utility;
 using ASTRO.RadioFeatures.Consts;
 using ASTRO.RadioFeatures.Utility;
 using BL.Core.Interface;
-using BL.Core.Interface.Evaluation;
 using BL.Utility;
 using CommonASK;
 using Pritatro.Common.CustomException;

@@ -1,6 +1,5 @@
 using BL.Core.Interface;
 using Pritatro.Common.CustomException;
-using Pritatro.CommonCPS.Common.Validation;
 using Pritatro.CommonCPS.Server.EntityModel;
 
 using ASTRO.RadioFeatures.Consts;

@@ -13,6 +13,7 @@ namespace ASTRO.RadioFeatures.Consts
         Manhattan_APX,
         PMTP8750,
         R56,
-        XTS5000_T8N_900
+        XTS5000_T8N_900,
+        APX4000XH
     }
 }

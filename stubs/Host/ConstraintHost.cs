@@ -71,6 +71,7 @@ namespace BL.Core.Host
             {
                 case "Record": return node is Record && node.RecSet?.Name == rule.SetName;
                 case "RecSet": return node is RecordSet && node.Name == rule.SetName;
+                case "Field": return node is Field field && rule.SetName == "IsASKProtected" && field.IsAskProtected;
                 default: return node is Field && node.Name == rule.Target;
             }
         }
@@ -88,7 +89,7 @@ namespace BL.Core.Host
         /// other answer is the last one; null when nothing is hosted. A method that takes a second
         /// argument gets <paramref name="argument"/>, by default what the field holds: the record a
         /// ref field selects where it takes a record, else the field's value (the candidate of
-        /// Valid_ItemValue run on a codeplug).
+        /// Valid_ItemValue run on a codeplug), typed where it takes an object.
         /// </summary>
         public object Evaluate(Node node, string kind, object argument = null)
         {
@@ -106,7 +107,8 @@ namespace BL.Core.Host
             ParameterInfo[] parameters = rule.Method.GetParameters();
             if (argument == null && parameters.Length > 1)
             {
-                argument = typeof(IRecord).IsAssignableFrom(parameters[1].ParameterType) ? (node as IRefField)?.SelRecord : (object)(node as Field)?.Text;
+                argument = typeof(IRecord).IsAssignableFrom(parameters[1].ParameterType) ? (node as IRefField)?.SelRecord
+                    : parameters[1].ParameterType == typeof(object) ? (node as IField)?.Value : (object)(node as Field)?.Text;
             }
             object[] args = parameters.Length == 1 ? new object[] { node } : new[] { node, argument };
             object target = rule.Method.IsStatic ? null : Activator.CreateInstance(rule.Method.DeclaringType, true);

@@ -5,7 +5,7 @@ using BL.Core.Interface;
 
 namespace ASTRO.RadioFeatures.Utility
 {
-    public static class UtilityMack
+    public static partial class UtilityMack
     {
         public const string ProductModelIdentifier = "RadInfoLabtoolProductModelIdentifier_A37178";
 
@@ -16,7 +16,7 @@ namespace ASTRO.RadioFeatures.Utility
         }
 
         /// <summary>Freon radios take their bands from per-band options; a missing record is not Freon.</summary>
-        public static bool IsFreon(IRecord virtualRadioModel)
+        public static bool IsFreon(this IRecord virtualRadioModel)
         {
             return IsProductModelIdEqual(ProductModelId.Freon, virtualRadioModel);
         }

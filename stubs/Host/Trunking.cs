@@ -1,0 +1,172 @@
+// Stand-in for the host's node API as the trunking and ASK constraints use it (BL.Core.Interface):
+// the current radio, record-set kinds, referring fields, field metadata and ASK protection.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ASK.Interface;
+using BL.Core.Interface;
+using BL.RFHooksInterfaces;
+using CommonASK;
+using DependencyInjection;
+
+namespace BL.Core.Interface
+{
+    /// <summary>Top: a set directly under the root; Intra: a set inside a record.</summary>
+    public enum SetType
+    {
+        Top,
+        Intra
+    }
+
+    public partial interface IDocument
+    {
+        /// <summary>The radio record (first record of the top-level set Radios), null when none is loaded.</summary>
+        IRecord CurRadio { get; }
+
+        /// <summary>True when the codeplug carries the virtual radio model and options records.</summary>
+        bool IsCurConfiguationWiMVO { get; }
+    }
+
+    public partial interface INode
+    {
+        /// <summary>Sends the code with the texts that fill its message.</summary>
+        void SendInvalidError(object code, string[] args);
+    }
+
+    public partial interface INodePath
+    {
+        /// <summary>The child set of that name of the node's record.</summary>
+        IRecSet GetRecSetFromSelf(string name);
+    }
+
+    public partial interface IRecord
+    {
+        /// <summary>Every ref field of the codeplug that selects this record.</summary>
+        IList<IRefField> ListAllReferFields();
+
+        /// <summary>The ref fields of the records of the named set that select this record.</summary>
+        IList<IRefField> ListAllReferFieldsInSet(string setName);
+    }
+
+    public partial interface IRecSet
+    {
+        SetType RecSetType { get; }
+    }
+
+    public partial interface IField
+    {
+        /// <summary>The value as its own type (bool, int, decimal, string).</summary>
+        object Value { get; }
+
+        /// <summary>The host's last applicability answer for the field.</summary>
+        bool Applicable { get; }
+
+        /// <summary>True when the ASK map protects the field and the radio requires ASK.</summary>
+        bool IsAskProtected { get; }
+    }
+
+    public partial interface IBoolField
+    {
+        /// <summary>True when the radio's tier leaves the feature out.</summary>
+        bool TieredOut { get; }
+    }
+
+    public partial interface IRefField
+    {
+        /// <summary>True when Value is a prepend key such as "ID_UNASSIGNED" rather than a record.</summary>
+        bool IsValuePrepend => Value != null && Value.StartsWith("ID_", StringComparison.Ordinal);
+
+        bool IsCurValuePrependValue => IsValuePrepend;
+
+        /// <summary>True when Value neither selects a record nor is a prepend key.</summary>
+        bool IsCurValueIsInvalidIndex => SelRecord == null && !IsValuePrepend;
+
+        /// <summary>True when no record is selected.</summary>
+        bool isCurValueSelRecodUnAvailable => SelRecord == null;
+    }
+
+    /// <summary>A field the host can put back to its default.</summary>
+    public interface IBLField : IField
+    {
+        void Reset();
+    }
+}
+
+namespace BL.Core.Host
+{
+    public abstract partial class Node
+    {
+        public void SendInvalidError(object code, string[] args) => SendInvalidError(code);
+
+        public IRecSet GetRecSetFromSelf(string name) => OwnRecord?.GetChild(name) as IRecSet;
+    }
+
+    public partial class Record
+    {
+        public IList<IRefField> ListAllReferFields() => Doc.AllNodes().OfType<RefField>().Where(f => f.SelRecord == this).Cast<IRefField>().ToList();
+
+        public IList<IRefField> ListAllReferFieldsInSet(string setName) => ListAllReferFields().Where(f => f.RecSet.Name == setName).ToList();
+    }
+
+    public partial class RecordSet
+    {
+        public SetType RecSetType => ParentNode == Doc.RootRecord ? SetType.Top : SetType.Intra;
+    }
+
+    public abstract partial class Field : IBLField
+    {
+        private const string AskRequired = "RadWideGeneralASKRequired_A37152";
+
+        object IField.Value
+        {
+            get
+            {
+                switch (this)
+                {
+                    case BoolField b: return b.Value;
+                    case IntegerField i: return i.Value;
+                    case DecimalField d: return d.Value;
+                    default: return Text;
+                }
+            }
+        }
+
+        public bool Applicable { get; set; } = true;
+
+        public bool TieredOut { get; set; }
+
+        public bool IsAskProtected => (Doc.CurRadio?.GetField(AskRequired) as IBoolField)?.Value == true
+            && ASTROASKProtectedFieldsAccessor.Instance(default(PACType), DependencyInjectionMainContainer.MainDependencyInjectionContainer.GetInstance<IRFHandlerFactory>())?.GetFieldMap(TopSet()?.Name, Name) != null;
+
+        /// <summary>Back to the default of its kind: false, 0, empty, the first choice, no record.</summary>
+        public void Reset()
+        {
+            switch (this)
+            {
+                case BoolField b: b.Value = false; break;
+                case IntegerField i: i.Value = 0; break;
+                case DecimalField d: d.Value = 0; break;
+                case ListField l: l.Value = l.Choices.FirstOrDefault(); break;
+                default: Text = ""; break;
+            }
+        }
+
+        /// <summary>The top-level set the field lies in.</summary>
+        private Node TopSet()
+        {
+            Node n = this;
+            while (n.ParentNode != null && n.ParentNode != Doc.RootRecord)
+            {
+                n = n.ParentNode;
+            }
+            return n;
+        }
+    }
+
+    public partial class Codeplug
+    {
+        public IRecord CurRadio => (RootRecord.GetChild("Radios") as RecordSet)?[0];
+
+        public bool IsCurConfiguationWiMVO => RootRecord.GetChild("VirtualRadioModel") != null && RootRecord.GetChild("VirtualRadioOptions") != null;
+    }
+}
