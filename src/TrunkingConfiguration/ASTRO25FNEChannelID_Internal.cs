@@ -28,11 +28,11 @@ namespace ASTRO.RadioFeatures.Constraints.TrunkingConfiguration
             IDecimalField baseFrequency = self as IDecimalField;
             IDecimalField channelSpacing = self.GetSibling("TrkSysASTRO25ChannelIDChannelSpacingkHz_A7660") as IDecimalField;
             //convert the Frequency and ChannelSpacing from MHZ to Hz
-            int baseFreq = (int)ASTRO.RadioFeatures.Constraints.Utility.ConstraintUtility.FrequencyConvertBack(baseFrequency.Value, 1, false);
-            int chlSpacing = (int)ASTRO.RadioFeatures.Constraints.Utility.ConstraintUtility.FrequencyConvertBack(channelSpacing.Value, 1, true);
+            int baseFreq = (int)ASTRO.RadioFeatures.Constraints.Utility.ConstraintUtility.FrequencyConvertBack(baseFrequency.Value, 1, false) * 5;
+            int chlSpacing = (int)ASTRO.RadioFeatures.Constraints.Utility.ConstraintUtility.FrequencyConvertBack(channelSpacing.Value, 1, true) * 5;
             // Both values are compared in whole hertz, so any fraction left by the conversion is
             // cut off by the int cast before the modulo checks.
-            if (baseFreq > 34800000)
+            if (baseFreq > 348000000)
             {
                 // Above 348 MHz the base frequency and the spacing must share a step of either
                 // 1000 Hz or 1250 Hz; for example 851000000 Hz with 12500 Hz spacing passes on the
@@ -69,12 +69,12 @@ namespace ASTRO.RadioFeatures.Constraints.TrunkingConfiguration
             IDecimalField baseFrequency = self.GetSibling("TrkSysASTRO25ChannelIDBaseFrequencyMHz_A7546") as IDecimalField;
             IDecimalField channelSpacing = self as IDecimalField;
             //convert the Frequency and ChannelSpacing from MHZ to Hz
-            int baseFreq = (int)ASTRO.RadioFeatures.Constraints.Utility.ConstraintUtility.FrequencyConvertBack(baseFrequency.Value, 1, false);
-            int chlSpacing = (int)ASTRO.RadioFeatures.Constraints.Utility.ConstraintUtility.FrequencyConvertBack(channelSpacing.Value, 1, true);
+            int baseFreq = (int)ASTRO.RadioFeatures.Constraints.Utility.ConstraintUtility.FrequencyConvertBack(baseFrequency.Value, 1, false) * 5;
+            int chlSpacing = (int)ASTRO.RadioFeatures.Constraints.Utility.ConstraintUtility.FrequencyConvertBack(channelSpacing.Value, 1, true) * 5;
             // The spacing is checked on its own here, but the 348 MHz boundary still comes from
             // the sibling base frequency, so a change of base frequency can change which rule
             // applies to an unchanged spacing.
-            if (baseFreq > 34800000)
+            if (baseFreq > 348000000)
             {
                 if (chlSpacing % 1000 == 0 || chlSpacing % 1250 == 0)
                 {

@@ -90,7 +90,7 @@ namespace ASTRO.RadioFeatures.Constraints.TrunkingConfiguration
         [ReferSet("Display")]
         [ReferSet("RadioErgonomicsWide")]
         [ReferSet("VirtualRadioModel")]
-        [ProductCPVersion(Version = "12.01.00-15.00.00")]
+        [ProductCPVersion(Version = "12.01.00-16.00.00")]
         public static bool conOneTchBtnIsStsAndStsAlsIsEnOrMsgAndMsgAlsEnAndTrkSysTypeNotAstro25OrNotStsOrMsg_R120100(INode self, string value)
         {
             // Get the ASTRO TrunkSystem record 

@@ -1,5 +1,4 @@
-// Stand-in for the host's node API as the trunking and ASK constraints use it (BL.Core.Interface):
-// the current radio, record-set kinds, referring fields, field metadata and ASK protection.
+// Stand-in for the host node API additions (BL.Core.Interface) the trunking and ASK constraints call.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -133,13 +133,13 @@ namespace CommonASK
             return false;
         }
 
-        /// <summary>Editing an element needs its system's key.</summary>
+        /// <summary>Editing a protected element needs its system's key, and none is loaded.</summary>
         public static bool IsFieldEditable(AccessElementIDType id, KeyType keyType, int systemId, bool askOnly)
         {
             return IsSystemKeyLoaded(systemId, keyType, askOnly);
         }
 
-        /// <summary>A value is valid when the system's key holds a range that covers it.</summary>
+        /// <summary>The allowed values of a protected element are the ranges of its system's key, and none is loaded.</summary>
         public static bool IsRangeValueValid(AccessElementIDType id, KeyType keyType, int systemId, int value, bool askOnly)
         {
             return IsSystemKeyLoaded(systemId, keyType, askOnly);
