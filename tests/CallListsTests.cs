@@ -85,7 +85,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         {
             string[] lists = { "ASTRO25TrunkingIDList", "ASTROConventionalIDList", "MDCConventionalIDList", "TypeIITrunkingIDList", "PhoneNumberList" };
             string sets = string.Concat(lists.Select((l, i) => Set(l, Enumerable.Repeat("", i < records ? 1 : 0).ToArray())));
-            var listSets = Load("R20.00.00", Set("Contact", sets)).AllNodes().OfType<RecordSet>().Where(s => s.Name != "Contact").ToList();
+            var listSets = Load("R20.00.00", Set("Contact", sets)).AllNodes().OfType<RecordSet>().Where(s => lists.Contains(s.Name)).ToList();
 
             Assert.Equal(5, listSets.Count);
             Assert.All(listSets, set => Assert.Equal(canAdd, Host.Evaluate(set, "AddPrecheck")));

@@ -182,7 +182,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         public void TrunkingProfilesTakeTheDataWideAssignmentTypesAndGiveThemBackOnLeaving()
         {
             string[] types = { "DataWideGeneralPeerIPAddressAssignmentType_A22263", "DataProfilesGeneralBTDUNPeerIPAddressAssignmentType_A41128" };
-            Codeplug codeplug = Load(Version, Set("RadioWide", ""), Set("DataWide", F("DataWideGeneralPeerIPAddressAssignmentType1_A22376", "List", "ID_STATIC")
+            Codeplug codeplug = Load(Version, Set("DataWide", F("DataWideGeneralPeerIPAddressAssignmentType1_A22376", "List", "ID_STATIC")
                 + F("DataWideGeneralBTDUNPeerIPAddressAssignmentType_A41124", "List", "ID_STATIC")),
                 Set("DataProfiles", F("DataProfGeneralDataProfileType_A21320", "List", "ID_CONVENTIONAL")
                     + string.Concat(types.Select(t => $"<Field Name=\"{t}\" Type=\"List\" Default=\"ID_DYNAMIC\">ID_DYNAMIC</Field>"))));
@@ -198,7 +198,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         public void SwitchingWifiOffClearsEveryModemNetworkPassword()
         {
             string modem = "<Field Name=\"DataWideEncryptedNetworkPassword_43361\" Type=\"String\" Default=\"\">secret123</Field>";
-            Codeplug codeplug = Load(Version, Set("RadioWide", ""), Set("DataWide",
+            Codeplug codeplug = Load(Version, Set("DataWide",
                 F("DataWideWIFIEnable_42506", "Bool", true) + Set("WirelessModemConfigurationList", modem, modem)));
 
             Host.SetValue((Field)codeplug.Find("DataWide[0]/DataWideWIFIEnable_42506"), "false");

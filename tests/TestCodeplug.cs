@@ -14,7 +14,13 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
 
         public static string Set(string name, params string[] records) => $"<RecSet Name=\"{name}\">" + string.Concat(records.Select(r => "<Record>" + r + "</Record>")) + "</RecSet>";
 
-        public static Codeplug Load(string version, params string[] topSets) => Codeplug.Parse(XElement.Parse($"<Codeplug Version=\"{version}\">" + string.Concat(topSets) + "</Codeplug>"));
+        /// <summary>A codeplug of those top-level sets; like every codeplug it has a RadioWide record (an empty one unless given).</summary>
+        public static Codeplug Load(string version, params string[] topSets)
+        {
+            string sets = string.Concat(topSets);
+            sets += sets.Contains("<RecSet Name=\"RadioWide\">") ? "" : Set("RadioWide", "");
+            return Codeplug.Parse(XElement.Parse($"<Codeplug Version=\"{version}\">" + sets + "</Codeplug>"));
+        }
 
         /// <summary>
         /// A radio whose model, options and RadioWide record (with one Rx and one Tx split row)

@@ -1,8 +1,5 @@
 using BL.Core.Interface;
-using Pritatro.CommonCPS.Interface;
 using Pritatro.CommonCPS.Server.EntityModel;
-using Pritatro.CommonCPS.Utility;
-using Pritatro.CommonCPS.Utility.Extension;
 using CPSErrorCodes = Pritatro.Common.CustomException.CPSErrorCodes;
 using ASTRO.RadioFeatures.Consts;
 using ASTRO.RadioFeatures.Utility;
@@ -93,7 +90,7 @@ namespace ASTRO.RadioFeatures.Constraints.TrunkingConfiguration
         [ReferSet("Display")]
         [ReferSet("RadioErgonomicsWide")]
         [ReferSet("VirtualRadioModel")]
-        [ProductCPVersion(Version = "12.01.00-15.00.00")]
+        [ProductCPVersion(Version = "12.01.00-16.00.00")]
         public static bool conOneTchBtnIsStsAndStsAlsIsEnOrMsgAndMsgAlsEnAndTrkSysTypeNotAstro25OrNotStsOrMsg_R120100(INode self, string value)
         {
             // Get the ASTRO TrunkSystem record 

@@ -5,6 +5,8 @@ namespace Pritatro.Common.CustomException
     {
         NoError,
         None = NoError,
+        NO_ERROR = NoError,
+        OK = NoError,
         GEN_UNEXPECTED_ERROR,
         NullOrEmptyValue,
         INCORRECT_SIZE_IP_ADDRESS,
@@ -27,6 +29,9 @@ namespace Pritatro.Common.CustomException
         DataProfileBTDUNPeerIP1SameToClient,
         DataProfileBTDUNSUIP1Empty,
         DataProfileBTDUNSUIP1SameToClient,
-        IP1AndIP2InputRequired
+        IP1AndIP2InputRequired,
+        EQUAL_TRUNK_CONVENTIONAL_TG_ID,
+        EQUAL_TRUNK_SYS_TG_ID,
+        TrkSysGeneralUnitID_A12651_INVALID
     }
 }

@@ -75,6 +75,7 @@ namespace BL.Core.Host
             {
                 case "Record": return node is Record && (node.RecSet?.Name ?? node.Name) == rule.SetName;
                 case "RecSet": return node is RecordSet && node.Name == rule.SetName;
+                case "Field": return node is Field field && rule.SetName == "IsASKProtected" && field.IsAskProtected;
                 default: return node is Field && node.Name == rule.Target;
             }
         }
@@ -96,7 +97,7 @@ namespace BL.Core.Host
         /// other answer is the last one; null when nothing is hosted. A method that takes a second
         /// argument gets <paramref name="argument"/>, by default what the field holds: the record a
         /// ref field selects where it takes a record, else the field's value (the candidate of
-        /// Valid_ItemValue run on a codeplug).
+        /// Valid_ItemValue run on a codeplug), typed where it takes an object.
         /// A WeakTypeTieredOut rule gets the value of the record's type field by default.
         /// </summary>
         public object Evaluate(Node node, string kind, object argument = null)
@@ -120,7 +121,8 @@ namespace BL.Core.Host
             if (argument == null && parameters.Length > 1)
             {
                 argument = rule.Kind == WeakTypeTieredOut ? (node.GetSibling(WeakTypeField) as Field)?.Text
-                    : typeof(IRecord).IsAssignableFrom(parameters[1].ParameterType) ? (node as IRefField)?.SelRecord : (object)(node as Field)?.Text;
+                    : typeof(IRecord).IsAssignableFrom(parameters[1].ParameterType) ? (node as IRefField)?.SelRecord
+                    : parameters[1].ParameterType == typeof(object) ? (node as IField)?.Value : (object)(node as Field)?.Text;
             }
             // ValidAll: the set and every node of that name in it, each valid until the rule says not.
             var all = rule.Kind == "ValidAll" ? ((RecordSet)node.RecSet).Records.Select(r => r.GetChild(node.Name)).Where(n => n != null).ToDictionary(n => n, n => true) : null;

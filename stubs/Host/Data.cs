@@ -69,8 +69,6 @@ namespace BL.Core.Host
     public partial class StrField
     {
         public string Default => DefaultText ?? "";
-
-        public void Reset() => Value = Default;
     }
 
     public partial class ListField

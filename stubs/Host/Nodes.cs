@@ -88,28 +88,28 @@ namespace BL.Core.Interface
 
     public partial interface IBoolField : IField
     {
-        bool Value { get; set; }
+        new bool Value { get; set; }
     }
 
     public partial interface IIntegerField : IField
     {
-        int Value { get; set; }
+        new int Value { get; set; }
     }
 
     public partial interface IDecimalField : IField
     {
-        decimal Value { get; set; }
+        new decimal Value { get; set; }
     }
 
     public partial interface IStrField : IField
     {
-        string Value { get; set; }
+        new string Value { get; set; }
     }
 
     /// <summary>Value is a list key such as "ID_STATIC".</summary>
     public partial interface IListField : IField
     {
-        string Value { get; set; }
+        new string Value { get; set; }
 
         IValueChoiceMap ValueChoiceMap { get; }
     }
@@ -122,7 +122,7 @@ namespace BL.Core.Interface
     /// <summary>Value is the referenced record's UUID, or a prepend key such as "ID_UNASSIGNED".</summary>
     public partial interface IRefField : IField
     {
-        string Value { get; set; }
+        new string Value { get; set; }
 
         IRecord SelRecord { get; }
 
