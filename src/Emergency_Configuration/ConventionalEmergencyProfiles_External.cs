@@ -1,13 +1,7 @@
-using BL.Constructor.Attribute.DotNet;
-using BL.Core.DelegateFactory;
 using BL.Core.Interface;
 using Pritatro.Common.CustomException;
-using Pritatro.CommonCPS.Server.ConfusabilityBridge.CfBridgeRecord;
-using Pritatro.CommonCPS.Server.ConfusabilityBridge.CfBridgeRecord.Impl;
-using Pritatro.CommonCPS.Server.SharedUtility;
 using System;
 using CodePlugConstants = ASTRO.RadioFeatures.Consts;
-using ModelConstants = ASTRO.RadioFeatures.Consts.DefineHelper;
 using Pritatro.CommonCPS.Server.EntityModel;
 
 namespace ASTRO.RadioFeatures.Constraints.Emergency_Configuration

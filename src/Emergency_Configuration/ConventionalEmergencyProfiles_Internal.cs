@@ -1,16 +1,9 @@
-using BL.Constructor.Attribute.DotNet;
-using BL.Core.DelegateFactory;
 using BL.Core.Interface;
 using Pritatro.Common.CustomException;
-using Pritatro.CommonCPS.Server.ConfusabilityBridge.CfBridgeRecord;
-using Pritatro.CommonCPS.Server.ConfusabilityBridge.CfBridgeRecord.Impl;
-using Pritatro.CommonCPS.Server.ConfusabilityBridge.Property;
 using Pritatro.CommonCPS.Server.EntityModel;
-using Pritatro.CommonCPS.Server.SharedUtility;
 using System;
 using System.Linq;
 using CodePlugConstants = ASTRO.RadioFeatures.Consts;
-using ModelConstants = ASTRO.RadioFeatures.Consts.DefineHelper;
 
 namespace ASTRO.RadioFeatures.Constraints.Emergency_Configuration
 {

@@ -1,12 +1,7 @@
 using System;
 using ASTRO.RadioFeatures.Consts;
 using BL.Core.Interface;
-using BL.Utility;
-using Pritatro.CommonCPS.Client.TableTypeModeling.VersionCustFeatureFramework;
-using Pritatro.CommonCPS.ResourceRepository;
 using Pritatro.CommonCPS.Server.EntityModel;
-using Pritatro.CommonCPS.Utility;
-using Pritatro.CommonError.Exception;
 
 namespace ASTRO.RadioFeatures.Constraints.Emergency_Configuration
 {
@@ -73,9 +68,8 @@ namespace ASTRO.RadioFeatures.Constraints.Emergency_Configuration
             IListField manDownGranuField = emergencyWideRec.GetField(FieldNamePool.ManDownConfigurabilityGranularityLevel_42057) as IListField;
             IBoolField triggedByManDownField = emergencyWideRec.GetField(FieldNamePool.TriggedByManDown_42135) as IBoolField;
 
-            // Impact detection is read from the first ConventionalEmergencyProfiles record only,
-            // not from the profile that owns this tone entry.
-            IBoolField impactDetectOnField = (path.GetRecSetOfTopLevel("ConventionalEmergencyProfiles")[0] as INodePath).
+            // Impact detection is read from the profile that owns this tone entry.
+            IBoolField impactDetectOnField = (path.GetIntraTopSetRecord("ConventionalEmergencyProfiles") as INodePath).
                 GetField(FieldNamePool.CnvEmerProfImpactDetectionEn_A43391) as IBoolField;
             IListField impactDectGranuField = emergencyWideRec.GetField(FieldNamePool.EmerWideImpactDetectionConfigLevel_A43384) as IListField;
 
@@ -145,7 +139,7 @@ namespace ASTRO.RadioFeatures.Constraints.Emergency_Configuration
             IListField manDownGranuField = emergencyWideRec.GetField(FieldNamePool.ManDownConfigurabilityGranularityLevel_42057) as IListField;
             IBoolField triggedByManDownField = emergencyWideRec.GetField(FieldNamePool.TriggedByManDown_42135) as IBoolField;
 
-            IBoolField impactDetectOnField = (path.GetRecSetOfTopLevel("ConventionalEmergencyProfiles")[0] as INodePath).
+            IBoolField impactDetectOnField = (path.GetIntraTopSetRecord("ConventionalEmergencyProfiles") as INodePath).
                 GetField(FieldNamePool.CnvEmerProfImpactDetectionEn_A43391) as IBoolField;
             IListField impactDectGranuField = emergencyWideRec.GetField(FieldNamePool.EmerWideImpactDetectionConfigLevel_A43384) as IListField;
             // Unlike the version above, there are no null checks here, so each field must exist in
@@ -204,9 +198,9 @@ namespace ASTRO.RadioFeatures.Constraints.Emergency_Configuration
         public static bool conCnvAudioRoutingIsApplicable_718(INode self)
         {
             INodePath path = self as INodePath;
-            // Impact detection is read from the first profile record, the same record the other
-            // 17.00.00 constraints use.
-            var profileRec = path.GetRecSetOfTopLevel("ConventionalEmergencyProfiles")[0];
+            // Impact detection is read from the profile that owns this tone entry, as in the other
+            // 17.00.00 constraints.
+            var profileRec = path.GetIntraTopSetRecord("ConventionalEmergencyProfiles");
             IListField emerToneField = self.GetSibling(NodeNamePool.EmerTone) as IListField;
             IIntegerField emerTonePeriodField = self.GetSibling(NodeNamePool.EmerTonePeriodSec) as IIntegerField;
             var emergencyWideRec = path.GetRecSetOfTopLevel(RecordSetNamePool.EmergencyWide)[0];

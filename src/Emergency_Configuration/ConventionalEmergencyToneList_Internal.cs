@@ -1,11 +1,6 @@
 using System.Linq;
 using ASTRO.RadioFeatures.Consts;
 using BL.Core.Interface;
-using BL.Utility;
-using SSL.Codeplug;
-using AE.ICD.Common;
-using Pritatro.CommonCPS.Utility;
-using Pritatro.CommonError.Exception;
 using Pritatro.Common.CustomException;
 
 namespace ASTRO.RadioFeatures.Constraints.Emergency_Configuration

@@ -2,12 +2,8 @@ using System;
 using System.Linq;
 using ASTRO.RadioFeatures.Consts;
 using BL.Core.Interface;
-using BL.Utility;
-using BL.Utility.Constants;
-using CommonDBConstants;
-using Pritatro.CommonCPS.Utility;
-using Pritatro.CommonError.Exception;
 using Pritatro.Common.CustomException;
+using Pritatro.CommonCPS.Server.EntityModel;
 
 namespace ASTRO.RadioFeatures.Constraints.Emergency_Configuration
 {

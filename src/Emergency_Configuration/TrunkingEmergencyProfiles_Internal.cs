@@ -3,13 +3,9 @@
 using System;
 using BL.Core.Interface;
 using Pritatro.Common.CustomException;
-using BaseLine.Runtime.RecordSimpleItems;
-using Pritatro.Common.Utilities;
 using ASTRO.RadioFeatures.Constraints.Utility;
-using ASTRO.RadioFeatures.Constraints.DataModel;
 using Pritatro.CommonCPS.Server.EntityModel;
 using ASTRO.RadioFeatures.Consts;
-using BaseLine.Validation;
 using System.Runtime.InteropServices;
 
 

@@ -47,9 +47,8 @@ namespace ASTRO.RadioFeatures.Constraints.Emergency_Configuration
             IListField manDownField = emergencyWideRecord.GetField("EmerWideManDownTrigger_A40001") as IListField;
             IListField manDownConfigurabilityGranularityLevelField = emergencyWideRecord.GetField("ManDownConfigurabilityGranularityLevel_42057") as IListField;
             IBoolField triggedByManDownField = emergencyWideRecord.GetField("TriggedByManDown_42135") as IBoolField;
-            // Only the first TrunkingEmergencyProfiles record is read, so the impact-detection
-            // flag comes from that record whatever profile self belongs to.
-            IRecord TrunkingEmergencyProfilesRecord = self.GetRecSetOfTopLevel("TrunkingEmergencyProfiles")[0];
+            // The impact-detection flag comes from the profile that owns this tone entry.
+            IRecord TrunkingEmergencyProfilesRecord = self.GetIntraTopSetRecord("TrunkingEmergencyProfiles");
             IBoolField TrkEmerProfImpactDetectionEnField = TrunkingEmergencyProfilesRecord.GetField("TrkEmerProfImpactDetectionEn_A43392") as IBoolField;
             IListField impactDetectionConfigLevelField = emergencyWideRecord.GetField("EmerWideImpactDetectionConfigLevel_A43384") as IListField;
             if (TrkEmerProfImpactDetectionEnField != null && triggedByManDownField != null)
@@ -113,7 +112,7 @@ namespace ASTRO.RadioFeatures.Constraints.Emergency_Configuration
             IListField manDownField = emergencyWideRecord.GetField("EmerWideManDownTrigger_A40001") as IListField;
             IListField manDownConfigurabilityGranularityLevelField = emergencyWideRecord.GetField("ManDownConfigurabilityGranularityLevel_42057") as IListField;
             IBoolField triggedByManDownField = emergencyWideRecord.GetField("TriggedByManDown_42135") as IBoolField;
-            IRecord TrunkingEmergencyProfilesRecord = self.GetRecSetOfTopLevel("TrunkingEmergencyProfiles")[0];
+            IRecord TrunkingEmergencyProfilesRecord = self.GetIntraTopSetRecord("TrunkingEmergencyProfiles");
             IBoolField TrkEmerProfImpactDetectionEnField = TrunkingEmergencyProfilesRecord.GetField("TrkEmerProfImpactDetectionEn_A43392") as IBoolField;
             IListField impactDetectionConfigLevelField = emergencyWideRecord.GetField("EmerWideImpactDetectionConfigLevel_A43384") as IListField;
             if (TrkEmerProfImpactDetectionEnField != null && triggedByManDownField != null)
@@ -178,7 +177,7 @@ namespace ASTRO.RadioFeatures.Constraints.Emergency_Configuration
             IListField manDownField = emergencyWideRecord.GetField("EmerWideManDownTrigger_A40001") as IListField;
             IListField manDownConfigurabilityGranularityLevelField = emergencyWideRecord.GetField("ManDownConfigurabilityGranularityLevel_42057") as IListField;
             IBoolField triggedByManDownField = emergencyWideRecord.GetField("TriggedByManDown_42135") as IBoolField;
-            IRecord TrunkingEmergencyProfilesRecord = self.GetRecSetOfTopLevel("TrunkingEmergencyProfiles")[0];
+            IRecord TrunkingEmergencyProfilesRecord = self.GetIntraTopSetRecord("TrunkingEmergencyProfiles");
             IBoolField TrkEmerProfImpactDetectionEnField = TrunkingEmergencyProfilesRecord.GetField("TrkEmerProfImpactDetectionEn_A43392") as IBoolField;
             IListField impactDetectionConfigLevelField = emergencyWideRecord.GetField("EmerWideImpactDetectionConfigLevel_A43384") as IListField;
             if (TrkEmerProfImpactDetectionEnField != null && triggedByManDownField != null)

@@ -1,9 +1,6 @@
 using System;
 using BL.Core.Interface;
-using SharedUtility.ComponentConstraints;
 using ASTRO.RadioFeatures.Consts;
-using BL.Core.AttributeUtility;
-using BL.Utility;
 
 namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
 {

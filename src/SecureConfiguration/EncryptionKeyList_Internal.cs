@@ -298,9 +298,8 @@ namespace ASTRO.RadioFeatures.Constraints.SecureConfiguration
                 encrLen = value.Length;
             }
             // encrLen is 0 when value is null, but PadLeft on line 281 is still called on value,
-            // so null reaches that call. A value longer than ten characters makes Substring throw
-            // here.
-            string compStr = "**********".Substring(0,encrLen);
+            // so null reaches that call.
+            string compStr = "**********".Substring(0,Math.Min(encrLen, 10));
             
             // Values of ten characters or more are returned unchanged. Shorter values are padded
             // to ten: all asterisks pad with '*' (for example "***" becomes ten asterisks), and

@@ -2,6 +2,7 @@ namespace ASTRO.RadioFeatures.Constraints.SecureConfiguration
 {
     using BL.Core.Interface;
     using Pritatro.CommonCPS.Server.EntityModel;
+    using Pritatro.CommonCPS.Server.TypeLibrary;
     
     /// <summary>
     /// Represents constraints associated with Secure Hardware Encryption Keys

@@ -1,6 +1,5 @@
 using ASTRO.RadioFeatures.Consts;
 using BL.Core.Interface;
-using BL.Utility;
 using Pritatro.CommonCPS.Server.CommonDBConstants;
 using Pritatro.CommonCPS.Server.EntityModel;
 using SharedUtility;

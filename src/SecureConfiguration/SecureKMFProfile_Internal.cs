@@ -1,6 +1,5 @@
 using ASTRO.RadioFeatures.Consts;
 using BL.Core.Interface;
-using BL.Utility;
 using Pritatro.Common.CustomException;
 using SharedUtility;
 using System;

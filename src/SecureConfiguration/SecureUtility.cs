@@ -1,6 +1,5 @@
 using ASTRO.RadioFeatures.Consts;
 using BL.Core.Interface;
-using BL.Utility;
 
 namespace ASTRO.RadioFeatures.Constraints.SecureConfiguration
 {

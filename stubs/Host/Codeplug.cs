@@ -180,7 +180,7 @@ namespace BL.Core.Host
         public string FindStringValueByCPValue(int value) => value >= 0 && value < Choices.Count ? Choices[value] : null;
     }
 
-    public class RefField : Field, IRefField
+    public partial class RefField : Field, IRefField
     {
         public string Value { get; set; }
 

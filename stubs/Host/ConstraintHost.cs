@@ -65,14 +65,32 @@ namespace BL.Core.Host
             return (from.Length == 0 || version >= ParseVersion(from)) && (below.Length == 0 || version < ParseVersion(below));
         }
 
-        private static bool Hosts(Rule rule, Node node)
+        private bool Hosts(Rule rule, Node node)
         {
             switch (rule.Target)
             {
                 case "Record": return node is Record && node.RecSet?.Name == rule.SetName;
                 case "RecSet": return node is RecordSet && node.Name == rule.SetName;
-                default: return node is Field && node.Name == rule.Target;
+                default: return node is Field && node.Name == rule.Target
+                    && (InSet(node, rule.SetName) || !Rules.Any(r => r.Target == rule.Target && InSet(node, r.SetName)));
             }
+        }
+
+        /// <summary>
+        /// The node lies in a set of that name. A field rule runs on the fields of its name inside
+        /// its class's set, not on a field of the same name in another set; where no class hosting
+        /// the name is named after a set around the field, it runs by name alone.
+        /// </summary>
+        private static bool InSet(Node node, string setName)
+        {
+            for (Node n = node.ParentNode; n != null; n = n.ParentNode)
+            {
+                if (n is RecordSet set && set.Name == setName)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <summary>The rules of that kind hosted on the node whose versions hold the codeplug's.</summary>
@@ -93,6 +111,7 @@ namespace BL.Core.Host
         public object Evaluate(Node node, string kind, object argument = null)
         {
             object result = null;
+            node.Doc.Host = this;
             foreach (Rule rule in RulesOn(node, kind).ToList())
             {
                 object answer = Invoke(rule, node, argument);

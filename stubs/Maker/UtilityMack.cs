@@ -5,7 +5,7 @@ using BL.Core.Interface;
 
 namespace ASTRO.RadioFeatures.Utility
 {
-    public static class UtilityMack
+    public static partial class UtilityMack
     {
         public const string ProductModelIdentifier = "RadInfoLabtoolProductModelIdentifier_A37178";
 
