@@ -1,7 +1,6 @@
 using BL.Core;
 using BL.Core.Interface;
 using CommonASK;
-using BL.Core.Utility;
 using Pritatro.Common.CustomException;
 using Pritatro.CommonCPS.Server.EntityModel;
 using ASK.Interface;

@@ -39,7 +39,7 @@ namespace BL.Core.Interface
     }
 
     /// <summary>A node that owns record sets.</summary>
-    public interface INodeSet
+    public partial interface INodeSet
     {
         /// <summary>The owned sets by name.</summary>
         IEnumerable<KeyValuePair<string, ISet>> SetsCollection { get; }

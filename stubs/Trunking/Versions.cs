@@ -1,9 +1,9 @@
-// Stand-in for the maker's codeplug version helpers (BL.Core.Utility.BLVersion, BL.Utility.GlobalUtility).
+// Stand-in for the host's codeplug version helpers (BL.Core.Interface.BLVersion, BL.Utility.GlobalUtility).
 using System;
 using System.Linq;
-using BL.Core.Utility;
+using BL.Core.Interface;
 
-namespace BL.Core.Utility
+namespace BL.Core.Interface
 {
     /// <summary>A codeplug version such as "R15.00.00" or "19.00.00", compared part by part.</summary>
     public sealed partial class BLVersion : IComparable<BLVersion>
