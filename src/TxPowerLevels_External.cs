@@ -7,7 +7,6 @@ using ASTRO.RadioFeatures.Consts;
 using BL.Core.Interface;
 using ASTRO.RadioFeatures.Utility;
 using Pritatro.CommonCPS.Server.EntityModel;
-using Pritatro.CommonCPS.BufferStream.ReadWrite;
 #endregion
 
 namespace ASTRO.RadioFeatures.Constraints

@@ -28,7 +28,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         /// <summary>A radio (Radio() with more options and RadioWide content) and one personality with one frequency-options record.</summary>
         private static Codeplug Channel(string personality, string options, bool mixedVoteScan = false, string radioWide = "", string radioOptions = "")
         {
-            string[] radio = Radio();
+            string[] radio = TestCodeplug.Radio();
             radio[1] = radio[1].Replace("</Record></RecSet>", radioOptions + "</Record></RecSet>");
             radio[2] = radio[2].Substring(0, radio[2].Length - "</Record></RecSet>".Length) + radioWide + "</Record></RecSet>";
             personality += F("CnvPerFeaturesMixedVoteScanEnable_A38723", "Bool", mixedVoteScan) + F("CnvPerFeaturesMixedVoteScanTxSteering_A38878", "Bool", false);

@@ -26,7 +26,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             };
             string sets = string.Concat(lists.Select(l => l.Split(':')).Select(l => Set(l[0],
                 string.Concat(l[1].Split(',').Select(n => F(n, "Decimal", n == field ? value : 851.0125m))))));
-            return Load(version, (radio.Length > 0 ? radio : Radio()).Append(Set("FactoryOverrides", F("RadWideAdvancedFactoryOverrides_A8004", "Bool", enabled) + sets)).ToArray());
+            return Load(version, (radio.Length > 0 ? radio : TestCodeplug.Radio()).Append(Set("FactoryOverrides", F("RadWideAdvancedFactoryOverrides_A8004", "Bool", enabled) + sets)).ToArray());
         }
 
         private static Field Field(Codeplug codeplug, string name) => codeplug.AllNodes().OfType<Field>().Single(f => f.Name == name);
@@ -60,7 +60,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         {
             const string name = "FctOrdsRxSSIClockRateListTxModeTxFrequencyMHz_A42777";
             Field closed = Field(Overrides(true, field: name, value: 700m), name);
-            Field open = Field(Overrides(true, "R20.00.00", name, 700m, Radio(openFrequency: true)), name);
+            Field open = Field(Overrides(true, "R20.00.00", name, 700m, TestCodeplug.Radio(openFrequency: true)), name);
 
             Assert.Equal(false, Host.Evaluate(closed, "Valid"));
             Assert.Equal(new object[] { CommonError.FacOvrrdErrorCode_FxOrdsInputTxFrequencyMHzNotInFrequencyBand }, closed.Errors);
@@ -98,7 +98,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         public void TheCodeplugVersionPicksTheRuleVariant(string version, bool valid)
         {
             const string name = "FctOrdsRxSSIClockRateListRxFrequencyMHz_A42468";
-            string[] radio = Radio(rxSplit: "ID_P_700M_2", rxStart: 769, rxEnd: 775);
+            string[] radio = TestCodeplug.Radio(rxSplit: "ID_P_700M_2", rxStart: 769, rxEnd: 775);
             Field field = Field(Overrides(true, version, name, 770m, radio), name);
 
             Assert.Equal(valid, Host.Evaluate(field, "Valid"));
@@ -113,7 +113,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         public void FreonRadiosTakeTheirBandsFromTheirOwnOption(int productModel, string freonBand, bool valid)
         {
             const string name = "FctOrdsRxSSIClockRateListRxFrequencyMHz_A42468";
-            string[] radio = Radio(productModel, primaryBand: "ID_QA00570VHF", freonBand: freonBand);
+            string[] radio = TestCodeplug.Radio(productModel, primaryBand: "ID_QA00570VHF", freonBand: freonBand);
             Field field = Field(Overrides(true, "R20.00.00", name, 852.5m, radio), name);
 
             Assert.Equal(valid, Host.Evaluate(field, "Valid"));

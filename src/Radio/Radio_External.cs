@@ -5,7 +5,6 @@ using Pritatro.Common.CustomException;
 using Pritatro.CommonCPS.Server.CommonDBConstants;
 using BL.Core.Interface;
 using SharedUtility;
-using ASTRO.RadioFeatures.Data.Interface;
 using ASTRO.RadioFeatures.Consts;
 using ASTRO.RadioFeatures.Constraints.Utility;
 using Pritatro.CommonCPS.Server.EntityModel;

@@ -3,7 +3,6 @@ namespace ASTRO.RadioFeatures.Constraints.Radio
     #region Using Directives
 
     using BL.Core.Interface;
-    using BL.Utility;
     using Pritatro.Common.CustomException;
     using Pritatro.CommonCPS.Server.EntityModel;
     using SharedUtility;

@@ -1,10 +1,8 @@
 using System;
 using System.Data;
 using Pritatro.Common.CustomException;
-using BL.Core;
 using BL.Core.Interface;
 using BL.Core.Entity;
-using BL.Utility;
 using ASTRO.RadioFeatures.Consts;
 using Pritatro.CommonCPS.Server.EntityModel;
 using Pritatro.CommonCPS.Server.CommonDBConstants;

@@ -3,12 +3,9 @@ using BL.Core.Interface;
 using System;
 using System.Linq;
 using ASTRO.RadioFeatures.Consts;
-using Pritatro.CommonCPS.Core.ResourceRepository.Interface;
 using Pritatro.CommonCPS.Server.CommonDBConstants;
 using Pritatro.CommonCPS.Server.EntityModel;
-using Pritatro.CommonCPS.Server.IPEngineeringConstraint;
 using Pritatro.Common.CustomException;
-using BL.Utility;
 namespace ASTRO.RadioFeatures.Constraints.RadioProfiles
 {
     /// <summary>

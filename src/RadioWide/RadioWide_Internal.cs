@@ -21,6 +21,9 @@ using System.Net;
 
 namespace ASTRO.RadioFeatures.Constraints.RadioWide
 {
+    using static BL.Core.Interface.HostNodeTypes;
+    using static ASTRO.RadioFeatures.Consts.RadioWideFieldNames;
+
     /// <summary>
     /// Represents class for containing the attached functions  related to radio wide settings.
     /// </summary>

@@ -1,6 +1,6 @@
 using BL.Core.Interface;
 using ASTRO.RadioFeatures.Consts;
-using Motorola.Common.CustomException;
+using Pritatro.Common.CustomException;
 using System;
 using System.Linq;
 

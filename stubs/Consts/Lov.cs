@@ -986,6 +986,11 @@ namespace ASTRO.RadioFeatures.Consts
         public static readonly LovItem ID_UNASSIGNED = new LovItem(nameof(ID_UNASSIGNED));
     }
 
+    public static partial class RadCfgVirtualPartnerMode_Lov
+    {
+        public static readonly LovItem ID_BROADBAND_VIRTUAL_PARTNER_MODE = new LovItem(nameof(ID_BROADBAND_VIRTUAL_PARTNER_MODE));
+    }
+
     public static partial class RadErgCtrlHeadO9DataButtonTrkFeature_A36526_Lov
     {
         public static readonly LovItem ID_ACTIONCONSOLIDATION = new LovItem(nameof(ID_ACTIONCONSOLIDATION));
@@ -1432,6 +1437,7 @@ namespace ASTRO.RadioFeatures.Consts
 
     public static partial class RadWideAdvancedSmartLowBatteryAlert_A9165_Lov
     {
+        public static readonly LovItem ID_EARLYWARNING = new LovItem(nameof(ID_EARLYWARNING));
         public static readonly LovItem ID_STANDARD = new LovItem(nameof(ID_STANDARD));
     }
 
@@ -1439,6 +1445,13 @@ namespace ASTRO.RadioFeatures.Consts
     {
         public static readonly LovItem ID_BASIC = new LovItem(nameof(ID_BASIC));
         public static readonly LovItem ID_ENHANCED = new LovItem(nameof(ID_ENHANCED));
+    }
+
+    public static partial class RadWideBluetoothBluetoothDropTimer_A37038_Lov
+    {
+        public static readonly LovItem ID_P_2HR = new LovItem(nameof(ID_P_2HR));
+        public static readonly LovItem ID_P_4HR = new LovItem(nameof(ID_P_4HR));
+        public static readonly LovItem ID_P_8HR = new LovItem(nameof(ID_P_8HR));
     }
 
     public static partial class RadWideBluetoothBluetoothPairingType_A37036_Lov
@@ -1451,6 +1464,7 @@ namespace ASTRO.RadioFeatures.Consts
     {
         public static readonly LovItem ID_PRIMARYRADIO = new LovItem(nameof(ID_PRIMARYRADIO));
         public static readonly LovItem ID_SECONDARYRADIO = new LovItem(nameof(ID_SECONDARYRADIO));
+        public static readonly LovItem ID_SELECTEDRADIO = new LovItem(nameof(ID_SELECTEDRADIO));
     }
 
     public static partial class RadWideDualRadioSelection_A42236_Lov
@@ -1805,7 +1819,11 @@ namespace ASTRO.RadioFeatures.Consts
 
     public static partial class SwitchConventionalSwitchesPosition1_A12643_Lov
     {
+        public static readonly LovItem ID_BLANK = new LovItem(nameof(ID_BLANK));
+        public static readonly LovItem ID_IGNITIONONLYPOWERUP = new LovItem(nameof(ID_IGNITIONONLYPOWERUP));
         public static readonly LovItem ID_PTTTXINHIBIT = new LovItem(nameof(ID_PTTTXINHIBIT));
+        public static readonly LovItem ID_REQUIRED = new LovItem(nameof(ID_REQUIRED));
+        public static readonly LovItem ID_SOFTPOWEROFF = new LovItem(nameof(ID_SOFTPOWEROFF));
         public static readonly LovItem ID_TXINHIBIT = new LovItem(nameof(ID_TXINHIBIT));
     }
 

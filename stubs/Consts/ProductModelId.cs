@@ -14,6 +14,7 @@ namespace ASTRO.RadioFeatures.Consts
         PMTP8750,
         R56,
         XTS5000_T8N_900,
-        APX4000XH
+        APX4000XH,
+        WorldWidePro
     }
 }

@@ -5,6 +5,7 @@ namespace Pritatro.Common.CustomException
     {
         NoError,
         None = NoError,
+        OK = NoError,
         GEN_UNEXPECTED_ERROR,
         NullOrEmptyValue,
         INCORRECT_SIZE_IP_ADDRESS,
@@ -27,6 +28,19 @@ namespace Pritatro.Common.CustomException
         DataProfileBTDUNPeerIP1SameToClient,
         DataProfileBTDUNSUIP1Empty,
         DataProfileBTDUNSUIP1SameToClient,
-        IP1AndIP2InputRequired
+        IP1AndIP2InputRequired,
+        INVALID_IP_ADDRESSES_ON_SAME_SUBNET,
+        SUBSCRIBER_ADDRESS_AND_DVR_PEER_SUBNET_MISMATCH,
+        InValidUserNameCharacters,
+        InValidUserPINNonNumericValue,
+        InValidUserPINLengthError,
+        InValidLogincharAcc,
+        InValidUserLoginUnitIDFirstcharacter,
+        DataWideBTDUNPeerIPAddressContent,
+        DataWideBTDUNPeerIPAddressShouldStartBTDUNPERPoolIPAddress,
+        DataWideBTDUNPeerIPAddressShouldEnd50,
+        DataWideBTDUNPeerIPAddressShouldNotBeSameAsBTDUNSUIPAddress,
+        DataWideBTDUNSUIPAddressContent,
+        DataWideBTDUNSUIPAddressShouldStartBTDUNSUPoolIPAddress
     }
 }
