@@ -108,7 +108,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         public void FailsoftTxFrequencyFollowsItsRxFrequencyIn800MHz(double rx, double tx)
         {
             string talkgroups = Set("ASTRO25FNETalkgroup", F("TrkPerTalkgroupFailsoftRxFrequencyMHz_A8001", "Decimal", (decimal)rx) + F("TrkPerTalkgroupFailsoftTxFrequencyMHz_A8003", "Decimal", 0));
-            var txField = (DecimalField)Field(Load("R20.00.00", Radio().Concat(Trunking(fneSets: talkgroups)).ToArray()), $"{Fne}[0]/ASTRO25FNETalkgroup[0]/TrkPerTalkgroupFailsoftTxFrequencyMHz_A8003");
+            var txField = (DecimalField)Field(Load("R20.00.00", TestCodeplug.Radio().Concat(Trunking(fneSets: talkgroups)).ToArray()), $"{Fne}[0]/ASTRO25FNETalkgroup[0]/TrkPerTalkgroupFailsoftTxFrequencyMHz_A8003");
 
             Host.Evaluate(txField, ConstraintHost.PassiveValueSetter);
 

@@ -32,6 +32,19 @@ namespace Pritatro.Common.CustomException
         IP1AndIP2InputRequired,
         EQUAL_TRUNK_CONVENTIONAL_TG_ID,
         EQUAL_TRUNK_SYS_TG_ID,
-        TrkSysGeneralUnitID_A12651_INVALID
+        TrkSysGeneralUnitID_A12651_INVALID,
+        INVALID_IP_ADDRESSES_ON_SAME_SUBNET,
+        SUBSCRIBER_ADDRESS_AND_DVR_PEER_SUBNET_MISMATCH,
+        InValidUserNameCharacters,
+        InValidUserPINNonNumericValue,
+        InValidUserPINLengthError,
+        InValidLogincharAcc,
+        InValidUserLoginUnitIDFirstcharacter,
+        DataWideBTDUNPeerIPAddressContent,
+        DataWideBTDUNPeerIPAddressShouldStartBTDUNPERPoolIPAddress,
+        DataWideBTDUNPeerIPAddressShouldEnd50,
+        DataWideBTDUNPeerIPAddressShouldNotBeSameAsBTDUNSUIPAddress,
+        DataWideBTDUNSUIPAddressContent,
+        DataWideBTDUNSUIPAddressShouldStartBTDUNSUPoolIPAddress
     }
 }
