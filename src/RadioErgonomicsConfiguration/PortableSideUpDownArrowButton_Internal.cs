@@ -2,20 +2,9 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
 {
     #region Namespaces
 
-    using BL.Core.Constructor.Attribute.Product;
-    using BL.Core.General;
-    using BL.Core.General.Node;
     using BL.Core.Interface;
-    using BL.Core.Interface.Product;
-    using BL.Core.Interface.VM;
-    using BL.Core.Mediator;
-    using BL.DataAccess.Configuration;
-    using BL.DataAccess.Factory;
-    using BL.DataAccess.Interface.BaseRules;
-    using BL.DataAccess.Lov;
     using BL.Utility;
     using Pritatro.Common.CustomException;
-    using Pritatro.Common.CustomObject;
     using Pritatro.CommonCPS.Server.EntityModel;
     using ASTRO.RadioFeatures.Consts;
     #endregion

@@ -154,7 +154,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                 
                 if (!r)
                 {
-                    self.SendInvalidError(CPSErrorCodes.ConConvFobFeaturesPhyDirect);
+                    self.SendInvalidError(CPSErrorCodes.ConConvFobFeaturesScanSw);
                 }
 
                 // Scan is blocked by a Scan menu entry only when both the conventional and the

@@ -1,4 +1,3 @@
-using System.Device.Location;
 using BL.Core.Interface;
 using Pritatro.Common.CustomException;
 using ASTRO.RadioFeatures.Consts;

@@ -363,6 +363,7 @@ namespace Pritatro.Common.CustomException
         ConConvFobFeaturesKbLockWideEmer,
         ConConvFobFeaturesPhyDirect,
         ConConvFobFeaturesScanConv,
+        ConConvFobFeaturesScanSw,
         ConConvFobFeaturesScanTrk,
         ConConvFobFeaturesZoneDwnNeed,
         ConConvFobFeaturesZoneUpNeed,

@@ -1548,6 +1548,7 @@ namespace ASTRO.RadioFeatures.Consts
     public static partial class RadWideLabtoolKeypadType_A8372_Lov
     {
         public static readonly LovItem ID_MENUALLKEYS = new LovItem(nameof(ID_MENUALLKEYS));
+        public static readonly LovItem ID_MENUKEYS = new LovItem(nameof(ID_MENUKEYS));
         public static readonly LovItem ID_MENUNUMKEYS = new LovItem(nameof(ID_MENUNUMKEYS));
         public static readonly LovItem ID_MOBILEKEYSONLY = new LovItem(nameof(ID_MOBILEKEYSONLY));
     }

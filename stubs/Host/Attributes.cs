@@ -43,7 +43,8 @@ namespace BL.Core.Interface
 
         public bool Enforced { get; set; } = true;
 
-        public int RecordPos { get; set; }
+        /// <summary>The position (RecNum) of the one record the rule runs on; -1, where not given, every record.</summary>
+        public int RecordPos { get; set; } = -1;
     }
 
     /// <summary>Names the record sets a rule reads.</summary>
@@ -87,7 +88,7 @@ namespace BL.Core.Interface
     public enum ConsExceptionType
     {
         ConData, Entity, External, Field, InGradeService, MSG, Microcode, Node, PassiveValueInit,
-        PrependValue, Relative, StackOverFlow, torlalio_condition, ConventionalPersonalityLabtoolLevel, ConstraintUtility
+        PrependValue, Relative, StackOverFlow, Sys, torlalio_condition, ConventionalPersonalityLabtoolLevel, ConstraintUtility
     }
 
     public enum ConstraintLevel
@@ -124,6 +125,6 @@ namespace Pritatro.CommonCPS.Server.CommonDBConstants
     public enum ProductFamily
     {
         ASTRO, APXNEXT, ASTRO_CONV, ASTRO25, Astro = ASTRO, BSR, CAP_PLUS, CENTRACOM, CPR, CPT, DeanLi, Flex, LpLtr, MTN, P,
-        RADIO_FEATURES, RF, TaitNE, WPV, XTL, Astro25_MDC
+        P25_TRUNK, RADIO_FEATURES, RF, TaitNE, WPV, XTL, Astro25_MDC
     }
 }

@@ -216,6 +216,7 @@ namespace BL.Core.Host
         public static Codeplug Parse(XElement root)
         {
             var doc = new Codeplug((string)root.Attribute("Version"));
+            doc.Product = (string)root.Attribute("Product") ?? doc.Product;
             var refs = new List<KeyValuePair<RefField, string>>();
             doc.ReadChildren(root, doc.RootRecord, refs);
             // References are resolved once every set exists, so they may point forward.
