@@ -3,20 +3,10 @@ using System.Xml.Serialization;
 
 using BL.Core.Interface;
 
-using Pritatro.Common.Utilities;
-using Pritatro.Common.Utilities.Server.Exceptions;
 using Pritatro.Common.CustomException;
-using Pritatro.Common.Geneva;
-using Pritatro.Common.Geneva.Interface;
-using Pritatro.Common.Geneva.Interface.Server;
-using Pritatro.Common.Geneva.Interface.Server.Error;
-using Pritatro.Common.Geneva.Structures;
-using Pritatro.Common.Geneva.Sequence;
-using Pritatro.Common.Geneva.Localization;
 
 using Pritatro.CommonCPS.Server.EntityModel;
 using Pritatro.CommonCPS.ResourceRepository;
-using Pritatro.CommonCPS.Server.RFHooksInterfaces.RFToken.Tokens;
 
 using ASTRO.RadioFeatures.Consts;
 
@@ -180,7 +170,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
 		public static bool ConNumOfDekBoxesAndFeatIsModeAndNonDynamicZone(INode self)
         {
 			IRefField zoneField = self.GetSibling("DEKZone_A22566") as IRefField;
-			IField featureField = self.GetSibling("DEKButtonFeature_A21353");
+			IField featureField = self.GetSibling("DEKButtonFeature_A21353") as IField;
 			
 			// With no zone selected the dynamic check is skipped and only the box range and
 			// function decide.

@@ -4,20 +4,10 @@ using System.Xml.Serialization;
 
 using BL.Core.Interface;
 
-using Pritatro.Common.Utilities;
-using Pritatro.Common.Utilities.Server.Exceptions;
 using Pritatro.Common.CustomException;
-using Pritatro.Common.Geneva;
-using Pritatro.Common.Geneva.Interface;
-using Pritatro.Common.Geneva.Interface.Server;
-using Pritatro.Common.Geneva.Interface.Server.Error;
-using Pritatro.Common.Geneva.Structures;
-using Pritatro.Common.Geneva.Sequence;
-using Pritatro.Common.Geneva.Localization;
 
 using Pritatro.CommonCPS.Server.EntityModel;
 using Pritatro.CommonCPS.ResourceRepository;
-using Pritatro.CommonCPS.Server.RFHooksInterfaces.RFToken.Tokens;
 
 using ASTRO.RadioFeatures.Consts;
 
@@ -70,7 +60,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
         [HostNode("Editable", "DEKChannel_A22565")]
         public static bool ConNumOfDekBoxesAndFeatIsMode_ConNumOfDekBoxesAndFeatIsModeEditbl(INode self)
         {
-            IField featureField = self.GetSibling("DEKButtonFeature_A21353");
+            IField featureField = self.GetSibling("DEKButtonFeature_A21353") as IField;
             IListField dekNumberOfboxesChild = ((INodePath)self).GetIntraTopSetRecord("MobileControl").GetField("DEKNumberofDEKBoxes_A8579") as IListField;
             int index = (self.Parent as IRecord).RecNum;
 

@@ -507,8 +507,8 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
 
             // The trunking and conventional data-button indexes are synced after the defaults
             // above are set, on every new record, whatever the flags were.
-            UtilityEllazo.ConValueSetIfDataTrkIndexChanged_ConventionalIndex_Common(blRecord.GetField(CHO3DataButtonConvIndex_A41419_Consts.NodeName) as IRefField);
-            UtilityEllazo.ConValueSetIfDataCnvIndexChanged_TrunkingIndex_Common(blRecord.GetField(CHO3DataButtonTrkIndex_A41420_Consts.NodeName) as IRefField);
+            UtilityMack.ConValueSetIfDataTrkIndexChanged_ConventionalIndex_Common(blRecord.GetField(CHO3DataButtonConvIndex_A41419_Consts.NodeName) as IRefField);
+            UtilityMack.ConValueSetIfDataCnvIndexChanged_TrunkingIndex_Common(blRecord.GetField(CHO3DataButtonTrkIndex_A41420_Consts.NodeName) as IRefField);
         }
 
     }

@@ -1,12 +1,9 @@
 using System.Linq;
-using ASTRO.RadioFeatures.Constraints.Common;
 using ASTRO.RadioFeatures.Consts;
-using ASTRO.Utility.DBHelper;
 using ASTRO.RadioFeatures.Utility;
 using BL.Core.Interface;
 using BL.Utility;
 using Pritatro.Common.CustomException;
-using Resources = Pritatro.CommonCPS.Server.ResourceRepository.DynamicLanguage.GetString;
 
 namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
 {

@@ -1,7 +1,5 @@
 using ASTRO.RadioFeatures.Consts;
-using BL.Agent.Entities.Generated;
 using BL.Core.Interface;
-using CC;
 using Pritatro.Common.CustomException;
 
 namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration

@@ -2,9 +2,6 @@ using System;
 using BL.Core.Interface;
 using BL.Utility;
 using ASTRO.Utility;
-using SharedUtility.ComponentConstraints;
-using BL.Core.AttributeUtility;
-using ASTRO.RadioFeatures.Constraints.Common;
 using ASTRO.RadioFeatures.Consts;
 
 namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration

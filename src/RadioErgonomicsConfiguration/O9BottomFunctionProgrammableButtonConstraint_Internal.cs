@@ -1,8 +1,6 @@
 using ASTRO.RadioFeatures.Consts;
 using System.Collections.Generic;
-using BL.Agent.Entities.Generated;
 using BL.Core.Interface;
-using CC;
 using Pritatro.CommonCPS.Server.EntityModel;
 using Pritatro.Common.CustomException;
 namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration

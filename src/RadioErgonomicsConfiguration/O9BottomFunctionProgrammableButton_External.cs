@@ -4,7 +4,6 @@
 using BL.Core.Interface;
 using Pritatro.CommonCPS.Server.EntityModel;
 using ASTRO.RadioFeatures.Consts;
-using BL.Utility.Constraints;
 using System;
 using Pritatro.Common.CustomException;
 using Pritatro.CommonCPS;

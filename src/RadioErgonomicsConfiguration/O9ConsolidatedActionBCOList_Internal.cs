@@ -2,9 +2,6 @@ using System.Linq;
 using BL.Core.Interface;
 using Pritatro.Common.CustomException;
 using BL.Utility;
-using ASTRO.Utility.ConfusabilityBridge;
-using HooksRepository;
-using ASTRO.RadioFeatures.ConstraintsUtility;
 using ASTRO.RadioFeatures.Consts;
 using BL.RFHooksInterfaces;
 
@@ -22,7 +19,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
         [HostNode("PassiveValueSetter", "RadErgoControlO9ACBCOListIndex_A36668")]
         public static void ConValueSetIfTopButtomACOrLBIndexChanged_ConValueSetIfBottomBtnIndexIsChanged_ConValueSetIfDataTrkIndexChanged_ConValueSetIfDataCnvIndexChanged(INode self)
         {           
-            IRecord RecordInfo = self.RecSet;
+            IRecord RecordInfo = self.RecSet as IRecord;
             IRecord CPSIntraTopSetRecord = ((INodePath)self).GetIntraTopSetRecord("MobileControl");
             IListField FieldInfo = self.GetSibling("RadErgoControlO9ACBCOListBco_A36666") as IListField;
             IRefField ConstraintID = self as IRefField;

@@ -2,9 +2,6 @@ using System;
 using BL.Core.Interface;
 using Pritatro.Common.CustomException;
 using BL.Utility;
-using ASTRO.Utility.ConfusabilityBridge;
-using HooksRepository;
-using ASTRO.RadioFeatures.ConstraintsUtility;
 using ASTRO.RadioFeatures.Consts;
 using BL.RFHooksInterfaces;
 

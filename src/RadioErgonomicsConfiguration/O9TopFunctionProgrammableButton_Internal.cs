@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using BL.Core.Interface;
 using Pritatro.Common.CustomException;
-using SharedUtility.ComponentConstraints;
 using BL.Utility;
 using ASTRO.Utility;
-using ASTRO.RadioFeatures.Constraints.Common;
 using ASTRO.RadioFeatures.Consts;
 
 namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
