@@ -50,7 +50,8 @@ public static class Program
         string result;
         try
         {
-            result = Convert.ToString(evaluate());
+            object value = evaluate();
+            result = value is IEnumerable<string> list ? string.Join(",", list) : Convert.ToString(value);
         }
         catch (Exception e)
         {

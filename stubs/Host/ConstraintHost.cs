@@ -173,12 +173,17 @@ namespace BL.Core.Host
                     Invoke(rule, self, field);
                 }
             }
-            // A record's setter that names no trigger runs on any change under that record.
+            // A record's setter that names no trigger runs on any change under that record, and so
+            // does the setter of a set the record owns (below the root).
             for (Node record = field.ParentNode; record != null; record = record.ParentNode?.ParentNode)
             {
-                foreach (Rule rule in RulesOn(record, ActiveValueSetter).Where(r => r.Triggers.Length == 0).ToList())
+                var sets = record.ParentNode == null ? new List<RecordSet>() : ((Record)record).children.OfType<RecordSet>().ToList();
+                foreach (Node self in new[] { record }.Concat(sets))
                 {
-                    Invoke(rule, record, field);
+                    foreach (Rule rule in RulesOn(self, ActiveValueSetter).Where(r => r.Triggers.Length == 0).ToList())
+                    {
+                        Invoke(rule, self, field);
+                    }
                 }
             }
         }

@@ -3,7 +3,6 @@
 // their defaults, the sets a ref field may refer into, and the list field whose items can be enabled.
 using System;
 using System.Collections.Generic;
-using System.Xml.Linq;
 using BL.Core.Interface;
 
 namespace BL.Core.Interface
