@@ -66,7 +66,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
             IListField _keypadSelectionField = self.GetSibling(RadErgCtrlKeypadGeneralKeypadButtonFeature_A41071.KEY) as IListField;
             // Index 0 assumes the top level radio wide record set holds at least one record; an
             // empty set would throw here.
-            IRecord _wideFeatureRecord = self.GetRecSetOfTopLevel(RadioWide.REFSET)[0];
+            IRecord _wideFeatureRecord = self.GetRecSetOfTopLevel(Consts.RadioWide.REFSET)[0];
             IBoolField _relayControllerField = _wideFeatureRecord[RadWideUniversalRelayControllerEquipped_A37191.KEY] as IBoolField;
             IListField _wideDualSelectionField = _wideFeatureRecord[RadWideDualRadioSelection_A42236.KEY] as IListField;
             // The index applies only to the relay pattern feature, and only when a relay
@@ -88,7 +88,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
         public static bool ConIsKeypadIndexApplicable_120000(INode self)
         {
             IListField _keypadSelectionField = self.GetSibling(RadErgCtrlKeypadGeneralKeypadButtonFeature_A41071.KEY) as IListField;
-            IRecord _wideFeatureRecord = self.GetRecSetOfTopLevel(RadioWide.REFSET)[0];
+            IRecord _wideFeatureRecord = self.GetRecSetOfTopLevel(Consts.RadioWide.REFSET)[0];
             IListField _wideDualSelectionField = _wideFeatureRecord[RadWideDualRadioSelection_A42236.KEY] as IListField;
             IBoolField _relayControllerField = _wideFeatureRecord[RadWideUniversalRelayControllerEquipped_A37191.KEY] as IBoolField;
 
@@ -118,7 +118,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
             // This starts false and becomes true only when the dual radio selection is secondary.
             bool result = false;
             IListField _keypadSelectionField = self.GetSibling(RadErgCtrlKeypadGeneralKeypadButtonFeature_A41071.KEY) as IListField;
-            IRecord _wideFeatureRecord = self.GetRecSetOfTopLevel(RadioWide.REFSET)[0];
+            IRecord _wideFeatureRecord = self.GetRecSetOfTopLevel(Consts.RadioWide.REFSET)[0];
             IListField _wideDualSelectionField = _wideFeatureRecord[RadWideDualRadioSelection_A42236.KEY] as IListField;
             IBoolField _relayControllerField = _wideFeatureRecord[RadWideUniversalRelayControllerEquipped_A37191.KEY] as IBoolField;
 
@@ -161,7 +161,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
             IRecSet dekVipRecSet = radioErgonomics.GetRecSetFromSelf(DEKVIP.REFSET);
 
             // WidefeatureRecord
-            IRecord wideFeatureRecord = self.GetRecSetOfTopLevel(RadioWide.REFSET)[0];
+            IRecord wideFeatureRecord = self.GetRecSetOfTopLevel(Consts.RadioWide.REFSET)[0];
             // Despite the name, this reads the universal relay controller equipped flag, which the
             // relay pattern branch tests.
             IBoolField _secondarySelectionField = wideFeatureRecord[RadWideUniversalRelayControllerEquipped_A37191.KEY] as IBoolField;
@@ -322,7 +322,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
             IRecSet dekVipRecSet = radioErgonomics.GetRecSetFromSelf(DEKVIP.REFSET);
 
             // WidefeatureRecord
-            IRecord wideFeatureRecord = self.GetRecSetOfTopLevel(RadioWide.REFSET)[0];
+            IRecord wideFeatureRecord = self.GetRecSetOfTopLevel(Consts.RadioWide.REFSET)[0];
             // Despite the name, this reads the universal relay controller equipped flag, which the
             // relay pattern branch tests.
             IBoolField _secondarySelectionField = wideFeatureRecord[RadWideUniversalRelayControllerEquipped_A37191.KEY] as IBoolField;
