@@ -1,8 +1,6 @@
 using BL.Core.Interface;
 using ASTRO.RadioFeatures.Consts;
 using ASTRO.RadioFeatures.IAR.CPS_Server.CustomException;
-using Pritatro.CommonCPS.Server.ASKInterface;
-using Pritatro.CommonCPS.Server.ConstraintLib;
 using Pritatro.CommonCPS.Server.EntityModel;
 
 namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
@@ -21,7 +19,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
         /// unassigned pattern makes it not applicable.
         /// </summary>
         [HostNode("Applicable", RadioErgoConfigACRelayPatternErrStrategy_A36583.FACTORY_NAME)]
-        [ReferSet(RadioWide.TAG_RADIOWIDE)]
+        [ReferSet(Consts.RadioWide.TAG_RADIOWIDE)]
         public static bool ConRelayPatternErrStrategyApplicable(INode self)
         {
             INode relayPatternNode = self.GetSibling(RadioErgoConfigACRelayPattern_A36582.FACTORY_NAME);
@@ -37,7 +35,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
         /// airhorn tone setting, and reports one error code per failing case.
         /// </summary>
         [HostNode("Valid_ItemValue", RadioErgoConfigACSirenType_A36584.FACTORY_NAME)]
-        [ReferSet(RadioWide.TAG_RADIOWIDE)]
+        [ReferSet(Consts.RadioWide.TAG_RADIOWIDE)]
         [ReferSet(RadioErgonomicsWide.TAG_RADIOERGONOMICSWIDE)]
         [ProductCPVersion(Version = "12.00.00")]
         public static bool ConACSirenTypeIndexValid(INode self, string value)
@@ -48,7 +46,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
             IListField paSirenCreationMode = (radioErgonomicsWideRecordSet[0] as INodePath).GetField(RadErgoWidePASirenSirenOperation_A9139.FACTORY_NAME) as IListField;
             IBoolField hiLoAirhornTones = (radioErgonomicsWideRecordSet[0] as INodePath).GetField(RadErgoWidePASirenHiLoAirhornTones_A8200.FACTORY_NAME) as IBoolField;
 
-            INodePath radioWideRecSet = (self as INodePath).GetRecSetOfTopLevel(RadioWide.TAG_RADIOWIDE)[0] as INodePath;
+            INodePath radioWideRecSet = (self as INodePath).GetRecSetOfTopLevel(Consts.RadioWide.TAG_RADIOWIDE)[0] as INodePath;
             IListField dualRadioSelection = radioWideRecSet.GetField(RadWideDualRadioSelection_A42236.FACTORY_NAME) as IListField;
 
             bool result = true;
@@ -100,12 +98,12 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
         /// controller fitted.
         /// </summary>
         [HostNode("Valid_Record", RadioErgoConfigACRelayPattern_A36582.FACTORY_NAME)]
-        [ReferSet(RadioWide.TAG_RADIOWIDE)]
+        [ReferSet(Consts.RadioWide.TAG_RADIOWIDE)]
         [ProductCPVersion(Version = "12.00.00")]
         public static bool ConRelayPatternIsValidWhenURCEquipped(INode self, IRecord refRecord)
         {
             bool result = true;
-            INodePath radioWideRecSet = (self as INodePath).GetRecSetOfTopLevel(RadioWide.TAG_RADIOWIDE)[0] as INodePath;
+            INodePath radioWideRecSet = (self as INodePath).GetRecSetOfTopLevel(Consts.RadioWide.TAG_RADIOWIDE)[0] as INodePath;
             IListField dualRadioSelection = radioWideRecSet.GetField(RadWideDualRadioSelection_A42236.FACTORY_NAME) as IListField;
             IBoolField isURCEquiped = radioWideRecSet.GetField(RadWideUniversalRelayControllerEquipped_A37191.FACTORY_NAME) as IBoolField;
 

@@ -1,7 +1,6 @@
 using BL.Core.Interface;
 using ASTRO.RadioFeatures.Consts;
 using ASTRO.RadioFeatures.IAR.CPS_Server.CustomException;
-using Pritatro.CommonCPS.Server.ConstraintLib;
 using Pritatro.CommonCPS.Server.EntityModel;
 
 namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration

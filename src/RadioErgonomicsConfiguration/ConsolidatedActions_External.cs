@@ -1,8 +1,6 @@
 using BL.Core.Interface;
 using ASTRO.RadioFeatures.Consts;
 using ASTRO.RadioFeatures.IAR.CPS_Server.CustomException;
-using Pritatro.CommonCPS.Server.ASKInterface;
-using Pritatro.CommonCPS.Server.ConstraintLib;
 using Pritatro.CommonCPS.Server.EntityModel;
 
 namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
@@ -19,7 +17,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
         /// If action type is Mode zone shall be Last to go a channel as Last otherwise error pops up
         /// </summary>
         [HostNode("Valid_PrependValue", RadioErgoConfigACGeneralChannel_A36593.FACTORY_NAME)]
-        [ReferSet(Zones.TAG_ZONES)]
+        [ReferSet(Consts.Zones.TAG_ZONES)]
         public static bool ConChannelValidity(INode self, string value)
         {
             bool result = true;
@@ -46,7 +44,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
         /// Action type is mode and Zone is selected as last channel CONTROL becomes grayed out
         /// </summary>
         [HostNode("Applicable", RadioErgoConfigACGeneralChannel_A36593.FACTORY_NAME)]
-        [ReferSet(Zones.TAG_ZONES)]
+        [ReferSet(Consts.Zones.TAG_ZONES)]
         public static bool ConChannelApplicable(INode self)
         {
             IRefField RadioErgoConfigACGeneralZone_1_ = self.GetSibling(RadioErgoConfigACGeneralZone_A36592.FACTORY_NAME) as IRefField;
@@ -75,7 +73,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
         /// To validate the Zones reference as 1-index Dynamic Zone
         /// </summary>
         [HostNode("Valid_Record", RadioErgoConfigACGeneralZone_A36592.FACTORY_NAME)]
-        [ReferSet(Zones.TAG_ZONES)]
+        [ReferSet(Consts.Zones.TAG_ZONES)]
         public static bool ConZoneReferencedIsNormalOrDynamicOneBased(INode self, IRecord refRecord)
         {
             // The record number 0 stands in only when no record is given, and that case returns

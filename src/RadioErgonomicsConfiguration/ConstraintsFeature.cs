@@ -3,13 +3,10 @@ using System;
 using BL.Core.Interface;
 using Pritatro.Common.CustomException;
 using Pritatro.CommonCPS.Server.CommonDBConstants;
-using Pritatro.CommonCPS.Server.CommonError;
 using Pritatro.CommonCPS.Server.EntityModel;
 using ASTRO.RadioFeatures.Consts;
 using ASTRO.RadioFeatures.Constraints.Utility;
 using ASTRO.Utility;
-using Pritatro.CommonCPS.ResourceRepository.RepositoryManager.CustomEnv;
-using Pritatro.CommonCPS.ResourceRepository.Error;
 
 namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
 {

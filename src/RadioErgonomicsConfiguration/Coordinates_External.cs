@@ -2,7 +2,6 @@ using BL.Core.Interface;
 using ASTRO.RadioFeatures.Consts;
 using Pritatro.Common.CustomException;
 using Pritatro.CommonCPS.Server.CommonDBConstants;
-using Pritatro.CommonCPS.Server.CommonError;
 using Pritatro.CommonCPS.Server.EntityModel;
 using ASTRO.RadioFeatures.Constraints.Utility;
 

@@ -2,10 +2,8 @@ using System;
 using BL.Core.Interface;
 using BL.Utility;
 using Pritatro.Common.CustomException;
-using ASTRO.RadioFeatures.Constraints.Common;
 using ASTRO.RadioFeatures.Consts;
 using ASTRO.Utility;
-using ASTRO.Utility.DBHelper;
 using Pritatro.CommonCPS.Server.EntityModel;
 
 namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration

@@ -1,8 +1,5 @@
 using BL.Constructor.Attribute;
 using BL.Core.Interface;
-using CommonDBConstants;
-using EntityModel;
-using Pritatro.Common.CPSDataModel;
 using Pritatro.Common.CustomException;
 using System.Device.Location;
 using System;
@@ -11,17 +8,10 @@ using Pritatro.CommonCPS.ResourceRepository;
 using ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration;
 using System.Linq;
 using ASTRO.RadioFeatures.Consts;
-using DependencyInjectionMainContainer.Containers;
 using ASTRO.RadioFeatures.Constraints.Utility;
-using ASTRO.Utility.Encryptions;
 using RFResourceRepository;
-using Pritatro.Common.Encryption;
 using BL.Core;
-using ASTRO.RadioFeatures.Constraints.MenuFiltering;
-using ASTRO.Utility.Encryptions.SecEng;
 using BL.Utility;
-using System.Diagnostics.Eventing.Reader;
-using Pritatro.Common.Dependency;
 namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
 {
     #region "Internal Constraint"

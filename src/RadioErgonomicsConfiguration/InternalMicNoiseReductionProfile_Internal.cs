@@ -1,13 +1,10 @@
 using System;
 using Pritatro.CommonCPS.Server.ResourceRepository;
-using Resources = Pritatro.CommonCPS.Server.ResourceRepository.DynamicLanguage.GetString;
 using BL.Core.Interface;
-using ASTRO.Utility.DBHelper;
 using ASTRO.RadioFeatures.Utility;
 using Pritatro.CommonCPS.Server.EntityModel;
 using Pritatro.CommonCPS.Server.CommonDBConstants;
 using Pritatro.Common.CustomException;
-using ASTRO.RadioFeatures.Constraints.Common;
 
 namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
 {

@@ -11,6 +11,12 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
     public static class RadioErgoBase
         {
             /// <summary>
+            /// Names of the display fields that the ID display table reads on its owning record.
+            /// </summary>
+            public const string DispMenuIDDisplayPTTIDDisplay_A8221_Name = "DispMenuIDDisplayPTTIDDisplay_A8221";
+            public const string PrefixIDTextSize_A22465_Name = "PrefixIDTextSize_A22465";
+
+            /// <summary>
             /// Check if StandAloneRadio is enabled
             /// </summary>
             /// <param name="self">An instance of INode</param>

@@ -805,7 +805,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                     if (sirenOperation.Value != RadErgoWidePASirenSirenOperation_A9139_Lov.ID_DISABLED.Key
                         && lockOn.Value && sirenPassReqd.Value)
                     {
-                        ((INodeInteraction)self).SendInvalidError(ErrorDictionary.ConRadioIsLockedAndSirenLockChecked.ConRadioIsLockedAndSirenLockCheckedRadioVIPErrorCode);                        
+                        ((INodeInteraction)self).SendInvalidError(ErrorDictionary.ConRadioIsLockedAndSirenLockChecked.ConRadioIsLockedAndSirenLockCheckedSWErrorCode);                        
                         return false;
                     }
 
@@ -817,7 +817,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                         var changedVal1 = (IListField)rec.GetChild("RadVipInputFeature_A21329");
                         if (changedVal1.Value == RadVipInputFeature_A21329_Lov.ID_AUXSIRENSW.Key)
                         {
-                            ((INodeInteraction)self).SendInvalidError(ErrorDictionary.ConRadioIsLockedAndSirenLockChecked.ConRadioIsLockedAndSirenLockCheckedDEKVIPErrorCode);
+                            ((INodeInteraction)self).SendInvalidError(ErrorDictionary.ConRadioIsLockedAndSirenLockChecked.ConRadioIsLockedAndSirenLockCheckedRadioVIPErrorCode);
                             return false;
                         }
                     }
@@ -827,7 +827,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                         var changedVal1 = (IListField)rec.GetChild("DEKVIPInputFeature_A21338");
                         if (changedVal1.Value == DEKVIPInputFeature_A21338_Lov.ID_AUXSIRENSW.Key)
                         {
-                            ((INodeInteraction)self).SendInvalidError(ErrorDictionary.ConRadioIsLockedAndSirenLockChecked.ConRadioIsLockedAndSirenLockCheckedSWErrorCode);                        
+                            ((INodeInteraction)self).SendInvalidError(ErrorDictionary.ConRadioIsLockedAndSirenLockChecked.ConRadioIsLockedAndSirenLockCheckedDEKVIPErrorCode);                        
                             return false;
                         }
                     }

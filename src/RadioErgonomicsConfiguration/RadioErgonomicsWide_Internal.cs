@@ -1,9 +1,7 @@
 using System;
-using ASTRO.RadioFeatures.Constraints.WifiSetting;
 using BL.Core.Interface;
 using Pritatro.Common.CustomException;
 using Pritatro.CommonCPS.Server.EntityModel;
-using ASTRO.RadioFeatures.Constraints.CommonRule;
 using Pritatro.CommonCPS.ResourceRepository;
 using ASTRO.RadioFeatures.Consts;
 

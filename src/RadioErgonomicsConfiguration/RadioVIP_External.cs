@@ -313,7 +313,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
             //Value is selected to HORNRINGTRNS, HORN, LIGHTS, EXTTXATTENUATOR, GUNLOCK1, GUNLOCK2, GUNLOCK3, FAILSOFT, OUTOFRANGE, SITE TRUNKING, 
             //                RSI AUTODIAL, CHANNEL ACTIVITY, EMERGENCY ALARM RX
 
-            bool valid_input =
+            bool listed_input =
                 (value == ASTRO.RadioFeatures.Consts.RadVipOutputFeature_A20947_Lov.ID_NULL.Key ||
                     value == ASTRO.RadioFeatures.Consts.RadVipOutputFeature_A20947_Lov.ID_HORNRINGTRNS.Key ||
                     value == ASTRO.RadioFeatures.Consts.RadVipOutputFeature_A20947_Lov.ID_HORN.Key ||
@@ -342,7 +342,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                 case 0:
                     // The first record excludes only channel activity. Record 3 excludes only RSI
                     // autodial. Records 2 and 4 exclude both.
-                    flag = (valid_input && value != ASTRO.RadioFeatures.Consts.RadVipOutputFeature_A20947_Lov.ID_CHANNELACTIVITY.Key);
+                    flag = (listed_input && value != ASTRO.RadioFeatures.Consts.RadVipOutputFeature_A20947_Lov.ID_CHANNELACTIVITY.Key);
                     if (!flag)
                     {
                         self.SendInvalidError(CPSErrorCodes.DEV_RAD_VIP_OUTPUT_FEATURE_TXOUTPUT1);
@@ -351,7 +351,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                 case 1:
                     // FR speaker control is allowed only on the second record, even though it is
                     // not in the general allow-list.
-                    flag = ((valid_input && value != ASTRO.RadioFeatures.Consts.RadVipOutputFeature_A20947_Lov.ID_RSIAUTODIAL.Key &&
+                    flag = ((listed_input && value != ASTRO.RadioFeatures.Consts.RadVipOutputFeature_A20947_Lov.ID_RSIAUTODIAL.Key &&
                         value != ASTRO.RadioFeatures.Consts.RadVipOutputFeature_A20947_Lov.ID_CHANNELACTIVITY.Key) ||
                         value == ASTRO.RadioFeatures.Consts.RadVipOutputFeature_A20947_Lov.ID_FRSPKRCONTROL.Key);
                     if (!flag)
@@ -360,7 +360,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                     }
                     break;
                 case 2:
-                    flag = (valid_input && value != ASTRO.RadioFeatures.Consts.RadVipOutputFeature_A20947_Lov.ID_RSIAUTODIAL.Key &&
+                    flag = (listed_input && value != ASTRO.RadioFeatures.Consts.RadVipOutputFeature_A20947_Lov.ID_RSIAUTODIAL.Key &&
                         value != ASTRO.RadioFeatures.Consts.RadVipOutputFeature_A20947_Lov.ID_CHANNELACTIVITY.Key);
                     if (!flag)
                     {
@@ -368,14 +368,14 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                     }
                     break;
                 case 3:
-                    flag = (valid_input && value != ASTRO.RadioFeatures.Consts.RadVipOutputFeature_A20947_Lov.ID_RSIAUTODIAL.Key);
+                    flag = (listed_input && value != ASTRO.RadioFeatures.Consts.RadVipOutputFeature_A20947_Lov.ID_RSIAUTODIAL.Key);
                     if (!flag)
                     {
                         self.SendInvalidError(CPSErrorCodes.DEV_RAD_VIP_OUTPUT_FEATURE_TXOUTPUT4);
                     }
                     break;
                 case 4:
-                    flag = (valid_input && value != ASTRO.RadioFeatures.Consts.RadVipOutputFeature_A20947_Lov.ID_RSIAUTODIAL.Key &&
+                    flag = (listed_input && value != ASTRO.RadioFeatures.Consts.RadVipOutputFeature_A20947_Lov.ID_RSIAUTODIAL.Key &&
                         value != ASTRO.RadioFeatures.Consts.RadVipOutputFeature_A20947_Lov.ID_CHANNELACTIVITY.Key);
                     if (!flag)
                     {

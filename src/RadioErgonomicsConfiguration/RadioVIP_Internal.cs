@@ -1,9 +1,7 @@
 using BL.Core.Interface;
 using BL.Utility;
-using CM.CommonError;
 using Pritatro.Common.CustomException;
 using Pritatro.CommonCPS.Server.EntityModel;
-using Pritatro.CommonCPS.Server.Entity_Model.OtaProductCommon;
 using System;
 using System.Linq;
 
@@ -38,7 +36,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
         internal static bool IsNumberOfDekBoxesZero(INode self)
         {
             
-            INodePath nodePath = self;
+            INodePath nodePath = (INodePath)self;
             IRecord mobileConRecord = nodePath.GetIntraTopSetRecord("MobileControl");
             IListField numOfDek = mobileConRecord.GetField("DEKNumberofDEKBoxes_A8579") as IListField;
             // Compares the selected list key with the key for zero boxes; any other selection
@@ -59,7 +57,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
         [HostNode(AssetGUIValidate.eAssetGUIValidator.RadioErgonomicsConfiguration_ConValueSetOfDEKBoxNum_InputFeature, AssetGUIValidate.EventTypes.PassiveValueSetter, "RadVipInputFeature_A21329", "RadioVIP", "BC - Output fromBCO", "RadVipInputFeature_A21329")]
         public static void ConValueSetOfDEKBoxNum_InputFeature(INode self)
         {
-            INodePath nodePath = self;
+            INodePath nodePath = (INodePath)self;
             IRecord mobileConRecord = nodePath.GetIntraTopSetRecord("MobileControl");
             // The slot's record number within the RadioVIP set chooses which default applies.
             int recordID = (self.Parent as IRecord).RecNum;
@@ -95,7 +93,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
         [HostNode(AssetGUIValidate.eAssetGUIValidator.RadioErgonomicsConfiguration_ConValueSetOfDEKBoxNum_OutputFeature, AssetGUIValidate.EventTypes.PassiveValueSetter, "RadVipOutputFeature_A20947", "RadioVIP", "BC - Output from BCO", "RadVipOutputFeature_A20947")]
         public static void ConValueSetOfDEKBoxNum_OutputFeature(INode self)
         {
-            INodePath nodePath = self;
+            INodePath nodePath = (INodePath)self;
             IRecord mobileConRecord = nodePath.GetIntraTopSetRecord("MobileControl");
             int recordID = (self.Parent as IRecord).RecNum;
             IListField numOfDek = mobileConRecord.GetField("DEKNumberofDEKBoxes_A8579") as IListField;

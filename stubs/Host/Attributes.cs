@@ -33,6 +33,12 @@ namespace BL.Core.Interface
             Nodes = nodes;
         }
 
+        /// <summary>The GUI validator form: the kind is the second argument and the node the last.</summary>
+        public HostNodeAttribute(AssetGUIValidate.eAssetGUIValidator validator, string type, string field, string recordSet, string text, string node)
+            : this(type, node)
+        {
+        }
+
         /// <summary>The kind, e.g. "Applicable".</summary>
         public string type { get; set; }
 
@@ -43,7 +49,8 @@ namespace BL.Core.Interface
 
         public bool Enforced { get; set; } = true;
 
-        public int RecordPos { get; set; }
+        /// <summary>The position (RecNum) of the one record the rule runs on; -1, where not given, every record.</summary>
+        public int RecordPos { get; set; } = -1;
     }
 
     /// <summary>Names the record sets a rule reads.</summary>

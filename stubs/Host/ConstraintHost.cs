@@ -29,6 +29,7 @@ namespace BL.Core.Host
             public MethodInfo Method;
             public ProductCPVersionAttribute[] Versions;
             public TriggerAttribute[] Triggers;
+            public int RecordPos;
         }
 
         public List<Rule> Rules { get; } = new List<Rule>();
@@ -48,7 +49,7 @@ namespace BL.Core.Host
                             {
                                 SetName = setting.name, Kind = host.type, Target = target, Method = method,
                                 Versions = method.GetCustomAttributes<ProductCPVersionAttribute>().ToArray(),
-                                Triggers = method.GetCustomAttributes<TriggerAttribute>().ToArray(),
+                                Triggers = method.GetCustomAttributes<TriggerAttribute>().ToArray(), RecordPos = host.RecordPos,
                             }));
                         }
                     }
@@ -98,8 +99,12 @@ namespace BL.Core.Host
             return false;
         }
 
-        /// <summary>The rules of that kind hosted on the node whose versions hold the codeplug's.</summary>
+        /// <summary>
+        /// The rules of that kind hosted on the node (on its record's position, where a rule names
+        /// one) whose versions hold the codeplug's.
+        /// </summary>
         public IEnumerable<Rule> RulesOn(Node node, string kind) => Rules.Where(r => r.Kind == kind && Hosts(r, node)
+            && (r.RecordPos < 0 || ((node as Field)?.ParentNode ?? node) is Record record && record.RecNum == r.RecordPos)
             && (r.Versions.Length == 0 || r.Versions.Any(v => v.Version == null || InRange(v.Version, node.Doc.CodeplugVersion))));
 
         /// <summary>
