@@ -30,7 +30,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         }
 
         private static string ActionConsolidation(int records) =>
-            Set("ActionConsolidation", Enumerable.Repeat(F("RadioErgoConfigACGeneralActionAllowed_A36579", "Bool", true), records).ToArray());
+            Set("ActionConsolidation", Enumerable.Repeat(F("RadioErgoConfigACGeneralActionAllowed_A36579", "Bool", true) + Set("ConsolidatedActions"), records).ToArray());
 
         /// <summary>Both data buttons run a consolidated action, each on its index.</summary>
         private static string DataButtons(int conventionalIndex = 0, int trunkingIndex = 0) =>

@@ -33,6 +33,12 @@ namespace BL.Core.Interface
             Nodes = nodes;
         }
 
+        /// <summary>The GUI validator form: the kind is the second argument and the node the last.</summary>
+        public HostNodeAttribute(AssetGUIValidate.eAssetGUIValidator validator, string type, string field, string recordSet, string text, string node)
+            : this(type, node)
+        {
+        }
+
         /// <summary>The kind, e.g. "Applicable".</summary>
         public string type { get; set; }
 
