@@ -14,7 +14,6 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
 
         public static string L(string name, string value) => F(name, "List", value);
 
-        public static Field At(Codeplug codeplug, string path) => (Field)codeplug.Find(path);
 
         private static readonly string[] Positions =
         {

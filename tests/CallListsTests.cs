@@ -9,7 +9,6 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
     /// <summary>Contacts, their ID and phone lists, hot lists and call list wide settings.</summary>
     public class CallListsTests
     {
-        private static string Ref(string name, string set, object value) => $"<Field Name=\"{name}\" Type=\"Ref\" Set=\"{set}\">{value}</Field>";
 
         private static Field Field(Codeplug codeplug, string name) => codeplug.AllNodes().OfType<Field>().First(f => f.Name == name);
 

@@ -9,7 +9,6 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
 {
     public class ConventionalPersonalityTests
     {
-        private static string Ref(string name, string set, object value, string attributes = "") => $"<Field Name=\"{name}\" Type=\"Ref\" Set=\"{set}\"{attributes}>{value}</Field>";
 
         /// <summary>
         /// A radio of the given model number (H: portable, M: mobile), two conventional

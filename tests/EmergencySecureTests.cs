@@ -11,9 +11,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
     {
         private const string Version = "R20.00.00";
 
-        private static Field At(Codeplug codeplug, string path) => (Field)codeplug.Find(path);
 
-        private static string Ref(string name, string set, object value) => $"<Field Name=\"{name}\" Type=\"Ref\" Set=\"{set}\">{value}</Field>";
 
         private static string EmergencyWide(bool silentAlarm = false, string manDown = "ID_DISABLED") =>
             Set("EmergencyWide", F("EmerWideGeneralSilentAlarm_A9130", "Bool", silentAlarm) + F("EmerWideManDownTrigger_A40001", "List", manDown)

@@ -15,9 +15,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
     {
         private const string Version = "R20.00.00";
 
-        private static Field At(Codeplug codeplug, string path) => (Field)codeplug.Find(path);
 
-        private static string Ref(string name, string set, object value) => $"<Field Name=\"{name}\" Type=\"Ref\" Set=\"{set}\">{value}</Field>";
 
         private static object[] Codes(params object[] codes) => codes.Where(c => c != null).ToArray();
 

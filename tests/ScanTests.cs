@@ -12,12 +12,10 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         private const string ScanType = "ScanLstGeneralScanType_A9058";
         private const string MemberChannel = "ScanLstScanListChannel_A7620";
 
-        private static string Ref(string name, string set, object value) => $"<Field Name=\"{name}\" Type=\"Ref\" Set=\"{set}\">{value}</Field>";
 
         /// <summary>A record with its own UUID, for references into child sets that share a name.</summary>
         private static string Rec(string uuid, string fields) => $"<Record UUID=\"{uuid}\">{fields}</Record>";
 
-        private static Field Field(Codeplug codeplug, string path) => (Field)codeplug.Find(path);
 
         /// <summary>Evaluates the kind on the node: the answer, and no code when valid, else the one given.</summary>
         private static void AssertDecides(Node node, string kind, bool valid, object error, object argument = null)
@@ -67,7 +65,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         {
             Codeplug codeplug = Load("R16.00.00", Set("ScanList", F(ScanType, "List", "ID_PRIORITYMON")
                 + F("ScanLstGeneralPriority2Type_A8748", "List", "ID_SELECTEDCHAN") + F("ScanLstGeneralPriority1Type_A8745", "List", priority1)));
-            Field field = Field(codeplug, "ScanList[0]/ScanLstGeneralPriority1Type_A8745");
+            Field field = At(codeplug, "ScanList[0]/ScanLstGeneralPriority1Type_A8745");
 
             AssertDecides(field, "Valid_ItemValue", valid, Codes.E10_SCANPRTY1TYPE_INVALID);
         }
@@ -80,7 +78,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             Codeplug codeplug = Load("R13.00.00", Set("ASTROConvPersonality", Personality(receiveOnly)), Zones(false, Channel("ID_CNV", 0)),
                 ScanList("ID_CONVENTIONAL", F("ScanLstGeneralDesignatedVoiceTxMemberType_A21524", "List", "ID_FIXED")
                     + Ref("ScanLstGeneralDesignatedVoiceTxMember_A7830", "ScanMemberList", 0), 0));
-            Field field = Field(codeplug, "ScanList[0]/ScanLstGeneralDesignatedVoiceTxMember_A7830");
+            Field field = At(codeplug, "ScanList[0]/ScanLstGeneralDesignatedVoiceTxMember_A7830");
 
             AssertDecides(field, "Valid_Record", valid, CPSErrorCodes.ERR_SCAN_ON842x10eif);
         }
@@ -94,8 +92,8 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
                 Set("ScanWide", F("ScanWideRadioWidePriorityScanAlert_A8752", "Bool", true) + F("ScanWideRadioWideHUBSuspendsScan_A8216", "Bool", on)
                     + F("ScanWideRadioWideSuspendAllScan_A9232", "Bool", false)));
 
-            Assert.Equal(on, Host.Evaluate(Field(codeplug, "ScanWide[0]/ScanWideRadioWidePriorityScanAlert_A8752"), "Applicable"));
-            Assert.Equal(on, Host.Evaluate(Field(codeplug, "ScanWide[0]/ScanWideRadioWideSuspendAllScan_A9232"), "Applicable"));
+            Assert.Equal(on, Host.Evaluate(At(codeplug, "ScanWide[0]/ScanWideRadioWidePriorityScanAlert_A8752"), "Applicable"));
+            Assert.Equal(on, Host.Evaluate(At(codeplug, "ScanWide[0]/ScanWideRadioWideSuspendAllScan_A9232"), "Applicable"));
         }
 
         [Fact]
@@ -117,7 +115,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         public void AMultiSystemListTakesTrunkingAndConventionalChannels(string channelType, bool valid)
         {
             Codeplug codeplug = Load("R13.00.00", Zones(false, Channel(channelType, "ID_UNASSIGNED")), ScanList("ID_MULTISYSTEMTALKGROUP", "", 0));
-            Field field = Field(codeplug, "ScanList[0]/ScanMemberList[0]/" + MemberChannel);
+            Field field = At(codeplug, "ScanList[0]/ScanMemberList[0]/" + MemberChannel);
 
             Assert.Equal(valid, Host.Evaluate(field, "Valid_Record"));
             Assert.Equal(Enumerable.Repeat<object>(CPSErrorCodes.TORLALIOScanConInvalidMultisystemchannelmembertype, valid ? 0 : 3), field.Errors);
@@ -130,7 +128,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         {
             Codeplug codeplug = Load("R17.00.00", Zones(false), Set("ScanList", Set("ScanMemberList",
                 Ref("ScanLstScanListZone_A9718", "Zones", zone) + Ref(MemberChannel, "Channel", "ID_UNASSIGNED"))));
-            Field field = Field(codeplug, "ScanList[0]/ScanMemberList[0]/" + MemberChannel);
+            Field field = At(codeplug, "ScanList[0]/ScanMemberList[0]/" + MemberChannel);
 
             AssertDecides(field, "Valid_PrependValue", valid, CPSErrorCodes.INVALIDSCANCHANMBR, "ID_UNASSIGNED");
         }
@@ -152,7 +150,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
                 Set("ASTROConvPersonality", personality), Zones(false, Channel("ID_CNV", 0)),
                 ScanList("ID_CONVENTIONAL", F("ScanLstGeneralDesignatedDataTxRxType_A21525", "List", "ID_FIXED")
                     + Ref("ScanLstGeneralDesignatedDataMember_A7829", "ScanMemberList", 0), 0));
-            Field field = Field(codeplug, "ScanList[0]/ScanLstGeneralDesignatedDataMember_A7829");
+            Field field = At(codeplug, "ScanList[0]/ScanLstGeneralDesignatedDataMember_A7829");
 
             AssertDecides(field, "Valid_Record", valid, CPSErrorCodes.ERR_SCAN_INVALID_MOBILE_RADIO_COMPATIBILITY);
         }
@@ -175,7 +173,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
                 Set("ASTROConvPersonality", Personality(txVoice: voice, freqOptions: FreqOption("fo0", "ID_PL", "ID_P_67HZ")),
                     Personality(txVoice: otherVoice, freqOptions: FreqOption("fo1", otherSquelch, otherPl))),
                 Zones(false, Channel("ID_CNV", 0, "fo0"), Channel("ID_CNV", 1, "fo1")), ScanList("ID_VOTINGSCAN", "", 0, 1));
-            Field field = Field(codeplug, "ScanList[0]/ScanMemberList[0]/" + MemberChannel);
+            Field field = At(codeplug, "ScanList[0]/ScanMemberList[0]/" + MemberChannel);
 
             AssertDecides(field, "Valid_Record", error == null, error);
         }
@@ -197,7 +195,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
                 Set("DVRSWide", F("RadErgoWideDigitalVehicularRepeaterSystemDVRSHardwareEnable_A7911", "Bool", true)),
                 Set("ASTROConvPersonality", Personality(receiveOnly: true, freqOptions: new[] { FreqOption("fo0", 851.0125m), FreqOption("fo1", rxFrequency) })),
                 Zones(false, Channel("ID_CNV", "ID_UNASSIGNED", "fo0"), Channel("ID_CNV", 0, "fo1")), ScanList("ID_VOTINGSCAN", "", 0, 1));
-            Field field = Field(codeplug, "ScanList[0]/ScanMemberList[1]/" + MemberChannel);
+            Field field = At(codeplug, "ScanList[0]/ScanMemberList[1]/" + MemberChannel);
 
             AssertDecides(field, "Valid_Record", valid, CPSErrorCodes.TORLALIOScanConNotAllRxFromOneBand);
         }
@@ -215,7 +213,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             string freqOption = "<Record>" + Ref("CnvPerConventionalChannelOptionsASTROTalkgroupID_A9281", "ASTROTalkgroupList", "ID_ATG") + "</Record>";
             Codeplug codeplug = Load(version, Options(dvrsPsu: true), Set("ASTROConvPersonality", Personality(talkgroups: true, freqOptions: freqOption)),
                 Zones(true, Channel("ID_CNV", 0, "0", active: false)), ScanList("ID_CONVENTIONAL", "", 0));
-            Field field = Field(codeplug, "ScanList[0]/ScanMemberList[0]/" + MemberChannel);
+            Field field = At(codeplug, "ScanList[0]/ScanMemberList[0]/" + MemberChannel);
 
             Assert.Equal(valid, Host.Evaluate(field, "Valid_Record"));
             Assert.Equal(valid ? new object[0] : new object[] { CPSErrorCodes.TORLALIOScanConfigFgmtInvalidAssignedZoneMember, CPSErrorCodes.TORLALIOScanConActalkgroupIDInWrongPosition }, field.Errors);

@@ -12,6 +12,12 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
 
         public static string F(string name, string type, object value) => $"<Field Name=\"{name}\" Type=\"{type}\">{value}</Field>";
 
+        /// <summary>A ref field: a record number of <paramref name="set"/>, or a prepend key; further attributes may follow.</summary>
+        public static string Ref(string name, string set, object value, string attributes = "") => $"<Field Name=\"{name}\" Type=\"Ref\" Set=\"{set}\"{attributes}>{value}</Field>";
+
+        /// <summary>The field at a path such as "Zones[0]/Channel[1]/Field".</summary>
+        public static Field At(Codeplug codeplug, string path) => (Field)codeplug.Find(path);
+
         public static string Set(string name, params string[] records) => $"<RecSet Name=\"{name}\">" + string.Concat(records.Select(r => "<Record>" + r + "</Record>")) + "</RecSet>";
 
         /// <summary>A codeplug of those top-level sets; like every codeplug it has a RadioWide record (an empty one unless given).</summary>

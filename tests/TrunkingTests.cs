@@ -16,9 +16,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
 
         private static readonly string[] FneSets = { "ASTRO25FNEChannelID", "ASTRO25FNEControlChannel", "ASTRO25FNESiteAlias", "ASTRO25FNEStatusAlias", "ASTRO25FNETalkgroup" };
 
-        private static string Ref(string name, string set, object value) => $"<Field Name=\"{name}\" Type=\"Ref\" Set=\"{set}\">{value}</Field>";
 
-        private static Field Field(Codeplug codeplug, string path) => (Field)codeplug.Find(path);
 
         private static KeyValuePair<MessageLevel, object>[] Error(object code) => new[] { new KeyValuePair<MessageLevel, object>(MessageLevel.Error, code) };
 
@@ -56,7 +54,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         public void OnlyTheFirstChannelIdentifierMustBeEnabled(int row, bool valid)
         {
             string channelIds = Set("ASTRO25FNEChannelID", F("TrkSysASTRO25ChannelIDIdentifierEnable_A8222", "Bool", row != 0), F("TrkSysASTRO25ChannelIDIdentifierEnable_A8222", "Bool", row == 0));
-            Field enable = Field(Load("R20.00.00", Trunking(fneSets: channelIds)), $"{Fne}[0]/ASTRO25FNEChannelID[{row}]/TrkSysASTRO25ChannelIDIdentifierEnable_A8222");
+            Field enable = At(Load("R20.00.00", Trunking(fneSets: channelIds)), $"{Fne}[0]/ASTRO25FNEChannelID[{row}]/TrkSysASTRO25ChannelIDIdentifierEnable_A8222");
 
             Assert.Equal(valid, Host.Evaluate(enable, "Valid"));
             Assert.Equal(valid ? new object[0] : new object[] { CPSErrorCodes.ERR_ASTRO25FNECHANNELID_FIRSTRECORD_MUSTBEENABLE }, enable.Errors);
@@ -70,7 +68,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         public void ChannelIdentifierBaseFrequencySharesAStepWithTheSpacing(double baseMHz, CPSErrorCodes? error)
         {
             string channelIds = Set("ASTRO25FNEChannelID", F("TrkSysASTRO25ChannelIDBaseFrequencyMHz_A7546", "Decimal", (decimal)baseMHz) + F("TrkSysASTRO25ChannelIDChannelSpacingkHz_A7660", "Decimal", 6));
-            Field baseFrequency = Field(Load("R20.00.00", Trunking(fneSets: channelIds)), $"{Fne}[0]/ASTRO25FNEChannelID[0]/TrkSysASTRO25ChannelIDBaseFrequencyMHz_A7546");
+            Field baseFrequency = At(Load("R20.00.00", Trunking(fneSets: channelIds)), $"{Fne}[0]/ASTRO25FNEChannelID[0]/TrkSysASTRO25ChannelIDBaseFrequencyMHz_A7546");
 
             Assert.Equal(error == null, Host.Evaluate(baseFrequency, "Valid"));
             Assert.Equal(error == null ? new object[0] : new object[] { error }, baseFrequency.Errors);
@@ -83,7 +81,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         public void FneTalkgroupIdsRunFrom1To65534(int talkgroup, bool valid)
         {
             string talkgroups = Set("ASTRO25FNETalkgroup", F("TrkPerTalkgroupTalkgroup_A9274", "Integer", talkgroup));
-            Field id = Field(Load("R20.00.00", Trunking(fneSets: talkgroups)), $"{Fne}[0]/ASTRO25FNETalkgroup[0]/TrkPerTalkgroupTalkgroup_A9274");
+            Field id = At(Load("R20.00.00", Trunking(fneSets: talkgroups)), $"{Fne}[0]/ASTRO25FNETalkgroup[0]/TrkPerTalkgroupTalkgroup_A9274");
 
             Assert.Equal(valid, Host.Evaluate(id, "Valid"));
             Assert.Equal(valid ? new object[0] : new object[] { CPSErrorCodes.ERR_ASTRO25FNETALKGROUP_TLKGRPRANGE }, id.Errors);
@@ -98,7 +96,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         {
             string aliases = Set("ASTRO25FNESiteAlias", F(name, "Integer", value));
 
-            Assert.Equal(valid, Host.Evaluate(Field(Load("R20.00.00", Trunking(fneSets: aliases)), $"{Fne}[0]/ASTRO25FNESiteAlias[0]/{name}"), "Valid"));
+            Assert.Equal(valid, Host.Evaluate(At(Load("R20.00.00", Trunking(fneSets: aliases)), $"{Fne}[0]/ASTRO25FNESiteAlias[0]/{name}"), "Valid"));
         }
 
         /// <summary>In the 800 MHz split the failsoft Tx is Rx - 45 MHz; outside every split it is left as it is.</summary>
@@ -108,7 +106,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         public void FailsoftTxFrequencyFollowsItsRxFrequencyIn800MHz(double rx, double tx)
         {
             string talkgroups = Set("ASTRO25FNETalkgroup", F("TrkPerTalkgroupFailsoftRxFrequencyMHz_A8001", "Decimal", (decimal)rx) + F("TrkPerTalkgroupFailsoftTxFrequencyMHz_A8003", "Decimal", 0));
-            var txField = (DecimalField)Field(Load("R20.00.00", TestCodeplug.Radio().Concat(Trunking(fneSets: talkgroups)).ToArray()), $"{Fne}[0]/ASTRO25FNETalkgroup[0]/TrkPerTalkgroupFailsoftTxFrequencyMHz_A8003");
+            var txField = (DecimalField)At(Load("R20.00.00", TestCodeplug.Radio().Concat(Trunking(fneSets: talkgroups)).ToArray()), $"{Fne}[0]/ASTRO25FNETalkgroup[0]/TrkPerTalkgroupFailsoftTxFrequencyMHz_A8003");
 
             Host.Evaluate(txField, ConstraintHost.PassiveValueSetter);
 
@@ -121,7 +119,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         public void ResponsesOnlyIsRefusedForPrivateCallWithCallAlert(string operation, bool valid)
         {
             string personality = F("TrkPerCallPagePrivateCallType_A8760", "List", "ID_PCWITHCA") + F("TrkPerCallPagePrivateCallOperation_A8759", "List", "ID_UNLIMITED");
-            Field field = Field(Load("R20.00.00", Trunking(personality: personality)), "ASTRO25TrunkingPersonality[0]/TrkPerCallPagePrivateCallOperation_A8759");
+            Field field = At(Load("R20.00.00", Trunking(personality: personality)), "ASTRO25TrunkingPersonality[0]/TrkPerCallPagePrivateCallOperation_A8759");
 
             Assert.Equal(valid, Host.Evaluate(field, "Valid_ItemValue", operation));
             Assert.Equal(valid ? new object[0] : new object[] { CPSErrorCodes.TRUNKING_PVTCALLOPER_PCWITHCA_NOTALLOWED }, field.Errors);
@@ -135,7 +133,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         {
             string system = F("TrkSysFeatureLocationOnPTT_43026", "Bool", true) + Ref("TrkSysGeneralDataProfileSelection_A19449", "DataProfiles", profile);
             Codeplug codeplug = Load("R20.00.00", Trunking(system: system).Append(Set("DataProfiles", F("DataProfFeaturesARSMode_A7465", "List", arsMode))).ToArray());
-            Field field = Field(codeplug, "ASTRO25TrunkingSystem[0]/TrkSysFeatureLocationOnPTT_43026");
+            Field field = At(codeplug, "ASTRO25TrunkingSystem[0]/TrkSysFeatureLocationOnPTT_43026");
 
             Assert.Equal(valid, Host.Evaluate(field, "Valid"));
             Assert.Equal(valid ? new object[0] : new object[] { CPSErrorCodes.LOCATION_SERVER_DISABLE_LOCATION_ON_PTT }, field.Errors);
@@ -150,7 +148,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         {
             string system = F("TrkSysGeneralUnitID_A12651", "Integer", unitId) + Ref("TrkSysGeneralDataProfileSelection_A19449", "DataProfiles", 0);
             string profile = Set("DataProfiles", Set("TrunkingGroupIDList", F("DataProfilesTrunkingGroupID_ASTRO25DataGroupID_A36204", "Integer", 4001)));
-            Field field = Field(Load("R20.00.00", Trunking(system: system).Append(profile).ToArray()), "ASTRO25TrunkingSystem[0]/TrkSysGeneralUnitID_A12651");
+            Field field = At(Load("R20.00.00", Trunking(system: system).Append(profile).ToArray()), "ASTRO25TrunkingSystem[0]/TrkSysGeneralUnitID_A12651");
 
             Assert.Equal(error == null, Host.Evaluate(field, "Valid"));
             Assert.Equal(error == null ? new object[0] : new object[] { error }, field.Errors);
@@ -180,10 +178,10 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
                 Set("ASTRO25TrunkingPersonality", Ref("TrkPerGeneralSystem_A9237", "ASTRO25TrunkingSystem", 0)
                     + Set("ASTRO25TrunkingTalkgroup", Ref("TrkPerTalkgroup_42163", "ASTRO25FNETalkgroup", 0), Ref("TrkPerTalkgroup_42163", "ASTRO25FNETalkgroup", 1))));
 
-            Host.SetValue(Field(codeplug, "ASTRO25TrunkingPersonality[0]/TrkPerGeneralSystem_A9237"), "1");
+            Host.SetValue(At(codeplug, "ASTRO25TrunkingPersonality[0]/TrkPerGeneralSystem_A9237"), "1");
 
-            Assert.Equal("", ((RefField)Field(codeplug, "ASTRO25TrunkingPersonality[0]/ASTRO25TrunkingTalkgroup[0]/TrkPerTalkgroup_42163")).Value);
-            Assert.Same(codeplug.Find($"{Fne}[1]/ASTRO25FNETalkgroup[0]"), ((RefField)Field(codeplug, "ASTRO25TrunkingPersonality[0]/ASTRO25TrunkingTalkgroup[1]/TrkPerTalkgroup_42163")).SelRecord);
+            Assert.Equal("", ((RefField)At(codeplug, "ASTRO25TrunkingPersonality[0]/ASTRO25TrunkingTalkgroup[0]/TrkPerTalkgroup_42163")).Value);
+            Assert.Same(codeplug.Find($"{Fne}[1]/ASTRO25FNETalkgroup[0]"), ((RefField)At(codeplug, "ASTRO25TrunkingPersonality[0]/ASTRO25TrunkingTalkgroup[1]/TrkPerTalkgroup_42163")).SelRecord);
         }
 
         [Theory]
@@ -197,7 +195,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
                 Set("Display", F("RadioErgDispAdvanceStatusAutoExit_42158", "List", "ID_ALWAYS") + F("RadErgoWideDispMenu_A21430", "List", "ID_ENABLED")),
                 Set("RadioErgonomicsWide", F("RadErgoWideHomeModeHomeModeSelection_A8202", "Bool", false)),
             }).ToArray());
-            Field feature = Field(codeplug, "ASTRO25TrunkingSystem[0]/ASTRO25TrunkingOneTouch[0]/TrkSysOneTouchFeature_A8614");
+            Field feature = At(codeplug, "ASTRO25TrunkingSystem[0]/ASTRO25TrunkingOneTouch[0]/TrkSysOneTouchFeature_A8614");
 
             Assert.Equal(false, Host.Evaluate(feature, "Valid_ItemValue", "ID_STATUS"));
             Assert.Equal(new object[] { CPSErrorCodes.ERR_ONETOUCH_CONSTRAINT_101 }, feature.Errors);
@@ -210,9 +208,9 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         public void AskProtectedFieldsNeedAKeyOnlyWhereTheRadioRequiresAsk(bool askRequired)
         {
             Codeplug codeplug = Ask(askRequired);
-            Field coverage = Field(codeplug, $"{Fne}[0]/TrkSysGeneralCoverageType_A7782");
+            Field coverage = At(codeplug, $"{Fne}[0]/TrkSysGeneralCoverageType_A7782");
 
-            Assert.Equal(askRequired ? false : null, Host.Evaluate(Field(codeplug, $"{Fne}[0]/TrkSysGeneralRFSSID_A8980"), "Editable"));
+            Assert.Equal(askRequired ? false : null, Host.Evaluate(At(codeplug, $"{Fne}[0]/TrkSysGeneralRFSSID_A8980"), "Editable"));
             Assert.Equal(askRequired ? false : null, Host.Evaluate(coverage, "PreCheck4SetValue", "ID_INTRAWACNROAMING"));
             Assert.Equal(askRequired ? Error(CPSErrorCodes.SelectedCoverageTypeIsNotLoadedInAK) : new KeyValuePair<MessageLevel, object>[0], coverage.Messages);
         }
@@ -226,7 +224,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         [InlineData("ASTRO25TrunkingSystem[0]/TrkSysFeaturesRadioInhibit_A8833", true, null)]
         public void ASystemChangeNeedsAKeyButForSystemOneAndRadioInhibitOn(string path, object value, CPSErrorCodes? message)
         {
-            Field field = Field(Ask(true, "R20.00.00", Trunking(system: F("TrkSysFeaturesRadioInhibit_A8833", "Bool", true))), path);
+            Field field = At(Ask(true, "R20.00.00", Trunking(system: F("TrkSysFeaturesRadioInhibit_A8833", "Bool", true))), path);
 
             Assert.Equal(message == null, Host.Evaluate(field, "PreCheck4SetValue", value));
             Assert.Equal(message == null ? new KeyValuePair<MessageLevel, object>[0] : Error(message), field.Messages);
@@ -235,7 +233,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         [Fact]
         public void ProtectionBeginsWithItsVersion()
         {
-            Assert.Equal(true, Host.Evaluate(Field(Ask(true, "R19.00.00"), $"{Fne}[0]/TrkSysGeneralRFSSID_A8980"), "Editable"));
+            Assert.Equal(true, Host.Evaluate(At(Ask(true, "R19.00.00"), $"{Fne}[0]/TrkSysGeneralRFSSID_A8980"), "Editable"));
         }
 
         /// <summary>The personality's system check asks for the key whether or not the radio requires ASK.</summary>
@@ -243,7 +241,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         public void APersonalityMovesOnlyToASystemWhoseKeyIsLoaded()
         {
             Codeplug codeplug = Ask(false);
-            Field system = Field(codeplug, "ASTRO25TrunkingPersonality[0]/TrkPerGeneralSystem_A9237");
+            Field system = At(codeplug, "ASTRO25TrunkingPersonality[0]/TrkPerGeneralSystem_A9237");
 
             Assert.Equal(false, Host.Evaluate(system, "PreCheck4SetValue", ((RefField)system).Value));
             Assert.Equal(Error((CPSErrorCodes)100400105), system.Messages);
@@ -257,9 +255,9 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         {
             Codeplug codeplug = Ask(askRequired);
 
-            Host.SetValue(Field(codeplug, $"{Fne}[0]/TrkSysGeneralCoverageType_A7782"), "ID_SMARTZONEOMNILINK");
+            Host.SetValue(At(codeplug, $"{Fne}[0]/TrkSysGeneralCoverageType_A7782"), "ID_SMARTZONEOMNILINK");
 
-            Assert.Equal(rfss, ((IntegerField)Field(codeplug, $"{Fne}[0]/TrkSysGeneralRFSSID_A8980")).Value);
+            Assert.Equal(rfss, ((IntegerField)At(codeplug, $"{Fne}[0]/TrkSysGeneralRFSSID_A8980")).Value);
         }
 
         [Theory]
@@ -272,8 +270,8 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
 
             Host.RunPassiveValueSetters(codeplug);
 
-            Assert.Equal("false", Field(codeplug, $"{Fne}[0]/TrkSysGeneralSystemKeyPresent_A9241").Text);
-            Assert.Equal(keyType, Field(codeplug, $"{Fne}[0]/TrkSysGeneralSystemKeyType_A38853").Text);
+            Assert.Equal("false", At(codeplug, $"{Fne}[0]/TrkSysGeneralSystemKeyPresent_A9241").Text);
+            Assert.Equal(keyType, At(codeplug, $"{Fne}[0]/TrkSysGeneralSystemKeyType_A38853").Text);
         }
     }
 }

@@ -10,12 +10,10 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
 {
     public class ZonesTests
     {
-        private static string Ref(string name, string set, object value) => $"<Field Name=\"{name}\" Type=\"Ref\" Set=\"{set}\">{value}</Field>";
 
         /// <summary>A set whose element carries data-model figures such as Max="2".</summary>
         private static string Limited(string name, string figures, params string[] records) => Set(name, records).Replace($"<RecSet Name=\"{name}\">", $"<RecSet Name=\"{name}\" {figures}>");
 
-        private static Field Field(Codeplug codeplug, string path) => (Field)codeplug.Find(path);
 
         private static string Zone(string name, bool dynamic = false, bool fpp = false, bool cloning = false, string voiceCommand = "", string announcement = "ID_TTS", params string[] channels)
         {
@@ -48,7 +46,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         public void DisabledConventionalReferenceIsRefusedOnAConventionalChannelOnly(string type, bool valid)
         {
             Codeplug codeplug = Load("R20.00.00", Set("Zones", Zone("Fire", channels: Channel(type))));
-            Field reference = Field(codeplug, "Zones[0]/Channel[0]/ZnChanCfgChannelsConventionalChannelReference_A20560");
+            Field reference = At(codeplug, "Zones[0]/Channel[0]/ZnChanCfgChannelsConventionalChannelReference_A20560");
 
             Assert.Equal(valid, Host.Evaluate(reference, "Valid_PrependValue", "ID_DISABLED"));
             Assert.Equal(valid ? new object[0] : new object[] { CPSErrorCodes.ConstraintZnChanCfgChannelsConventionalChannelReference_A20560InvalidOptionDisabled }, reference.Errors);
@@ -61,7 +59,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         public void ADynamicZoneHoldsSixteenChannelsWithoutFpp(int channels, bool fpp, CPSErrorCodes? error)
         {
             Codeplug codeplug = Load("R20.00.00", Set("Zones", Zone("Fire", dynamic: true, fpp: fpp, channels: Enumerable.Repeat("", channels).ToArray())));
-            Field dynamic = Field(codeplug, "Zones[0]/ZnChanCfgZoneDynamicZoneEnable_A41257");
+            Field dynamic = At(codeplug, "Zones[0]/ZnChanCfgZoneDynamicZoneEnable_A41257");
 
             Assert.Equal(error == null, Host.Evaluate(dynamic, "Valid"));
             Assert.Equal(error == null ? new object[0] : new object[] { error }, dynamic.Errors);
@@ -75,7 +73,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             Codeplug codeplug = Load("R20.00.00", Set("RadioWide", ""), Set("Zones", Zone("Fire", !dynamic, channels: new[] { Channel(), Channel() })));
             RecordSet channelSet = (RecordSet)codeplug.Find("Zones[0]/Channel");
 
-            Host.SetValue(Field(codeplug, "Zones[0]/ZnChanCfgZoneDynamicZoneEnable_A41257"), dynamic ? "true" : "false");
+            Host.SetValue(At(codeplug, "Zones[0]/ZnChanCfgZoneDynamicZoneEnable_A41257"), dynamic ? "true" : "false");
 
             Assert.Equal(channels, channelSet.TotalNum);
             Assert.All(channelSet.Records, r => Assert.Equal(dynamic ? " " : "", ((IStrField)r.GetChild("ZnChanCfgChannelsChannelName_A7659")).Value));
@@ -88,7 +86,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         {
             Codeplug codeplug = Load("R20.00.00", Set("Zones", Zone("Fire")));
 
-            Assert.Equal(stored, Host.Evaluate(Field(codeplug, "Zones[0]/ZnChanCfgZoneZoneName_A9724"), "ValueConverterToSetValue", entered));
+            Assert.Equal(stored, Host.Evaluate(At(codeplug, "Zones[0]/ZnChanCfgZoneZoneName_A9724"), "ValueConverterToSetValue", entered));
         }
 
         [Fact]
@@ -116,7 +114,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         public void ZoneCloningAddsTheReservedRecordsFirstAndRemovesThemWhenOff()
         {
             Codeplug codeplug = Cloning();
-            Field zoneClone = Field(codeplug, "RadioWide[0]/RadWideFeaturesZoneCloneEnable_43130");
+            Field zoneClone = At(codeplug, "RadioWide[0]/RadWideFeaturesZoneCloneEnable_43130");
 
             Host.SetValue(zoneClone, "true");
 
@@ -141,7 +139,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         public void ZoneCloningIsTurnedBackOffWhenAReservedRecordDoesNotFit(string systemFigures, string listFigures, string tableFigures, CPSErrorCodes error)
         {
             Codeplug codeplug = Cloning(systemFigures, listFigures, tableFigures);
-            Field zoneClone = Field(codeplug, "RadioWide[0]/RadWideFeaturesZoneCloneEnable_43130");
+            Field zoneClone = At(codeplug, "RadioWide[0]/RadWideFeaturesZoneCloneEnable_43130");
 
             Host.SetValue(zoneClone, "true");
 
@@ -159,7 +157,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         {
             Codeplug codeplug = Load("R20.00.00", VoiceWide(priority, announcement, "Scan On", F("VoiceFileName_A21220", "String", "zoneone")));
 
-            Assert.Equal(applicable, Host.Evaluate(Field(codeplug, "VoiceAnnouncementWide[0]/RadErgoScanOnAnnouncementVoiceCommand"), "Applicable"));
+            Assert.Equal(applicable, Host.Evaluate(At(codeplug, "VoiceAnnouncementWide[0]/RadErgoScanOnAnnouncementVoiceCommand"), "Applicable"));
         }
 
         [Theory]
@@ -184,7 +182,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         {
             Codeplug codeplug = Load("R20.00.00", Set("SiteSelectableAlertList", F("SiteSelectableAlertListConfigurationType_A42058", "List", "ID_DECODEONLY")
                 + Set("SiteSelectableAlertTable", F("VASSASubscriberEncodable_A41992", "Bool", false), F("VASSASubscriberEncodable_A41992", "Bool", encodable))));
-            Field type = Field(codeplug, "SiteSelectableAlertList[0]/SiteSelectableAlertListConfigurationType_A42058");
+            Field type = At(codeplug, "SiteSelectableAlertList[0]/SiteSelectableAlertListConfigurationType_A42058");
 
             Host.Evaluate(type, "PassiveValueSetter");
 
@@ -200,7 +198,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         {
             Codeplug codeplug = Load("R20.00.00", VoiceWide("ID_DISABLED", announcement, "", F("VoiceFileName_A21220", "String", "zoneone")),
                 Set("Zones", Zone("Fire", announcement: announcement, channels: Channel(announcement: announcement))));
-            Field command = Field(codeplug, path);
+            Field command = At(codeplug, path);
 
             Assert.Equal(error == null, Host.Evaluate(command, "Valid"));
             Assert.Equal(error == null ? new object[0] : new[] { error }, command.Errors);
@@ -216,7 +214,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             Codeplug codeplug = Load("R20.00.00", VoiceWide(),
                 Set("Zones", Zone("Fire", voiceCommand: "Fire One", channels: new[] { Channel(voiceCommand: "Fire One"), Channel(voiceCommand: "Dispatch") }),
                     Zone("Police", voiceCommand: "Police")));
-            Field command = Field(codeplug, path);
+            Field command = At(codeplug, path);
 
             Assert.Equal(error == null, Host.Evaluate(command, "PreCheck4SetValue", phrase));
             Assert.Equal(error == null ? new object[0] : new object[] { error }, command.Messages.Select(m => m.Value));

@@ -174,10 +174,6 @@ namespace BL.Core.Host
         public override string Text { get => Value; set => Value = value; }
 
         public IValueChoiceMap ValueChoiceMap => new ValueChoiceMap(Choices);
-
-        public int FindCPValueByStringValue(string value) => Choices.IndexOf(value);
-
-        public string FindStringValueByCPValue(int value) => value >= 0 && value < Choices.Count ? Choices[value] : null;
     }
 
     public partial class RefField : Field, IRefField

@@ -1,6 +1,7 @@
 // Stand-in for the host's node API (BL.Core.Interface), the members the scan constraints call:
 // a list field's default, whether a record has a child, and the
 // record set under the name ICompliantRecordSet.
+using System.Linq;
 using BL.Core.Interface;
 
 namespace BL.Core.Interface
@@ -42,6 +43,6 @@ namespace BL.Core.Host
     public partial class ListField
     {
         /// <summary>The key the list stores as 0.</summary>
-        public string Default => FindStringValueByCPValue(0);
+        public string Default => Choices.FirstOrDefault();
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the host's codeplug version helpers (BL.Core.Interface.BLVersion, BL.Utility.GlobalUtility).
 using System;
-using System.Linq;
+using BL.Core.Host;
 using BL.Core.Interface;
 
 namespace BL.Core.Interface
@@ -12,7 +12,7 @@ namespace BL.Core.Interface
 
         public BLVersion(string text)
         {
-            version = Version.Parse(new string(text.SkipWhile(c => !char.IsDigit(c)).ToArray()));
+            version = ConstraintHost.ParseVersion(text);
         }
 
         public int CompareTo(BLVersion other) => version.CompareTo(other.version);
