@@ -10,7 +10,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
     public class FCCExceptionListTests
     {
         private const string ExceptionFile = @"<Root>
-  <Section BandType=""NPSPAC"" FreqType=""Point""><Point> 851.0125 </Point><Point>851.5375</Point></Section>
+  <Section BandType=""NPSPAC"" FreqType=""Point""><Point> 851.0125 </Point><Point>851.5375</Point><Point>512.05</Point></Section>
   <Section BandType=""Canada"" FreqType=""range""><Range RangeStart=""896.0"" RangeEnd=""901.0"" /></Section>
   <Section BandType=""Mexico"" FreqType=""Range""><Range RangeStart=""806.0"" RangeEnd=""809.0"" /></Section>
   <Feature FeatureType=""Conventional""><Item IncludeType=""NPSPAC"" /><Item IncludeType=""Canada"" /></Feature>
@@ -49,6 +49,12 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
                 Assert.True(ConstraintUtility.FreqRanageIsWithInFCCExceptionRangeList(806500000, 808000000));
                 Assert.False(ConstraintUtility.FreqRanageIsWithInFCCExceptionRangeList(851000000, 851025000));
             });
+        }
+
+        [Fact]
+        public void AListedPointIsItsExactHertz()
+        {
+            WithExceptionFile(ExceptionFile, () => Assert.True(ConstraintUtility.FreqValueIsFCCExceptionPoints(512050000)));
         }
 
         [Fact]

@@ -221,10 +221,10 @@ namespace ASTRO.RadioFeatures.Constraints.FCCExceptionHandler
                         foreach (string subItem in ((PointSection)item).PointsList)
                         {
                             // Values are in MHz with a dot decimal whatever the culture, converted
-                            // to Hz and truncated, e.g. 851.0125 becomes 851012500. Values above
+                            // to the nearest Hz, e.g. 512.05 becomes 512050000. Values above
                             // about 2147.48 MHz exceed int range.
                             ConstraintUtility.ConventionalExceptionPointList.Add(
-                                (int)(double.Parse(subItem, CultureInfo.InvariantCulture) * 1000000));
+                                (int)Math.Round(double.Parse(subItem, CultureInfo.InvariantCulture) * 1000000));
                         }
                     }
                     else if (item is RangeSection)
@@ -233,8 +233,8 @@ namespace ASTRO.RadioFeatures.Constraints.FCCExceptionHandler
                         {
                             ConstraintUtility.ConventionalExceptionRangeList.Add(
                                 new ConstraintUtility.FCCExceptionRange(
-                                    (int)(double.Parse(subItem.RangeStart, CultureInfo.InvariantCulture) * 1000000),
-                                (int)(double.Parse(subItem.RangeEnd, CultureInfo.InvariantCulture) * 1000000)));
+                                    (int)Math.Round(double.Parse(subItem.RangeStart, CultureInfo.InvariantCulture) * 1000000),
+                                (int)Math.Round(double.Parse(subItem.RangeEnd, CultureInfo.InvariantCulture) * 1000000)));
                         }
                     }
                 }
@@ -254,8 +254,8 @@ namespace ASTRO.RadioFeatures.Constraints.FCCExceptionHandler
                         foreach (FreqRange subItem in ((RangeSection)item).RangesList)
                         {
                             ConstraintUtility.TrunkingExceptionRangeList.Add(new ConstraintUtility.FCCExceptionRange(
-                                (int)(double.Parse(subItem.RangeStart, CultureInfo.InvariantCulture) * 1000000),
-                                (int)(double.Parse(subItem.RangeEnd, CultureInfo.InvariantCulture) * 1000000)));
+                                (int)Math.Round(double.Parse(subItem.RangeStart, CultureInfo.InvariantCulture) * 1000000),
+                                (int)Math.Round(double.Parse(subItem.RangeEnd, CultureInfo.InvariantCulture) * 1000000)));
                         }
                     }
                 }
