@@ -1,6 +1,7 @@
 // The start: does the host's part for the constraints library through the host stand-in.
 // dotnet run --project example -- example/sample-codeplug.xml ["Set[i]/Field=value" ...]
-// Each edit is set as a user's edit would be (running the ActiveValueSetters it triggers); then the
+// Each edit is set as a user's edit would be (refused where the field is not Editable or its
+// PreCheck4SetValue says no; else converted, stored, and the ActiveValueSetters it triggers run); then the
 // PassiveValueSetters run and every other kind hosted on every node is evaluated and printed.
 using System;
 using System.Collections.Generic;
@@ -24,7 +25,7 @@ public static class Program
         {
             int equals = edit.IndexOf('=');
             var field = (Field)codeplug.Find(edit.Substring(0, equals));
-            Run(field, "Set", () => { host.SetValue(field, edit.Substring(equals + 1)); return field.Text; });
+            Run(field, "Set", () => host.SetValue(field, edit.Substring(equals + 1)) ? field.Text : "refused, kept " + field.Text);
         }
         foreach (Node node in codeplug.AllNodes().ToList())
         {

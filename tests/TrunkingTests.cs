@@ -168,11 +168,14 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             Assert.Equal(valid ? new object[0] : new object[] { CPSErrorCodes.DUPLICATED_VALUE }, set.Errors);
         }
 
-        /// <summary>Rows whose group ID the new system's FNE has point at its talkgroup; the others are cleared.</summary>
+        /// <summary>
+        /// Rows whose group ID the new system's FNE has point at its talkgroup; the others are
+        /// cleared (before 20, where no system key is asked for the change).
+        /// </summary>
         [Fact]
         public void ASystemChangeRepointsTalkgroupRowsByGroupId()
         {
-            Codeplug codeplug = Load("R20.00.00",
+            Codeplug codeplug = Load("R19.00.00",
                 Set(Fne, Set("ASTRO25FNETalkgroup", F(Group, "String", "Fire"), F(Group, "String", "Police")), Set("ASTRO25FNETalkgroup", F(Group, "String", "Police"))),
                 Set("ASTRO25TrunkingSystem", Ref("TrkSysFixedNetworkEquipment_42165", Fne, 0), Ref("TrkSysFixedNetworkEquipment_42165", Fne, 1)),
                 Set("ASTRO25TrunkingPersonality", Ref("TrkPerGeneralSystem_A9237", "ASTRO25TrunkingSystem", 0)
@@ -247,17 +250,30 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             Assert.Equal(Error((CPSErrorCodes)100400105), system.Messages);
         }
 
-        /// <summary>After a coverage change under ASK the setter puts back every protected value no loaded key covers.</summary>
+        /// <summary>After a system change under ASK the setter puts back every protected value no loaded key covers.</summary>
         [Theory]
         [InlineData(true, 0)]
         [InlineData(false, 3)]
-        public void ACoverageChangeResetsWhatNoKeyCovers(bool askRequired, int rfss)
+        public void ASystemChangeResetsWhatNoKeyCovers(bool askRequired, int rfss)
         {
             Codeplug codeplug = Ask(askRequired);
 
-            Host.SetValue(At(codeplug, $"{Fne}[0]/TrkSysGeneralCoverageType_A7782"), "ID_SMARTZONEOMNILINK");
+            Assert.True(Host.SetValue(At(codeplug, $"{Fne}[0]/TrkSysGeneralSystemID_A9239"), "1"));
 
             Assert.Equal(rfss, ((IntegerField)At(codeplug, $"{Fne}[0]/TrkSysGeneralRFSSID_A8980")).Value);
+        }
+
+        /// <summary>A user's edit of a protected field is refused, and the field keeps its value, where no key allows it.</summary>
+        [Theory]
+        [InlineData(Fne + "[0]/TrkSysGeneralRFSSID_A8980", "6", "3")]
+        [InlineData(Fne + "[0]/TrkSysGeneralCoverageType_A7782", "ID_SMARTZONEOMNILINK", "ID_SMARTZONE_1")]
+        [InlineData("ASTRO25TrunkingSystem[0]/TrkSysFeaturesRadioInhibit_A8833", "false", "true")]
+        public void AnEditNoKeyAllowsIsRefusedAndTheValueKept(string path, string entered, string kept)
+        {
+            Field field = At(Ask(true, "R20.00.00", Trunking(system: F("TrkSysFeaturesRadioInhibit_A8833", "Bool", true))), path);
+
+            Assert.False(Host.SetValue(field, entered));
+            Assert.Equal(kept, field.Text);
         }
 
         [Theory]

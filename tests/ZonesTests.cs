@@ -131,10 +131,13 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             Assert.Equal(1, ((RecordSet)codeplug.Find("ASTROTalkgroupList")).TotalNum);
         }
 
-        /// <summary>When a reserved record does not fit, the switch goes back off and nothing is left added.</summary>
+        /// <summary>
+        /// When a reserved record does not fit, the edit is refused (a full set) or the switch goes
+        /// back off (a full table), and nothing is left added.
+        /// </summary>
         [Theory]
-        [InlineData("Max=\"1\"", "", "Min=\"1\"", CPSErrorCodes.CONZONECLONEENABLE_NUMCNVSYS_BEYOND_RANGE)]
-        [InlineData("", "Max=\"1\"", "Min=\"1\"", CPSErrorCodes.CONZONECLONEENABLE_NUMATGLSYS_BEYOND_RANGE)]
+        [InlineData("Max=\"1\"", "", "Min=\"1\"", CPSErrorCodes.ConstWarningForZoneClone)]
+        [InlineData("", "Max=\"1\"", "Min=\"1\"", CPSErrorCodes.ConstWarningForZoneClone1)]
         [InlineData("", "", "Min=\"1\" Max=\"200\"", CPSErrorCodes.CONZONECLONEENABLE_NUMATGLSYS_BEYOND_RANGE)]
         public void ZoneCloningIsTurnedBackOffWhenAReservedRecordDoesNotFit(string systemFigures, string listFigures, string tableFigures, CPSErrorCodes error)
         {

@@ -119,12 +119,13 @@ namespace BL.Core.Host
         /// <summary>
         /// Calls every rule of that kind on the node: boolean answers are combined with AND, any
         /// other answer is the last one; null when nothing is hosted. A method that takes a second
-        /// argument gets <paramref name="argument"/>, by default what the field holds: the record a
-        /// ref field selects where it takes a record, else the field's value (the candidate of
-        /// Valid_ItemValue run on a codeplug), typed where it takes an object.
+        /// argument gets <paramref name="argument"/>, by default what the field (or the candidate
+        /// <paramref name="valueOf"/> of an edit) holds: the record a ref field selects where it takes
+        /// a record, else the field's value (the candidate of Valid_ItemValue run on a codeplug),
+        /// typed where it takes an object; a ref field's value is the UUID or prepend key it holds.
         /// A WeakTypeTieredOut rule gets the value of the record's type field by default.
         /// </summary>
-        public object Evaluate(Node node, string kind, object argument = null)
+        public object Evaluate(Node node, string kind, object argument = null, Field valueOf = null)
         {
             object result = null;
             node.Doc.Host = this;
@@ -133,20 +134,21 @@ namespace BL.Core.Host
                 // A rule on a set that takes one of its records is asked about each record.
                 object answer = argument == null && node is RecordSet set && rule.Method.GetParameters().Skip(1).Any(p => p.ParameterType == typeof(IRecord))
                     ? set.Records.ToList().Select(r => Invoke(rule, node, r)).Aggregate((object)null, (a, b) => b is bool x ? (a as bool? ?? true) && x : a)
-                    : Invoke(rule, node, argument);
+                    : Invoke(rule, node, argument, valueOf);
                 result = answer is bool b && result is bool r ? r && b : answer;
             }
             return result;
         }
 
-        private static object Invoke(Rule rule, Node node, object argument)
+        private static object Invoke(Rule rule, Node node, object argument, Node valueOf = null)
         {
             ParameterInfo[] parameters = rule.Method.GetParameters();
+            valueOf = valueOf ?? node;
             if (argument == null && parameters.Length > 1)
             {
                 argument = rule.Kind == WeakTypeTieredOut ? (node.GetSibling(WeakTypeField) as Field)?.Text
-                    : typeof(IRecord).IsAssignableFrom(parameters[1].ParameterType) ? (node as IRefField)?.SelRecord
-                    : parameters[1].ParameterType == typeof(object) ? (node as IField)?.Value : (object)(node as Field)?.Text;
+                    : typeof(IRecord).IsAssignableFrom(parameters[1].ParameterType) ? (valueOf as IRefField)?.SelRecord
+                    : parameters[1].ParameterType == typeof(object) || valueOf is RefField ? (valueOf as IField)?.Value : (object)(valueOf as Field)?.Text;
             }
             // ValidAll: the set and every node of that name in it, each valid until the rule says not.
             var all = rule.Kind == "ValidAll" ? ((RecordSet)node.RecSet).Records.Select(r => r.GetChild(node.Name)).Where(n => n != null).ToDictionary(n => n, n => true) : null;
@@ -168,10 +170,21 @@ namespace BL.Core.Host
             }
         }
 
-        /// <summary>A user's edit: sets the field from its file text and runs what it triggers.</summary>
-        public void SetValue(Field field, string text)
+        /// <summary>
+        /// A user's edit, from its file text, in the host's order: where the field is not Editable or
+        /// PreCheck4SetValue refuses the new value, the old value stays and nothing more runs (false);
+        /// else the value, through ValueConverterToSetValue where one is hosted, is stored and the
+        /// ActiveValueSetters it triggers run.
+        /// </summary>
+        public bool SetValue(Field field, string text)
         {
-            field.Text = text;
+            Field candidate = field.Blank((Record)field.ParentNode);
+            candidate.Text = text;
+            if (Evaluate(field, "Editable") as bool? == false || Evaluate(field, "PreCheck4SetValue", null, candidate) as bool? == false)
+            {
+                return false;
+            }
+            field.SetFieldValue(Evaluate(field, "ValueConverterToSetValue", null, candidate) ?? text);
             foreach (Rule rule in Rules.Where(r => r.Kind == ActiveValueSetter && r.Triggers.Any(t => t.FieldName == field.Name && t.SetName == field.RecSet.Name)).ToList())
             {
                 foreach (Node self in TriggerTargets(rule, field).Where(n => RulesOn(n, ActiveValueSetter).Contains(rule)))
@@ -192,6 +205,7 @@ namespace BL.Core.Host
                     }
                 }
             }
+            return true;
         }
 
         /// <summary>The record or set of the rule's set that the changed field belongs to or owns.</summary>

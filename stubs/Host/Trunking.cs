@@ -81,6 +81,7 @@ namespace BL.Core.Host
                     case BoolField b: return b.Value;
                     case IntegerField i: return i.Value;
                     case DecimalField d: return d.Value;
+                    case RefField r: return r.Value;
                     default: return Text;
                 }
             }
