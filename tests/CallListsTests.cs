@@ -36,6 +36,20 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             Assert.Equal(error == null ? new object[0] : new object[] { error }, field.Errors);
         }
 
+        /// <summary>A group call needs a system: neither the unassigned entry nor a prepend key that the alias does not offer.</summary>
+        [Theory]
+        [InlineData("0", null)]
+        [InlineData("ID_UNASSIGNED", CPSErrorCodes.S_RELEASE_24_2_0_DEFAULT_SYSTEM_GROUP_CALL)]
+        [InlineData("ID_GONE", CPSErrorCodes.S_RELEASE_24_2_0_DEFAULT_SYSTEM_GROUP_CALL)]
+        public void AGroupCallNeedsASystem(string alias, CPSErrorCodes? error)
+        {
+            Field callType = Field(AstroContact(Ref("UclAstroCnv_SystemAlias_A00022", "ConventionalSystem", alias, " Prepend=\"ID_UNASSIGNED\"")
+                + F("UclAstroCnv_ListinfoCallType_A00025", "List", "ID_INDIVIDUAL")), "UclAstroCnv_ListinfoCallType_A00025");
+
+            Assert.Equal(error == null, Host.Evaluate(callType, "Valid_ItemValue", "ID_GROUP"));
+            Assert.Equal(error == null ? new object[0] : new object[] { error }, callType.Errors);
+        }
+
         [Fact]
         public void AListOfDefaultRecordsOnlyIsRefused()
         {

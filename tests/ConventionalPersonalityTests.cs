@@ -37,6 +37,20 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
 
         private static Field Field(Codeplug codeplug, string name) => codeplug.AllNodes().OfType<Field>().First(f => f.Name == name);
 
+        /// <summary>Receive-only clears the talkaround of its own personality's frequencies, not another personality's.</summary>
+        [Fact]
+        public void ReceiveOnlyClearsItsOwnPersonalitysTalkaround()
+        {
+            const string receiveOnly = "CnvPerRxOptionsReceiveOnlyPersonality_A8916", talkaround = "ASTROConvPersonality[0]/ConventionalFreqOptions[0]/CnvPerConventionalChannelOptionsDirectTalkaround_A9255";
+            Codeplug codeplug = Load("R17.00.00", Set("Zones", F("ZnChanCfgZoneZoneCloningEnable_43119", "Bool", false)), Set("ASTROConvPersonality", F(receiveOnly, "Bool", true)
+                + Set("ConventionalFreqOptions", F("CnvPerConventionalChannelOptionsDirectTalkaround_A9255", "Bool", true)), F(receiveOnly, "Bool", false)));
+
+            Host.SetValue(At(codeplug, "ASTROConvPersonality[1]/" + receiveOnly), "true");
+            Assert.Equal("true", At(codeplug, talkaround).Text);
+            Host.SetValue(At(codeplug, "ASTROConvPersonality[0]/" + receiveOnly), "true");
+            Assert.Equal("false", At(codeplug, talkaround).Text);
+        }
+
         private static string Rx(string value) => F("CnvPerRxOptionsRxVoiceSignalType_A9044", "List", value);
 
         private static string ScanList(int record, bool flatAudio) => Ref("CnvPerLabtoolScanListSelection_A9054", "ScanList", record) + F("CnvPerAdvancedAnalogFlatAudio_A7443", "Bool", flatAudio);

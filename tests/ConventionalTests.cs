@@ -87,6 +87,17 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             Assert.Equal(error == null ? Codes() : Codes(error), individualId.Errors);
         }
 
+        /// <summary>A system's rule runs on its own field, not on a field of that name in another set.</summary>
+        [Fact]
+        public void ASystemRuleSkipsAFieldOfItsNameInAnotherSet()
+        {
+            const string hangTime = "AstTlkgrpLstGeneralSystemWideTalkgroupHangTimesec_A9279";
+            Field system = SystemField("ID_MDC", hangTime, F(hangTime, "Integer", 5), Set("ASTROTalkgroupList", F(hangTime, "Integer", 5)));
+
+            Assert.Equal(true, Host.Evaluate(system, "WeakTypeTieredOut"));
+            Assert.Null(Host.Evaluate(system.Doc.Find("ASTROTalkgroupList[0]/" + hangTime), "WeakTypeTieredOut"));
+        }
+
         /// <summary>The host hands a WeakTypeTieredOut rule the system type: an MDC-only field is tiered out elsewhere.</summary>
         [Theory]
         [InlineData("ID_MDC", false)]

@@ -178,11 +178,12 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             Expect(error, codeplug, "DataWide[0]/DataWideGeneralInternalRadioSubnet_A42073");
         }
 
+        /// <summary>A trunking profile takes the DataWide assignment types, also when DataWide changes, and gives them back on leaving trunking.</summary>
         [Fact]
         public void TrunkingProfilesTakeTheDataWideAssignmentTypesAndGiveThemBackOnLeaving()
         {
             string[] types = { "DataWideGeneralPeerIPAddressAssignmentType_A22263", "DataProfilesGeneralBTDUNPeerIPAddressAssignmentType_A41128" };
-            Codeplug codeplug = Load(Version, Set("DataWide", F("DataWideGeneralPeerIPAddressAssignmentType1_A22376", "List", "ID_STATIC")
+            Codeplug codeplug = Load(Version, Set("DataWide", F("DataWideWIFIEnable_42506", "Bool", false) + F("DataWideGeneralPeerIPAddressAssignmentType1_A22376", "List", "ID_STATIC")
                 + F("DataWideGeneralBTDUNPeerIPAddressAssignmentType_A41124", "List", "ID_STATIC")),
                 Set("DataProfiles", F("DataProfGeneralDataProfileType_A21320", "List", "ID_CONVENTIONAL")
                     + string.Concat(types.Select(t => $"<Field Name=\"{t}\" Type=\"List\" Default=\"ID_DYNAMIC\">ID_DYNAMIC</Field>"))));
@@ -190,8 +191,36 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
 
             Host.SetValue(type, "ID_TRUNKING");
             Assert.All(types, t => Assert.Equal("ID_STATIC", ((Field)codeplug.Find("DataProfiles[0]/" + t)).Text));
+            Host.SetValue((Field)codeplug.Find("DataWide[0]/DataWideGeneralPeerIPAddressAssignmentType1_A22376"), "ID_DYNAMIC");
+            Assert.Equal("ID_DYNAMIC", ((Field)codeplug.Find("DataProfiles[0]/" + types[0])).Text);
             Host.SetValue(type, "ID_CONVENTIONAL");
             Assert.All(types, t => Assert.Equal("ID_DYNAMIC", ((Field)codeplug.Find("DataProfiles[0]/" + t)).Text));
+        }
+
+        /// <summary>On CPR codeplugs the LTE flag is not editable; on others no rule locks it.</summary>
+        [Theory]
+        [InlineData("ASTRO,ASTRO25", null)]
+        [InlineData("CPR", false)]
+        public void OnlyCprLocksTheLteFlag(string product, bool? editable)
+        {
+            Codeplug codeplug = Load("R20.00.00", Set("DataProfiles", F("DataProfLTEEnabled_A42075", "Bool", false)));
+            codeplug.Product = product;
+
+            Assert.Equal(editable, Host.Evaluate(At(codeplug, "DataProfiles[0]/DataProfLTEEnabled_A42075"), "Editable"));
+        }
+
+        /// <summary>A backup PTT gateway port may not be a LAN or WAN port of the DataWide NAT list.</summary>
+        [Theory]
+        [InlineData(7001, CPSErrorCodes.NATListLANWANPortConflict)]
+        [InlineData(7002, null)]
+        public void ABackupPttPortAvoidsTheNatPorts(int port, CPSErrorCodes? error)
+        {
+            Codeplug codeplug = Load("R20.00.00", RadioWide(), Set("DataWide", F("DataConfDataWidePortConAuthenticationUDPPort_A37608", "Integer", 4001)
+                + F("DataWideP25LocationReportingUDPPort_42413", "Integer", 4100) + F("SensorMeasurementReportingUDPPort_A43022", "Integer", 4200)
+                + Set("NATList", F("DataWideNATListLANPort_A8385", "Integer", 7000) + F("DataWideNATListWANPort_A9677", "Integer", 7001))),
+                Set("DataProfiles", F("DataProfLTEBackupPTTGatewayPort_A43618", "Integer", port) + F("DatProFeaturesDestinationPort_A20544", "Integer", 80)));
+
+            Expect(error, codeplug, "DataProfiles[0]/DataProfLTEBackupPTTGatewayPort_A43618");
         }
 
         [Fact]

@@ -119,7 +119,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             Expect(errors.Length == 0, codeplug, "DataWide[0]/" + field, "Valid", null, errors);
         }
 
-        /// <summary>Before 12.00.00 the peer is host 50 of the serial link peer's pool; from 12.00.00 any host of it.</summary>
+        /// <summary>On a TaitNE codeplug, before 12.00.00 the peer is host 50 of the serial link peer's pool; from 12.00.00 any host of it.</summary>
         [Theory]
         [InlineData("R11.00.00", "10.1.1.50", null)]
         [InlineData("R11.00.00", "10.1.1.51", CPSErrorCodes.DataWideBTDUNPeerIPAddressContent)]
@@ -130,6 +130,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         {
             const string field = "DataWideGeneralBTDUNPeerIPAddress_A41123";
             Codeplug codeplug = DataWide(F(field, "String", peer) + F("DataWideGeneralBTDUNSUIPAddress_A41120", "String", "10.1.1.9") + SerialLink(), version: version);
+            codeplug.Product = "TaitNE";
             Expect(error == null, codeplug, "DataWide[0]/" + field, "Valid", null, Codes(error));
         }
 

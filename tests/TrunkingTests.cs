@@ -187,6 +187,20 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             Assert.Same(codeplug.Find($"{Fne}[1]/ASTRO25FNETalkgroup[0]"), ((RefField)At(codeplug, "ASTRO25TrunkingPersonality[0]/ASTRO25TrunkingTalkgroup[1]/TrkPerTalkgroup_42163")).SelRecord);
         }
 
+        /// <summary>A personality's edit to a system whose FNE has no talkgroup is refused, and it keeps its system.</summary>
+        [Fact]
+        public void APersonalityMovesOnlyToASystemWithTalkgroups()
+        {
+            Codeplug codeplug = Load("R19.00.00", Set(Fne, Set("ASTRO25FNETalkgroup", F(Group, "String", "Fire")), Set("ASTRO25FNETalkgroup")),
+                Set("ASTRO25TrunkingSystem", Ref("TrkSysFixedNetworkEquipment_42165", Fne, 0), Ref("TrkSysFixedNetworkEquipment_42165", Fne, 1)),
+                Set("ASTRO25TrunkingPersonality", Ref("TrkPerGeneralSystem_A9237", "ASTRO25TrunkingSystem", 0)));
+            Field system = At(codeplug, "ASTRO25TrunkingPersonality[0]/TrkPerGeneralSystem_A9237");
+
+            Assert.False(Host.SetValue(system, "1"));
+            Assert.Equal("0", system.Text);
+            Assert.Equal(Error((CPSErrorCodes)600200601), system.Messages);
+        }
+
         [Theory]
         [InlineData("R15.00.00")]
         [InlineData("R16.00.00")]

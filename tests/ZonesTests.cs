@@ -10,6 +10,8 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
 {
     public class ZonesTests
     {
+        /// <summary>The products whose rules check voice commands (each rule names one of them).</summary>
+        private const string VoiceProducts = "ASTRO,ASTRO25,ASTRO_CONV,Astro25_MDC,CENTRACOM,Flex,RF";
 
         /// <summary>A set whose element carries data-model figures such as Max="2".</summary>
         private static string Limited(string name, string figures, params string[] records) => Set(name, records).Replace($"<RecSet Name=\"{name}\">", $"<RecSet Name=\"{name}\" {figures}>");
@@ -201,6 +203,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
         {
             Codeplug codeplug = Load("R20.00.00", VoiceWide("ID_DISABLED", announcement, "", F("VoiceFileName_A21220", "String", "zoneone")),
                 Set("Zones", Zone("Fire", announcement: announcement, channels: Channel(announcement: announcement))));
+            codeplug.Product = VoiceProducts;
             Field command = At(codeplug, path);
 
             Assert.Equal(error == null, Host.Evaluate(command, "Valid"));
@@ -217,6 +220,7 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             Codeplug codeplug = Load("R20.00.00", VoiceWide(),
                 Set("Zones", Zone("Fire", voiceCommand: "Fire One", channels: new[] { Channel(voiceCommand: "Fire One"), Channel(voiceCommand: "Dispatch") }),
                     Zone("Police", voiceCommand: "Police")));
+            codeplug.Product = VoiceProducts;
             Field command = At(codeplug, path);
 
             Assert.Equal(error == null, Host.Evaluate(command, "PreCheck4SetValue", phrase));

@@ -524,9 +524,8 @@ namespace ASTRO.RadioFeatures.Constraints.DataProfiles
                 self.SendInvalidError(CPSErrorCodes.SensorMeasurementReportingAndBackUpPTTPortConflict);
                 return false;
             }
-            // NATList is read relative to this node rather than as a top-level set; a null set
-            // skips the NAT check entirely.
-            var natList = self.GetRecSetFromSelf("NATList");
+            // NATList is read from the DataWide record; a null set skips the NAT check entirely.
+            var natList = dataWideRec.GetRecSetFromSelf("NATList");
             if (natList != null)
             {
                 foreach (IRecord rec in natList)

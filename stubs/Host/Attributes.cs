@@ -120,9 +120,14 @@ namespace Pritatro.CommonCPS.Server.EntityModel
     [AttributeUsage(AttributeTargets.Method | AttributeTargets.Class, AllowMultiple = true)]
     public class ProductCPVersionAttribute : Attribute
     {
+        private ProductFamily? product;
+
         public string Version { get; set; }
 
-        public ProductFamily Product { get; set; }
+        public ProductFamily Product { get => product ?? default; set => product = value; }
+
+        /// <summary>The attribute names a product (ASTRO, ProductFamily's first member, is also what none gives).</summary>
+        public bool NamesProduct => product != null;
     }
 }
 

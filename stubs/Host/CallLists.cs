@@ -10,7 +10,10 @@ namespace BL.Core.Interface
         /// <summary>The value is a prepend key such as "ID_UNASSIGNED", not a record.</summary>
         bool IsValuePrepend { get; }
 
-        /// <summary>The value is a record position of the referred set that holds no record.</summary>
+        /// <summary>
+        /// The value is a record position of the referred set that holds no record, or a prepend key
+        /// that the field's Prepend list, where given, does not hold.
+        /// </summary>
         bool IsCurValueIsInvalidIndex { get; }
     }
 }
@@ -19,8 +22,9 @@ namespace BL.Core.Host
 {
     public partial class RefField
     {
-        public bool IsValuePrepend => Value != null && SelRecord == null && !IsCurValueIsInvalidIndex;
+        public bool IsValuePrepend => Value != null && SelRecord == null && !int.TryParse(Value, NumberStyles.None, CultureInfo.InvariantCulture, out _);
 
-        public bool IsCurValueIsInvalidIndex => SelRecord == null && int.TryParse(Value, NumberStyles.None, CultureInfo.InvariantCulture, out _);
+        public bool IsCurValueIsInvalidIndex => SelRecord == null && (int.TryParse(Value, NumberStyles.None, CultureInfo.InvariantCulture, out _)
+            || (Value != null && PrependKeyValueList.Count > 0 && !PrependKeyValueList.Contains(Value)));
     }
 }

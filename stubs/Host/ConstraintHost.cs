@@ -29,6 +29,7 @@ namespace BL.Core.Host
             public MethodInfo Method;
             public ProductCPVersionAttribute[] Versions;
             public TriggerAttribute[] Triggers;
+            public string[] ReferSets;
             public int RecordPos;
         }
 
@@ -50,6 +51,7 @@ namespace BL.Core.Host
                                 SetName = setting.name, Kind = host.type, Target = target, Method = method,
                                 Versions = method.GetCustomAttributes<ProductCPVersionAttribute>().ToArray(),
                                 Triggers = method.GetCustomAttributes<TriggerAttribute>().ToArray(), RecordPos = host.RecordPos,
+                                ReferSets = method.GetCustomAttributes<ReferSetAttribute>().Concat(type.GetCustomAttributes<ReferSetAttribute>()).SelectMany(a => a.Names).ToArray(),
                             }));
                         }
                     }
@@ -77,15 +79,16 @@ namespace BL.Core.Host
                 case "Record": return node is Record && (node.RecSet?.Name ?? node.Name) == rule.SetName;
                 case "RecSet": return node is RecordSet && node.Name == rule.SetName;
                 case "Field": return node is Field field && rule.SetName == "IsASKProtected" && field.IsAskProtected;
-                default: return node is Field && node.Name == rule.Target
-                    && (InSet(node, rule.SetName) || !Rules.Any(r => r.Target == rule.Target && InSet(node, r.SetName)));
+                default: return node is Field && node.Name == rule.Target && (InSet(node, rule.SetName)
+                    || (node.Doc.FindSet(rule.SetName) == null && !Rules.Any(r => r.Target == rule.Target && InSet(node, r.SetName))));
             }
         }
 
         /// <summary>
         /// The node lies in a set of that name. A field rule runs on the fields of its name inside
-        /// its class's set, not on a field of the same name in another set; where no class hosting
-        /// the name is named after a set around the field, it runs by name alone.
+        /// its class's set, not on a field of the same name in another set; where the codeplug has no
+        /// set of the class's name and no class hosting the name is named after a set around the
+        /// field, it runs by name alone.
         /// </summary>
         private static bool InSet(Node node, string setName)
         {
@@ -101,12 +104,13 @@ namespace BL.Core.Host
 
         /// <summary>
         /// The rules of that kind hosted on the node (on its record's position, where a rule names
-        /// one) whose versions hold the codeplug's; a rule that names a product and no version is
-        /// that product's own and runs on its codeplugs only.
+        /// one) whose versions hold the codeplug's; a rule that names a product is that product's
+        /// own and runs on its codeplugs only, within its version where one is given.
         /// </summary>
         public IEnumerable<Rule> RulesOn(Node node, string kind) => Rules.Where(r => r.Kind == kind && Hosts(r, node)
             && (r.RecordPos < 0 || ((node as Field)?.ParentNode ?? node) is Record record && record.RecNum == r.RecordPos)
-            && (r.Versions.Length == 0 || r.Versions.Any(v => v.Version == null ? node.Doc.IsOfProduct(v.Product) : InRange(v.Version, node.Doc.CodeplugVersion))));
+            && (r.Versions.Length == 0 || r.Versions.Any(v => (!v.NamesProduct || node.Doc.IsOfProduct(v.Product))
+                && (v.Version == null || InRange(v.Version, node.Doc.CodeplugVersion)))));
 
         /// <summary>
         /// The kinds hosted on the node, setters left out; a ref field's Valid_Record only where it
@@ -205,6 +209,14 @@ namespace BL.Core.Host
                     }
                 }
             }
+            // Such a setter also runs, on every node of its set, on a change in a set its ReferSet names.
+            foreach (Rule rule in Rules.Where(r => r.Kind == ActiveValueSetter && r.Triggers.Length == 0 && !InSet(field, r.SetName) && r.ReferSets.Any(s => InSet(field, s))).ToList())
+            {
+                foreach (Node self in field.Doc.AllNodes().Where(n => RulesOn(n, ActiveValueSetter).Contains(rule)).ToList())
+                {
+                    Invoke(rule, self, field);
+                }
+            }
             return true;
         }
 
@@ -219,7 +231,7 @@ namespace BL.Core.Host
             }
             if (ownSets.Count == 0)
             {
-                ownSets.AddRange(new[] { trigger.Doc.FindSet(rule.SetName) }.Where(s => s != null));
+                ownSets.AddRange(new[] { trigger.Doc.FindSet(rule.SetName) }.Where(s => s != null && !InSet(s, record.RecSet.Name)));
             }
             return rule.Target == "RecSet" ? ownSets : ownSets.SelectMany(s => s.Records).ToList();
         }
