@@ -197,6 +197,18 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             Assert.All(types, t => Assert.Equal("ID_DYNAMIC", ((Field)codeplug.Find("DataProfiles[0]/" + t)).Text));
         }
 
+        /// <summary>Group IDs are unique in their list, unless the field is tiered out.</summary>
+        [Theory]
+        [InlineData("", CPSErrorCodes.DataProfTrunkingGroupIdNotUnique)]
+        [InlineData(" TieredOut=\"true\"", null)]
+        public void ATieredOutGroupIdIsNotCheckedForDuplicates(string attributes, CPSErrorCodes? error)
+        {
+            string groupId = $"<Field Name=\"DataProfilesTrunkingGroupID_ASTRO25DataGroupID_A36204\" Type=\"Integer\"{attributes}>5</Field>";
+            Codeplug codeplug = Load(Version, Set("DataProfiles", Set("TrunkingGroupIDList", groupId, groupId)));
+
+            Expect(error, codeplug, "DataProfiles[0]/TrunkingGroupIDList[0]/DataProfilesTrunkingGroupID_ASTRO25DataGroupID_A36204");
+        }
+
         /// <summary>On CPR codeplugs the LTE flag is not editable; on others no rule locks it.</summary>
         [Theory]
         [InlineData("ASTRO,ASTRO25", null)]

@@ -165,6 +165,23 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             Assert.Equal(applicable, Host.Evaluate(At(codeplug, "VoiceAnnouncementWide[0]/RadErgoScanOnAnnouncementVoiceCommand"), "Applicable"));
         }
 
+        /// <summary>An empty voice announcement list is seeded with the two default prompts, in the shape the file gives it; a filled one is left alone.</summary>
+        [Fact]
+        public void AnEmptyVoiceListIsSeededWithTheDefaultPrompts()
+        {
+            string shape = "<Shape>" + F("VoiceAnnouncementEncodeType", "List", "") + F("VoiceFileName_A21220", "String", "") + F("VoiceFileDataInfo_A21213", "Binary", "") + "</Shape>";
+            Codeplug codeplug = Load("R20.00.00", VoiceWide().Replace("<RecSet Name=\"VoiceAnnouncementList\">", "<RecSet Name=\"VoiceAnnouncementList\">" + shape));
+            var files = (RecordSet)codeplug.Find("VoiceAnnouncementWide[0]/VoiceAnnouncementList");
+
+            Host.Evaluate(codeplug.Find("VoiceAnnouncementWide"), "NewFixupTopRecordExtension");
+            Host.Evaluate(codeplug.Find("VoiceAnnouncementWide"), "NewFixupTopRecordExtension");
+
+            Assert.Equal(new[] { "zoneone", "channelone" }, files.Records.Select(r => ((StrField)r.GetChild("VoiceFileName_A21220")).Value));
+            Assert.All(files.Records, r => Assert.Equal("ID_AMR", ((ListField)r.GetChild("VoiceAnnouncementEncodeType")).Value));
+            byte[] prompt = System.IO.File.ReadAllBytes(System.IO.Path.Combine(System.AppContext.BaseDirectory, "Resources/DataModelSettings/Literal/zoneone.mva"));
+            Assert.Equal(prompt, ((BinaryField)files.Records[0].GetChild("VoiceFileDataInfo_A21213")).BinValue);
+        }
+
         [Theory]
         [InlineData(400000, "zoneone", null)]
         [InlineData(400001, "zoneone", CPSErrorCodes.VoiceAnnouncementMaxDurationError)]

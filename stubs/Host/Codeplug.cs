@@ -176,6 +176,14 @@ namespace BL.Core.Host
         public IValueChoiceMap ValueChoiceMap => new ValueChoiceMap(Choices);
     }
 
+    /// <summary>Binary data such as a voice file; the codeplug file writes it in base64.</summary>
+    public class BinaryField : Field, IBinaryField
+    {
+        public byte[] BinValue { get; set; } = new byte[0];
+
+        public override string Text { get => Convert.ToBase64String(BinValue); set => BinValue = Convert.FromBase64String(value); }
+    }
+
     public partial class RefField : Field, IRefField
     {
         public string Value { get; set; }
@@ -231,6 +239,12 @@ namespace BL.Core.Host
                 {
                     var set = new RecordSet { Doc = this, Name = (string)child.Attribute("Name"), ParentNode = record, Element = child };
                     record.children.Add(set);
+                    // A set's Shape element lists the fields of its records, for a set that has none yet.
+                    foreach (XElement shape in child.Elements("Shape"))
+                    {
+                        set.Shape = new Record { Doc = this, Name = set.Name, ParentNode = set };
+                        ReadChildren(shape, set.Shape, refs);
+                    }
                     foreach (XElement rec in child.Elements("Record"))
                     {
                         var r = new Record { Doc = this, Name = set.Name, ParentNode = set };
@@ -271,6 +285,7 @@ namespace BL.Core.Host
                 case "String": return new StrField();
                 case "List": return new ListField();
                 case "Ref": return new RefField();
+                case "Binary": return new BinaryField();
                 default: throw new FormatException("Unknown field type " + type);
             }
         }

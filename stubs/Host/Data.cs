@@ -49,7 +49,8 @@ namespace BL.Core.Host
 
     public abstract partial class Node
     {
-        public bool TieredOut { get; set; }
+        /// <summary>The file's TieredOut attribute (TieredOut="true"), false where it gives none.</summary>
+        public bool TieredOut => (bool?)Element?.Attribute("TieredOut") ?? false;
 
         /// <summary>
         /// Nothing to keep: ConstraintHost.SetValue runs a record's ActiveValueSetters that name no

@@ -181,10 +181,13 @@ namespace BL.Core.Host
             }
         }
 
-        /// <summary>The new record takes the shape of the first record of a set of this name.</summary>
+        /// <summary>The record shape the codeplug file gives the set (its Shape element), else null.</summary>
+        public Record Shape { get; internal set; }
+
+        /// <summary>The new record takes the shape of the first record of a set of this name, else the set's own Shape.</summary>
         private Record Append(bool withChildSets)
         {
-            Record template = Records.FirstOrDefault() ?? Doc.AllNodes().OfType<RecordSet>().Where(s => s.Name == Name).SelectMany(s => s.Records).FirstOrDefault();
+            Record template = Records.FirstOrDefault() ?? Doc.AllNodes().OfType<RecordSet>().Where(s => s.Name == Name).SelectMany(s => s.Records).FirstOrDefault() ?? Shape;
             var record = new Record { Doc = Doc, Name = Name, ParentNode = this };
             if (template != null)
             {

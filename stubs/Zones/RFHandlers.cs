@@ -1,4 +1,5 @@
 // Stand-in for the host's service container and resource repository (DependencyInjectionMainContainer, BL.RFHooksInterfaces, BL.Constructor.Attribute, Pritatro.CommonCPS.Server.ResourceRepository): resource files read from a folder beside the program.
+// The host's default voice prompts (Resources/DataModelSettings/Literal/zoneone.mva, channelone.mva) are shipped as blank placeholder files, not audio.
 using System;
 using System.Collections.Generic;
 using System.IO;
