@@ -955,18 +955,19 @@ namespace ASTRO.RadioFeatures.Constraints.ConventionalConfiguration
             IListField rxVoice = zone.GetChild(CnvFreqOptionsConst.CnvPerRxOptionsRxVoiceSignalType_A9044) as IListField;
             IRecSet securityWide = self.GetRecSetOfTopLevel(RadioConst.SecureWide);
 
-            // Reads SecureWide record 0 directly, so from this version a SecureWide record is
-            // expected to exist even though the set is declared optional.
-            IListField wideOperation = securityWide[0].GetField(RadioConst.SecWideGeneralSecureOperation_A9067) as IListField;
+            // Reads SecureWide record 0. With no SecureWide set or record, wideOperation stays null
+            // and is handled like hardware secure operation.
+            IListField wideOperation = (securityWide == null || securityWide[0] == null) ? null : securityWide[0].GetField(RadioConst.SecWideGeneralSecureOperation_A9067) as IListField;
             // Check for security invalid with 5 KHz and 25 KHz in R2.0
             if (item == CnvPerConventionalChannelOptionsTxDevChanSpacing_A23192_Lov.ID_P_5KHZ25KHZ.Key)
             {
                 bool is5KHzInvalid = false;
                 IListField hearClear = zone.GetChild(CnvFreqOptionsConst.CnvPerRxOptionsHearClear_A36408) as IListField;
                 IListField secureVoice = zone.GetChild(CnvFreqOptionsConst.CnvPerSecureSecureVoiceSignalType_A9086) as IListField;
-                // 5/25 kHz is treated as secure-incompatible under hardware secure operation, or
-                // under software secure operation when the voice type is not non-ASTRO.
-                if (wideOperation.Value == SecWideGeneralSecureOperation_A9067_Lov.ID_HARDWARE.Key ||
+                // 5/25 kHz is treated as secure-incompatible under hardware secure operation (or
+                // with no SecureWide record), or under software secure operation when the voice
+                // type is not non-ASTRO.
+                if (wideOperation == null || wideOperation.Value == SecWideGeneralSecureOperation_A9067_Lov.ID_HARDWARE.Key ||
                     (wideOperation.Value == SecWideGeneralSecureOperation_A9067_Lov.ID_SOFTWARE.Key && rxVoice.Value != CnvPerRxOptionsRxVoiceSignalType_A9044_Lov.ID_NONASTRO.Key))
                 {
                     is5KHzInvalid = true;
@@ -1114,7 +1115,7 @@ namespace ASTRO.RadioFeatures.Constraints.ConventionalConfiguration
                 // securityWide[0] stands in for SecureWide here. A null first record is handled
                 // like hardware secure operation.
                 if (item == CnvPerConventionalChannelOptionsTxDevChanSpacing_A23192_Lov.ID_P_25KHZ125KHZ.Key
-                && (securityWide[0] == null || (securityWide[0].GetChild(RadioConst.SecWideGeneralSecureOperation_A9067) as IListField).Value == SecWideGeneralSecureOperation_A9067_Lov.ID_HARDWARE.Key))
+                && (securityWide == null || securityWide[0] == null || (securityWide[0].GetChild(RadioConst.SecWideGeneralSecureOperation_A9067) as IListField).Value == SecWideGeneralSecureOperation_A9067_Lov.ID_HARDWARE.Key))
                 {
                     if ((viImtraSet.GetChild(CnvFreqOptionsConst.CnvPerSecureSecureClearStrapping1_A9090) as IListField).Value !=
                         CnvPerSecureSecureClearStrapping1_A9090_Lov.ID_CLEAR.Key)
