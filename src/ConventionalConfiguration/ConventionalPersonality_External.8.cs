@@ -231,7 +231,7 @@ namespace ASTRO.RadioFeatures.Constraints.ConventionalConfiguration
                 if (zoneRecordNum < zonesRecSet.TotalNum)
                 {
                     IBoolField zoneIsClonedGPSwitch = zonesRecSet[zoneRecordNum].GetChild(ZnChanCfgZoneZoneCloningEnable_43119_Lov.ID) as IBoolField;
-                    if (zoneIsClonedGPSwitch.Value)
+                    if (zoneIsClonedGPSwitch != null && zoneIsClonedGPSwitch.Value)
                     {
                         return true;
                     }
