@@ -78,9 +78,11 @@ namespace ASTRO.RadioFeatures.Constraints.DataProfiles
                 return false;
             }
 
-            // With a prepended port list any mode passes. Every other case, including non-trunking
-            // types, is rejected with the second error code.
-            if (PortListSelectionField.IsValuePrepend == true)
+            // With a prepended port list, for non-trunking types, or for classic mode the value passes.
+            // Any remaining case is rejected with the second error code.
+            if (PortListSelectionField.IsValuePrepend == true
+                || dataProfileTypeField.Value != DataProfGeneralDataProfileType_A21320_Lov.ID_TRUNKING.Key
+                || itemValue == DataProfilesDACOperationalMode_A36199_Lov.ID_CLASSICAPCO25.Key)
             {
                 return true;
             }
