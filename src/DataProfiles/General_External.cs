@@ -66,9 +66,9 @@ namespace ASTRO.RadioFeatures.Constraints.DataProfiles
                 datProType.Value == DataProfGeneralDataProfileType_A21320_Lov.ID_CONVENTIONAL.Key &&
                 !(radWideNATEnable.Value && radProPacketDataMode.Value == DataProfGeneralPacketDataMode_A8689_Lov.ID_FNE.Key) &&
                     (!SharedUtility.SharedConstrains.SharedCon_ValidateDataProfileAirInterfaceIP_BT(bluetoothRadioWide, currentAssignmentType, radProSubsNetIpaddrField.Value, radPortBTDUNPeerIPField.Value, radPortBTDUNSubsIPField.Value, out error) ||
-                    !SharedUtility.SharedConstrains.SharedCon_ValidateDataProfileAirInterfaceIP_DataPrf_SerialLink1(radProSubsNetIpaddrField.Value, radProsSubsIPField.Value, radProMobileComputerIP.Value, out error)) ||
+                    !SharedUtility.SharedConstrains.SharedCon_ValidateDataProfileAirInterfaceIP_DataPrf_SerialLink1(radProSubsNetIpaddrField.Value, radProsSubsIPField.Value, radProMobileComputerIP.Value, out error) ||
                     !SharedUtility.Utility.ValidateIPFormat(radProSubsNetIpaddrField.Value, out error) ||
-                    !SharedUtility.SharedConstrains.SharedCon_ValidateDataProfileAirInterfaceIP_DataWide_SerialLink1(radProSubsNetIpaddrField.Value, SubscriberIPAddress1.Value, PeerIPAddress1.Value, curDataProARSAddress.Value, dataProfileARSMode, out error))
+                    !SharedUtility.SharedConstrains.SharedCon_ValidateDataProfileAirInterfaceIP_DataWide_SerialLink1(radProSubsNetIpaddrField.Value, SubscriberIPAddress1.Value, PeerIPAddress1.Value, curDataProARSAddress.Value, dataProfileARSMode, out error)))
             {
                 // A single CPS error code is picked from the shared-check error, so the user sees
                 // one message whichever check failed.
@@ -119,9 +119,9 @@ namespace ASTRO.RadioFeatures.Constraints.DataProfiles
                 datProType.Value == DataProfGeneralDataProfileType_A21320_Lov.ID_CONVENTIONALBROADBAND.Key) &&
                 !(radWideNATEnable.Value && radProPacketDataMode.Value == DataProfGeneralPacketDataMode_A8689_Lov.ID_FNE.Key) &&
                     (!SharedUtility.SharedConstrains.SharedCon_ValidateDataProfileAirInterfaceIP_BT(bluetoothRadioWide, currentAssignmentType, radProSubsNetIpaddrField.Value, radPortBTDUNPeerIPField.Value, radPortBTDUNSubsIPField.Value, out error) ||
-                     !SharedUtility.SharedConstrains.SharedCon_ValidateDataProfileAirInterfaceIP_DataPrf_SerialLink1(radProSubsNetIpaddrField.Value, radProsSubsIPField.Value, radProMobileComputerIP.Value, out error)) ||
+                     !SharedUtility.SharedConstrains.SharedCon_ValidateDataProfileAirInterfaceIP_DataPrf_SerialLink1(radProSubsNetIpaddrField.Value, radProsSubsIPField.Value, radProMobileComputerIP.Value, out error) ||
                     !SharedUtility.Utility.ValidateIPFormat(radProSubsNetIpaddrField.Value, out error) ||
-                    !SharedUtility.SharedConstrains.SharedCon_ValidateDataProfileAirInterfaceIP_DataWide_SerialLink1(radProSubsNetIpaddrField.Value, SubscriberIPAddress1.Value, PeerIPAddress1.Value, curDataProARSAddress.Value, dataProfileARSMode, out error))
+                    !SharedUtility.SharedConstrains.SharedCon_ValidateDataProfileAirInterfaceIP_DataWide_SerialLink1(radProSubsNetIpaddrField.Value, SubscriberIPAddress1.Value, PeerIPAddress1.Value, curDataProARSAddress.Value, dataProfileARSMode, out error)))
             {
                 General_External.ConverttoCPSErrorCode_ConEnsureSubscriberAirInterfaceIPAddressDifferentIpAddress(self, error);
                 return false;
