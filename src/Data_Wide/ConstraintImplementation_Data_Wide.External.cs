@@ -331,6 +331,27 @@ namespace ASTRO.RadioFeatures.Constraints.Data_Wide
                 }
             }
 
+            BL.Core.Interface.IRecSet enhdatalist = (self as BL.Core.Interface.INodePath).GetRecSetOfTopLevel("EnhancedDataPortList");
+            if (enhdatalist != null)
+            {
+                foreach (var rec in enhdatalist)
+                {
+                    BL.Core.Interface.IRecSet portlist = (rec as BL.Core.Interface.INodePath).GetRecSetByAbsOrRelPath("PortNumberList");
+                    if (portlist != null)
+                    {
+                        foreach (var item in portlist)
+                        {
+                            BL.Core.Interface.IIntegerField enhPort = (item as BL.Core.Interface.INodePath).GetField("DataWideEnhDataPortListPortNum_A42008") as BL.Core.Interface.IIntegerField;
+                            if (enhPort.Value == checkValue.Value)
+                            {
+                                self.SendInvalidError(CPSErrorCodes.SENSOR_MEASUREMENT_REPORTING_UDP_PORT_DUPLICATED_WITH_DATAPROFILE);
+                                return false;
+                            }
+                        }
+                    }
+                }
+            }
+
             BL.Core.Interface.IRecSet kmfProfile = (self as BL.Core.Interface.INodePath).GetRecSetOfTopLevel("SecureKMFProfile");
             if (kmfProfile != null)
             {
