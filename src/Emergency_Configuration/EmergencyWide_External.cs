@@ -81,11 +81,11 @@ namespace ASTRO.RadioFeatures.Constraints.Emergency_Configuration
             IIntegerField beaconSecField = (rec as INodePath).GetField("RadWideTPSAudibleEmergencyBeaconsec_A7502") as IIntegerField;
             IBoolField firegroundEmergency = (rec as INodePath).GetField("RadWideTPSFiregroundEmergencyCallDekeySidetone_A7936") as IBoolField;
             // The checks only apply while emergency call indications are disabled. Then silent
-            // alarm must be on, the beacon interval must be 0, and the fireground sidetone must be
+            // alarm must be on, the beacon interval must be non-zero, and the fireground sidetone must be
             // off. Any one of these failing raises the error.
             if (disableEmergencyField.Value)
             {
-                if (!silentALarmField.Value || beaconSecField.Value != 0 || firegroundEmergency.Value)
+                if (!silentALarmField.Value || beaconSecField.Value == 0 || firegroundEmergency.Value)
                 {
                     self.SendInvalidError(CPSErrorCodes.DISABLE_EMERGENCY_CALL_INDICATIONS_VALID);
                     return false;
