@@ -290,10 +290,10 @@ namespace ASTRO.RadioFeatures.Constraints.Emergency_Configuration
                     IRefField emerProfOwnerFixedSysIDField =
                         generalSystemRecord.GetField("TrkSysFixedNetworkEquipment_42165") as IRefField;
 
-                    // The fixed network equipment reference is dereferenced without a null check,
-                    // so a matching personality needs a selected equipment record.
+                    // When no fixed network equipment record is selected, the flag stays null,
+                    // so the matching personality fails the check below.
                     IBoolField motoPropFeaturesTrkSysASTRO25PritatroProprietaryFeaturesField =
-                    emerProfOwnerFixedSysIDField.SelRecord.GetField("TrkSysASTRO25PritatroProprietaryFeatures_A8547") as IBoolField;
+                    emerProfOwnerFixedSysIDField.SelRecord?.GetField("TrkSysASTRO25PritatroProprietaryFeatures_A8547") as IBoolField;
 
                     // Operation must be other than Alarm Only, and the proprietary features flag
                     // must exist and be false. The first matching personality that fails returns
