@@ -125,6 +125,8 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                 || rsmTrkFeature.Value == RadErgoCfgRSMlTrunkingFeature_A19742_Lov.ID_BLUETOOTHAUDIOREROUTE.Key
                 || rsmTrkFeature.Value == RadErgoCfgRSMlTrunkingFeature_A19742_Lov.ID_BLUETOOTHCONFIGURATION.Key
                 || rsmTrkFeature.Value == RadErgoCfgRSMlTrunkingFeature_A19742_Lov.ID_BLUETOOTHONOFF.Key
+                || rsmTrkFeature.Value == RadErgoCfgRSMlTrunkingFeature_A19742_Lov.ID_BLUETOOTHDISCOVERABLEONOFF.Key
+                || rsmTrkFeature.Value == RadErgoCfgRSMlTrunkingFeature_A19742_Lov.ID_BLUETOOTHINQUIRYONOFF.Key
                 || rsmTrkFeature.Value == RadErgoCfgRSMlTrunkingFeature_A19742_Lov.ID_TXINHIBIT.Key
                 || rsmTrkFeature.Value == RadErgoCfgRSMlTrunkingFeature_A19742_Lov.ID_CHANNELUP.Key
                 || rsmTrkFeature.Value == RadErgoCfgRSMlTrunkingFeature_A19742_Lov.ID_CHANNELDOWN.Key
