@@ -185,7 +185,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
             //set value =0
             foreach (IRecord dekMessageRec in dekDirectMessageBCORecSet)
             {
-				((IListField)self).Value = DEKDirectStatusBCO_A9196_Lov.ID_NULL.Key;
+				((IListField)((INodePath)dekMessageRec).GetField("DEKDirectMessageBCO_A8506")).Value = DEKDirectStatusBCO_A9196_Lov.ID_NULL.Key;
             }
 
             // update dek message bco list from the top level buttons.
