@@ -26,11 +26,11 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
             var topButtonSet = parentNode.GetChild(RadioErgoConfigConstants.O9TopFunctionProgrammableButton_Name) as IRecSet;
             var dekSet = parentNode.GetChild("DEKButton") as IRecSet;
 
-            // Each pass of this loop resets only self, not every row, so the effect is one reset
-            // of this field to ID_NULL.
+            // Each pass of this loop resets this field in one row, so every row is reset
+            // to ID_NULL.
             foreach (IRecord dekRecord in dek)
             {
-                (self as IListField).Value = DEKDirectStatusBCO_A9196_Lov.ID_NULL.Key;
+                (dekRecord.GetField(MobileControlConstants.AttributeName.DEKDirectStatusBCO_A9196) as IListField).Value = DEKDirectStatusBCO_A9196_Lov.ID_NULL.Key;
             }
 
             int indexValue = 0;
