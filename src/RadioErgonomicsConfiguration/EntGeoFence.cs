@@ -138,7 +138,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                 IRecSet coordinatesItems = self.GetRecSetFromSelf("Coordinates");
                 // With two points the radius is computed from them, so the user cannot edit it.
                 // This keeps it consistent with the equality check in ConGeofenceRadiusValid.
-                if (coordinatesItems.Count() == 2)
+                if (coordinatesItems != null && coordinatesItems.Count() == 2)
                 {
                     return false;
                 }
