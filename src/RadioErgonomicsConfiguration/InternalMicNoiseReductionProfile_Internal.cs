@@ -41,14 +41,25 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                 string bitString1 = field.Value.Substring(0, 4);
                 string bitString2 = field.Value.Substring(4, 4);
                 // The four-digit hex groups are read as signed 16-bit values, so values 8000 and
-                // above are negative. Any digit that is not hex throws.
-                Int16 value1 = Convert.ToInt16(bitString1, 16);
-                Int16 value2 = Convert.ToInt16(bitString2, 16);
-                // These are the same limits as the external microphone's noise bounds: from -23040
-                // to 0, with the first value no greater than the second.
-                if (value1 >= -23040 && value1 <= 0 && value2 >= -23040 && value2 <= 0 && value1 <= value2)
+                // above are negative. Any digit that is not hex marks the field invalid.
+                try
                 {
-                    return true;
+                    Int16 value1 = Convert.ToInt16(bitString1, 16);
+                    Int16 value2 = Convert.ToInt16(bitString2, 16);
+                    // These are the same limits as the external microphone's noise bounds: from -23040
+                    // to 0, with the first value no greater than the second.
+                    if (value1 >= -23040 && value1 <= 0 && value2 >= -23040 && value2 <= 0 && value1 <= value2)
+                    {
+                        return true;
+                    }
+                }
+                catch (FormatException)
+                {
+                    // Falls through to the invalid error below.
+                }
+                catch (ArgumentException)
+                {
+                    // Falls through to the invalid error below.
                 }
             }
 
