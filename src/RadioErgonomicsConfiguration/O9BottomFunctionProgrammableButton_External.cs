@@ -365,8 +365,13 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
             // consolidation is restricted here.
             if (feature == CHO9BottomFunctionButtonFeature_A36664_Lov.ID_ACTIONCONSOLIDATION.Key)
             {
-                // refRecord is used without a null check. The empty-index case is reported only by
-                // the earlier uniqueness rule.
+                // An empty index is reported with the same error code as the earlier uniqueness
+                // rule.
+                if (refRecord == null)
+                {
+                    self.SendInvalidError((CPSErrorCodes)111300101);
+                    return false;
+                }
                 IListField f = refRecord.GetField("RadioErgoConfigACActionType_A42871") as IListField;
                 if (f.Value != RadioErgoConfigACActionType_A42871_Lov.ID_CONTROL.Key)
                 {
