@@ -211,8 +211,9 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
             IRefField DataButtonTrkIndex = CPSIntraTopSetRecord.GetField(FieldName.CHO3DataButtonTrkIndex_A41420) as IRefField;
 
             //Sync CnvDataBtn / TrkDataBtn to childSet RR2RecSet
-            if (ButtonFeature.Value == BtnConventionalButtonDatatButtonFeature_A22610_Lov.ID_ACTIONCONSOLIDATION.Key && BCOValue.Value == BtnTrunkingButtonDatatButtonFeature_A22608_Lov.ID_ACTIONCONSOLIDATION.Key)
+            if (ButtonFeature.Value == BtnConventionalButtonDatatButtonFeature_A22610_Lov.ID_ACTIONCONSOLIDATION.Key || BCOValue.Value == BtnTrunkingButtonDatatButtonFeature_A22608_Lov.ID_ACTIONCONSOLIDATION.Key)
             {
+                IRefField DataButtonIndex = BCOValue.Value == BtnTrunkingButtonDatatButtonFeature_A22608_Lov.ID_ACTIONCONSOLIDATION.Key ? DataButtonTrkIndex : DataButtonConvIndex;
                 bool BCOExist = false;
                 int BCOLocation = -1;
                 foreach (IRecord rcd in FieldInfo)
@@ -230,15 +231,15 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                     FieldInfo.AppendRecordWiChildSet();
                     BCOLocation = FieldInfo.TotalNum - 1;
                     ((IListField)FieldInfo[BCOLocation].GetField(FieldName.RadErgoControlO9ACBCOListBco_A36666)).Value = RadErgoControlO9ACBCOListBco_A36666_Lov.ID_DATABUTTON_1.Key;
-                    ((IRefField)FieldInfo[BCOLocation].GetField(FieldName.RadErgoControlO9ACBCOListIndex_A36668)).Value = DataButtonConvIndex.Value;
+                    ((IRefField)FieldInfo[BCOLocation].GetField(FieldName.RadErgoControlO9ACBCOListIndex_A36668)).Value = DataButtonIndex.Value;
                     // Returning here skips the removal block below, which would otherwise delete
                     // the data button 1 row that was just written.
                     return;
                 }
-                ((IRefField)FieldInfo[BCOLocation].GetField(FieldName.RadErgoControlO9ACBCOListIndex_A36668)).Value = DataButtonConvIndex.Value;
+                ((IRefField)FieldInfo[BCOLocation].GetField(FieldName.RadErgoControlO9ACBCOListIndex_A36668)).Value = DataButtonIndex.Value;
                 return;
             }
-            // Reached when either data button does not run a consolidated action, so any data
+            // Reached when neither data button runs a consolidated action, so any data
             // button 1 row is dropped.
             if (FieldInfo != null && FieldInfo.TotalNum != 0)
             {
