@@ -322,8 +322,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
         {
             // A null record becomes -1 here and so passes without a dynamic zone check.
             int recNum = record != null ? record.RecNum : -1;
-            IRecSet recordSet = self.RecSet;
-            if (recNum < 0 || recNum > recordSet.TotalNum)
+            if (recNum < 0)
             {
                 return true;
             }
@@ -430,6 +429,11 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
             // action type check.
             if (functionType == O9CHCnvTopFunctionButtonFeature_A36629_Lov.ID_ACTIONCONSOLIDATION.Key)
             {
+                if (record == null)
+                {
+                    self.SendInvalidError(CPSErrorCodes.CS_DV_TOPPROGBUTTON116100103_ERROR);
+                    return false;
+                }
                 IListField actionType = record.GetField("RadioErgoConfigACActionType_A42871") as IListField;
                 if (actionType.Value != RadioErgoConfigACActionType_A42871_Lov.ID_CONTROL.Key)
                 {
