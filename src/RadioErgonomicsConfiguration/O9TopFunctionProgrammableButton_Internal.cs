@@ -44,10 +44,10 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
         public static void ConSyncTrkTopButtonLabel1WithCnvTopButtonLabel1inO9(INode self)
         {
           // Copies the conventional label line 1 into the trunking field, truncated to its first 6
-          // characters, so "ABCDEFGH" becomes "ABCDEF". A null conventional label would throw
-          // here.
+          // characters, so "ABCDEFGH" becomes "ABCDEF". A null conventional label is copied as
+          // null.
           IStrField paraA=self.GetSibling("CHO9CnvTopFunctionButtonLabelLine1_A36626")  as IStrField;
-          if (paraA.Value.Length > 6)
+          if (paraA.Value != null && paraA.Value.Length > 6)
           {
               (self as IStrField).Value = paraA.Value.Substring(0,6);
           }
@@ -75,7 +75,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
             // Same copy as line 1: the trunking label line 2 keeps at most the first 6 characters
             // of the conventional label.
             IStrField paraA = self.GetSibling("CHO9CnvTopFunctionButtonLabelLine2_A36627") as IStrField;
-            if (paraA.Value.Length > 6)
+            if (paraA.Value != null && paraA.Value.Length > 6)
             {
                 (self as IStrField).Value = paraA.Value.Substring(0, 6);
             }
