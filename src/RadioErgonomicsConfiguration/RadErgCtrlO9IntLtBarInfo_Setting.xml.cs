@@ -60,11 +60,12 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                     else
                     {
                         // The new record is appended last, so its position is TotalNum - 1. For
-                        // example, with 3 entries the new one is at 3. This branch sets only the
-                        // BCO. The index is left at the new record's default.
+                        // example, with 3 entries the new one is at 3. This branch sets the
+                        // BCO and the index.
                         keypadSet.AppendRecordWiChildSet();
                         int newIdx = keypadSet.TotalNum - 1;
                         (keypadSet[newIdx].GetField("RdEgoO9DirLtbarPatternBcoListBco_A36661") as IListField).Value = keypadAssignedBCO.Value;
+                        (keypadSet[newIdx].GetField("RdEgoO9DirLtbarPatternBcoListIndex_A36707") as IRefField).Value = keypadIndex.Value;
                     }
                 }
                 else
@@ -112,7 +113,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                             break;
                         }
                     }
-                    // Unlike the keypad pass, an entry added here also takes the button's index.
+                    // As in the keypad pass, an entry added here also takes the button's index.
                     if (!hasFound)
                     {
                         keypadSet.AppendRecordWiChildSet();
