@@ -241,8 +241,8 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
         }
         #endregion
         #region RadioErgonomicsWideRadioLogicalProfiles
-        [HostNode(@"Valid", "RadErgoWideLogicalProfileConfigurationCovertProfile_A43135")]
-        [HostNode(@"Valid", "RadErgoWideLogicalProfileConfigurationDefaultProfile_A43136")]
+        [HostNode(@"Valid_ItemValue", "RadErgoWideLogicalProfileConfigurationCovertProfile_A43135")]
+        [HostNode(@"Valid_ItemValue", "RadErgoWideLogicalProfileConfigurationDefaultProfile_A43136")]
         public static bool ConRadioProfileDifferentValid(INode self,string value)
         {
             var covertProfile = self.GetSibling("RadErgoWideLogicalProfileConfigurationCovertProfile_A43135") as IListField;
