@@ -457,9 +457,9 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                 .GetRecSetFromSelf(RefSetName.DEKVIP);
 
             int recNum = (self.Parent as IRecord).RecNum;
-            // For the fourth record, a non-NULL output forces the input to blank. This pairs with
+            // For the fifth record, a non-NULL output forces the input to blank. This pairs with
             // the output-side rule that ties the fifth record's input to its output.
-            if (recNum == 3)
+            if (recNum == 4)
             {
                 //if not NULL for output type then the input type must be BLANK/NULL.
                 IListField outputFeatureField = self.Parent
@@ -474,7 +474,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                 }
             }
 
-            // This check runs after the blank check, so a non-blank TX inhibit on record 3 with an
+            // This check runs after the blank check, so a non-blank TX inhibit on record 4 with an
             // output set reports the blank error instead.
             if (value == RadVipInputFeature_A21329_Lov.ID_TXINHIBIT.Key &&
                RadioErgoBase.IsDualRadioOrConsoletteEnableOrDVRSHardwareEnable(self))
