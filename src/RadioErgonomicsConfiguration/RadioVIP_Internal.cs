@@ -141,7 +141,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
         {
             // Only the TX inhibit choice is checked; every other input value is accepted without
             // looking at other slots.
-            if (value == Consts.GCAIVipInputFeature_42623_Lov.ID_TXINHIBIT.Key)
+            if (value == Consts.RadVipInputFeature_A21329_Lov.ID_TXINHIBIT.Key)
             {
                 // The helper reports whether the value is already used elsewhere, so its result is
                 // negated to mean "valid". The error is sent only when the value is refused.
