@@ -2357,9 +2357,8 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                     (self as INodeInteraction).SendInvalidError(CPSErrorCodes.CPScfgSwitchTblTrkPos1115800722);
                 }
 
-                // The menu scans run only when both menu sets are non-empty. If either set is
-                // empty, both are skipped.
-                if (valid && portableConvSelectedMenuItems != null && portableConvSelectedMenuItems.TotalNum != 0 && portableTrunkingSelectedMenuItems != null && portableTrunkingSelectedMenuItems.TotalNum != 0)
+                // Both menu sets are scanned. An empty set simply yields no match.
+                if (valid && portableConvSelectedMenuItems != null && portableTrunkingSelectedMenuItems != null)
                 {
                     // The conventional menu loop and the trunking menu loop run one after the
                     // other, with no check of valid between them. When both menus contain Scan,
@@ -2492,9 +2491,9 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                 {
                     (self as INodeInteraction).SendInvalidError(CPSErrorCodes.CPScfgSwitchTblTrkPos1115800714);
                 }
-                // As with Scan, the menu check runs only when both menu sets are non-empty, and
-                // both loops can each report an error.
-                if (valid && portableConvSelectedMenuItems != null && portableConvSelectedMenuItems.TotalNum != 0 && portableTrunkingSelectedMenuItems != null && portableTrunkingSelectedMenuItems.TotalNum != 0)
+                // As with Scan, both menu sets are checked, and both loops can each report an
+                // error.
+                if (valid && portableConvSelectedMenuItems != null && portableTrunkingSelectedMenuItems != null)
                 {
                     foreach (IRecord record in portableConvSelectedMenuItems)
                     {
@@ -2646,9 +2645,8 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                     (self as INodeInteraction).SendInvalidError(CPSErrorCodes.CPScfgSwitchTblTrkPos2115800821);
                 }
 
-                // The menu checks run only when both menu sets are non-empty. Each menu loop can
-                // report its own error.
-                if (valid && portableConvSelectedMenuItems != null && portableConvSelectedMenuItems.TotalNum != 0 && portableTrunkingSelectedMenuItems != null && portableTrunkingSelectedMenuItems.TotalNum != 0)
+                // Both menu sets are checked. Each menu loop can report its own error.
+                if (valid && portableConvSelectedMenuItems != null && portableTrunkingSelectedMenuItems != null)
                 {
                     foreach (IRecord record in portableConvSelectedMenuItems)
                     {
@@ -2898,7 +2896,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                 {
                     (self as INodeInteraction).SendInvalidError(CPSErrorCodes.CPScfgSwitchTblTrkPos3115800903);
                 }
-                if (valid && portableConvSelectedMenuItems != null && portableConvSelectedMenuItems.TotalNum != 0 && portableTrunkingSelectedMenuItems != null && portableTrunkingSelectedMenuItems.TotalNum != 0)
+                if (valid && portableConvSelectedMenuItems != null && portableTrunkingSelectedMenuItems != null)
                 {
                     foreach (IRecord record in portableConvSelectedMenuItems)
                     {
@@ -3137,7 +3135,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                 {
                     (self as INodeInteraction).SendInvalidError(CPSErrorCodes.CPScfgSwitchTblTrkPos4115801003);
                 }
-                if (valid && portableConvSelectedMenuItems != null && portableConvSelectedMenuItems.TotalNum != 0 && portableTrunkingSelectedMenuItems != null && portableTrunkingSelectedMenuItems.TotalNum != 0)
+                if (valid && portableConvSelectedMenuItems != null && portableTrunkingSelectedMenuItems != null)
                 {
                     foreach (IRecord record in portableConvSelectedMenuItems)
                     {
@@ -3376,7 +3374,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                 {
                     (self as INodeInteraction).SendInvalidError(CPSErrorCodes.CPScfgSwitchTblTrkPos5115801103);
                 }
-                if (valid && portableConvSelectedMenuItems != null && portableConvSelectedMenuItems.TotalNum != 0 && portableTrunkingSelectedMenuItems != null && portableTrunkingSelectedMenuItems.TotalNum != 0)
+                if (valid && portableConvSelectedMenuItems != null && portableTrunkingSelectedMenuItems != null)
                 {
                     foreach (IRecord record in portableConvSelectedMenuItems)
                     {
