@@ -117,7 +117,6 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                 }
                 if (deleteRecord != null)
                 {
-                    aTTSDataList.DelRecord(deleteRecord);
                     hasObsoleted = true;
                 }
 
@@ -162,6 +161,10 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                 if (!eventArgs.TtsPackageCreated)
                 {
                     valid = false;
+                }
+                else if (deleteRecord != null)
+                {
+                    aTTSDataList.DelRecord(deleteRecord);
                 }
             }
             return valid;
