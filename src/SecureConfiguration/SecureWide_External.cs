@@ -214,7 +214,7 @@ namespace ASTRO.RadioFeatures.Constraints.SecureConfiguration
             {
                 var portableControlRecords = self.GetRecSetOfTopLevel(ReferenceSet.PortableControl);
                 // Both switch tables come from the first PortableControl record. If a table is
-                // missing, the cast is null and the foreach throws, even though the reference sets
+                // missing, the cast is null and that table is skipped, since the reference sets
                 // are optional.
                 var portableConventionalSwitchTables = portableControlRecords[0].GetChild(NodeAttribConstants.PortableConventionalSwitchTable) as IRecSet;
                 var portableTrunkingSwitchTables = portableControlRecords[0].GetChild(NodeAttribConstants.PortableTrunkingSwitchTable) as IRecSet;
@@ -227,6 +227,7 @@ namespace ASTRO.RadioFeatures.Constraints.SecureConfiguration
                 // Only records 0 and 3 are read from each table. The same Position1 feature field
                 // is used for both, so the conventional table provides two switch readings, and
                 // the trunking table provides two more.
+                if (portableConventionalSwitchTables != null)
                 foreach (var record in portableConventionalSwitchTables)
                 {
                     if (record.RecNum == 0)
@@ -238,6 +239,7 @@ namespace ASTRO.RadioFeatures.Constraints.SecureConfiguration
                         position3Value = (record.GetField(NodeAttribConstants.SwitchConventionalSwitchTablePosition1Feature_A19655) as IListField).Value;
                     }
                 }
+                if (portableTrunkingSwitchTables != null)
                 foreach (var record in portableTrunkingSwitchTables)
                 {
                     if (record.RecNum == 0)
