@@ -36,7 +36,7 @@ namespace ASTRO.RadioFeatures.Constraints.TrunkingConfiguration
             IRecord recTrkSystem = (self.GetIntraTopSetRecord(ASTRO25TrunkingPersonality.SetName).GetField(TrkPerGeneralSystem_A9237.Name) as IRefField).SelRecord;
             // Without multikey ASTRO OTAR on the chosen trunking system there is no KMF profile to
             // check against, so the record passes.
-            if (!(recTrkSystem.GetField(TrkSysSecureMultikeyASTROOTAR_A7494.Name) as IBoolField).Value)
+            if (recTrkSystem == null || !(recTrkSystem.GetField(TrkSysSecureMultikeyASTROOTAR_A7494.Name) as IBoolField).Value)
             {
                 return true;
             }
@@ -109,7 +109,7 @@ namespace ASTRO.RadioFeatures.Constraints.TrunkingConfiguration
         {
             #region Check if "MultKeyOTAR" in "SecureMultiKeyRequest"
             IRecord recTrkSystem = (self.GetIntraTopSetRecord(ASTRO25TrunkingPersonality.SetName).GetField(TrkPerGeneralSystem_A9237.Name) as IRefField).SelRecord;
-            if (!(recTrkSystem.GetField(TrkSysSecureMultikeyASTROOTAR_A7494.Name) as IBoolField).Value)
+            if (recTrkSystem == null || !(recTrkSystem.GetField(TrkSysSecureMultikeyASTROOTAR_A7494.Name) as IBoolField).Value)
             {
                 return true;
             }
