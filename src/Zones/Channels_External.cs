@@ -985,7 +985,7 @@ namespace ASTRO.RadioFeatures.Constraints.Zones
                 return (self as IRefField).DefaultOriginal;
             }
             // Clone Enable is false. Set the default to the 1st channel for not cross-assigning to the channels beyond the zone
-            if (!isCloneEnable.Value && (self as IRefField).RefSetAvailable && (self as IRefField).AllAvailableRecords.Count > 0)
+            if (!isCloneEnable.Value && (self as IRefField).RefSetAvailable && (self as IRefField).AllAvailableRecords.Count > numClonedZones * Constraints.Utility.CloneEnableConst.ZONE_CLONE_ENABLED_CAPACITY)
             {
                 //return the first channel record
                 return ((self as IRefField).AllAvailableRecords[numClonedZones * Constraints.Utility.CloneEnableConst.ZONE_CLONE_ENABLED_CAPACITY].RecNum + (self as IRefField).PrependKeyValueList.Count).ToString(CultureInfo.InvariantCulture);
