@@ -590,7 +590,6 @@ namespace ASTRO.RadioFeatures.Constraints.Zones
                     }
                     if (ttsRec != null)
                     {
-                        ttsDataListSet.DelRecord(ttsRec);
                         deletePhrase = true;
                     }
 
@@ -631,11 +630,15 @@ namespace ASTRO.RadioFeatures.Constraints.Zones
                     }
 
                     TtsVaAppEventNotifier.Instance.OnVAPackageCreated(e);
-                    // The value is refused when no package was created, even though the old speech
-                    // entry may already have been deleted.
+                    // The value is refused when no package was created, and the old speech entry
+                    // is then kept.
                     if (!e.TtsPackageCreated)
                     {
                         ret = false;
+                    }
+                    else if (ttsRec != null)
+                    {
+                        ttsDataListSet.DelRecord(ttsRec);
                     }
                 }
             }
