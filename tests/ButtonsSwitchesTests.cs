@@ -139,5 +139,22 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
 
             Assert.Equal(valid, Host.Evaluate(At(codeplug, Switch + "SwitchConventionalSwitchesPosition3_A7737"), "Valid_ItemValue", "ID_BLANK"));
         }
+
+        /// <summary>Scan on a trunking position conflicts with Scan in the trunking menu, also while the conventional menu is empty.</summary>
+        [Theory]
+        [InlineData("SwitchTrunkingSwitchesPosition1_A9466", CPSErrorCodes.CPScfgSwitchTblTrkPos1115800704)]
+        [InlineData("SwitchTrunkingSwitchesPosition2_A9467", CPSErrorCodes.CPScfgSwitchTblTrkPos2115800804)]
+        [InlineData("SwitchTrunkingSwitchesPosition3_A9468", CPSErrorCodes.CPScfgSwitchTblTrkPos3115800905)]
+        [InlineData("SwitchTrunkingSwitchesPosition4_A21534", CPSErrorCodes.CPScfgSwitchTblTrkPos4115801005)]
+        [InlineData("SwitchTrunkingSwitchesPosition5_A21535", CPSErrorCodes.CPScfgSwitchTblTrkPos5115801105)]
+        public void ScanOnATrunkingSwitchConflictsWithTheTrunkingMenu(string name, CPSErrorCodes error)
+        {
+            Codeplug codeplug = Portable(Switches(), Set("AccessoryButtons"), Set("SmartKeyFobButtons"), Set("PortableButton"), Set("PortableConvSelectedMenuItems"),
+                Set("PortableTrunkingSelectedMenuItems", F("DispMenuTrunkingSelectedMenuItems_A21735", "List", "ID_SCAN")));
+            Field position = At(codeplug, Switch + name);
+
+            Assert.Equal(false, Host.Evaluate(position, "Valid_ItemValue", "ID_SCAN_1"));
+            Assert.Equal(new object[] { error }, position.Errors);
+        }
     }
 }

@@ -201,5 +201,35 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             Assert.Equal(code == null, Host.Evaluate(item, "Valid_ItemValue"));
             Assert.Equal(code == null ? new object[0] : new object[] { (CPSErrorCodes)code }, item.Errors);
         }
+
+        /// <summary>A dynamic zone is refused as a top button's trunked zone, wherever it stands in the zone list.</summary>
+        [Fact]
+        public void ATopButtonRefusesADynamicTrunkedZone()
+        {
+            string[] zones = new[] { false, false, true }.Select(d => F("ZnChanCfgZoneDynamicZoneEnable_A41257", "Bool", d)).ToArray();
+            Codeplug codeplug = Mobile(Set("O9TopFunctionProgrammableButton", Ref("TopFunctionBtnTrkZone_A36944", "Zones", 2)), topSets: Set("Zones", zones));
+            Field zone = At(codeplug, "O9TopFunctionProgrammableButton[0]/TopFunctionBtnTrkZone_A36944");
+
+            Assert.Equal(false, Host.Evaluate(zone, "Valid_Record"));
+            Assert.Equal(new object[] { CPSErrorCodes.CS_DV_BOTTOM_PROG_BUTTON116100701_ERROR }, zone.Errors);
+        }
+
+        /// <summary>Either data button taking a consolidated action gets the data button 1 row, with its own index.</summary>
+        [Theory]
+        [InlineData("BtnConventionalButtonDatatButtonFeature_A22610", 0)]
+        [InlineData("BtnTrunkingButtonDatatButtonFeature_A22608", 1)]
+        public void OneDataButtonTakingAConsolidatedActionGetsItsRow(string button, int index)
+        {
+            string dataButtons = F("BtnConventionalButtonDatatButtonFeature_A22610", "List", "ID_RADIOSWAP") + F("BtnTrunkingButtonDatatButtonFeature_A22608", "List", "ID_RADIOSWAP")
+                + Ref("CHO3DataButtonConvIndex_A41419", "ActionConsolidation", 0) + Ref("CHO3DataButtonTrkIndex_A41420", "ActionConsolidation", 1);
+            string list = Set("O9ConsolidatedActionBCOList", F("RadErgoControlO9ACBCOListBco_A36666", "List", "ID_BOTTOMBUTTON2") + Ref("RadErgoControlO9ACBCOListIndex_A36668", "ActionConsolidation", 0));
+            Codeplug codeplug = Mobile(dataButtons + Set("O9BottomFunctionProgrammableButton", Bottom("ID_FR", "ID_BOTTOMBUTTON1", "ID_UNASSIGNED")) + Set("O9TopFunctionProgrammableButton") + list,
+                topSets: ActionConsolidation(2));
+
+            Host.SetValue(At(codeplug, button), "ID_ACTIONCONSOLIDATION");
+
+            Assert.Equal(new[] { "ID_BOTTOMBUTTON2:0", "ID_DATABUTTON_1:" + index }, ((RecordSet)codeplug.Find("MobileControl[0]/O9ConsolidatedActionBCOList")).Records
+                .Select(r => ((Field)r.GetChild("RadErgoControlO9ACBCOListBco_A36666")).Text + ":" + ((Field)r.GetChild("RadErgoControlO9ACBCOListIndex_A36668")).Text));
+        }
     }
 }

@@ -234,5 +234,19 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
 
             Assert.Equal(maxNum, Host.Evaluate(codeplug.FindSet("SecureKMFProfile"), "MaxNum"));
         }
+
+        /// <summary>Emergency call indications may be suppressed only with the silent alarm on, a beacon interval and no fireground sidetone.</summary>
+        [Theory]
+        [InlineData(5, true)]
+        [InlineData(0, false)]
+        public void SuppressedEmergencyIndicationsNeedABeaconInterval(int beaconSeconds, bool valid)
+        {
+            Codeplug codeplug = Load(Version, Set("EmergencyWide", F("EmerWideGeneralSuppressEmergencyCall_A42142", "Bool", true) + F("EmerWideGeneralSilentAlarm_A9130", "Bool", true)),
+                Set("RadioWide", F("RadWideTPSAudibleEmergencyBeaconsec_A7502", "Integer", beaconSeconds) + F("RadWideTPSFiregroundEmergencyCallDekeySidetone_A7936", "Bool", false)));
+            Field field = At(codeplug, "EmergencyWide[0]/EmerWideGeneralSuppressEmergencyCall_A42142");
+
+            Assert.Equal(valid, Host.Evaluate(field, "Valid"));
+            Assert.Equal(valid ? new object[0] : new object[] { CPSErrorCodes.DISABLE_EMERGENCY_CALL_INDICATIONS_VALID }, field.Errors);
+        }
     }
 }

@@ -256,5 +256,19 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             Assert.Equal(false, Host.Evaluate(twice, "Valid"));
             Assert.Equal(Codes(DispErrorCode.DispColorTextCannotHaveAlias), twice.Errors);
         }
+
+        /// <summary>The fifth radio VIP port pairs its input with its output: an output set leaves only a blank input; monitor is for that port only.</summary>
+        [Theory]
+        [InlineData(4, "RADERGO_VIP_INPUT_BLANK_TO_BE_SELECTED")]
+        [InlineData(3, "RADERGO_VIP_MONITOR_INVALID")]
+        public void TheFifthRadioVipInputIsBlankBesideAnOutput(int record, string error)
+        {
+            Codeplug codeplug = Vip(Version, false, Enumerable.Repeat("ID_BLANK", 5).ToArray(), new string[0], new string[0]);
+            At(codeplug, $"MobileControl[0]/RadioVIP[{record}]/RadVipOutputFeature_A20947").Text = "ID_HORN";
+            Field input = At(codeplug, $"MobileControl[0]/RadioVIP[{record}]/RadVipInputFeature_A21329");
+
+            Assert.Equal(false, Host.Evaluate(input, "Valid_ItemValue", "ID_MONITOR"));
+            Assert.Equal(Codes(System.Enum.Parse<CPSErrorCodes>(error)), input.Errors);
+        }
     }
 }
