@@ -313,18 +313,16 @@ namespace ASTRO.RadioFeatures.Constraints
             {
                 if (PanelSelectionSmartnet.Value || PanelSelectionSmartzone.Value)
                 {
-                    // The variable names do not follow the paths: trunkingLowMin holds the
-                    // trunking low (A41860) and trunkingLow holds the trunking minimum (A41862).
-                    // Both are checked as lower bounds, so the outcome does not depend on which is
-                    // which.
-                    IDecimalField trunkingLowMin = self.GetSibling(HostNodePath.RadWideTransmitPowerLevelsTrkTxPowerLevelLowW_A41860) as IDecimalField;
-                    IDecimalField trunkingLow = self.GetSibling(HostNodePath.RadWideTransmitPowerLevelsTrkTxPowerLevelMinimumW_A41862) as IDecimalField;
+                    // The trunking low (A41860) and the trunking minimum (A41862) are both checked
+                    // as lower bounds.
+                    IDecimalField trunkingLow = self.GetSibling(HostNodePath.RadWideTransmitPowerLevelsTrkTxPowerLevelLowW_A41860) as IDecimalField;
+                    IDecimalField trunkingMin = self.GetSibling(HostNodePath.RadWideTransmitPowerLevelsTrkTxPowerLevelMinimumW_A41862) as IDecimalField;
                     // High must also be at least both trunking siblings, so it must clear the
                     // largest of the four lower bounds. Example: conventional low 5, trunking
                     // A41860 8, minimums 2 and 3, maximum 50 accepts 8 through 50.
-                    if (convTxPowerLevelLow.Value <= (self as IDecimalField).Value && trunkingLowMin.Value <= (self as IDecimalField).Value &&
+                    if (convTxPowerLevelLow.Value <= (self as IDecimalField).Value && trunkingLow.Value <= (self as IDecimalField).Value &&
                         (self as IDecimalField).Value <= convTxPowerLevelMax.Value && ((self as IDecimalField).Value >= conventionalLowMin.Value )
-                         && ((self as IDecimalField).Value >= trunkingLow.Value ))
+                         && ((self as IDecimalField).Value >= trunkingMin.Value ))
                     {
                         return true;
                     }

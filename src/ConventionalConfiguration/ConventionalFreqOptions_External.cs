@@ -606,16 +606,15 @@ namespace ASTRO.RadioFeatures.Constraints.ConventionalConfiguration
             // narrowbanding, then the modulator and secure rules.
             bool is900MHzRange = false;
 
-            // The transmit split set is read here. It is named rxsplit, but it holds
-            // TxFrequencySplit.
+            // The transmit split set is read here.
             var curassemblez = ((INodePath)self).GetRecSetOfTopLevel(RadioConst.RadioWide)[0];
-            var rxsplit = curassemblez.GetChild(RadioConst.TxFrequencySplit) as IRecSet;
+            var txsplit = curassemblez.GetChild(RadioConst.TxFrequencySplit) as IRecSet;
             int currentFreq = ConstraintUtility.FrequencyConvertBack(((self.GetSibling(CnvFreqOptionsConst.CnvPerConventionalChannelOptionsTxFrequency_A9414) as IDecimalField).Value), 1) * 5;
 
             // With no transmit split set, the 900 MHz rule is skipped and validation continues.
-            if (rxsplit != null)
+            if (txsplit != null)
             {
-                foreach (IRecord record in rxsplit)
+                foreach (IRecord record in txsplit)
                 {
                     if (((record.GetChild(RadioConst.RadWideLabtoolTxBandSplitName_A24799) as IListField).Value == RadWideLabtoolTxBandSplitName_A24799_Lov.ID_P_900M_1.Key
                         || (record.GetChild(RadioConst.RadWideLabtoolTxBandSplitName_A24799) as IListField).Value ==
@@ -790,12 +789,12 @@ namespace ASTRO.RadioFeatures.Constraints.ConventionalConfiguration
             bool is900MHzRange = false;
 
             var curassemblez = ((INodePath)self).GetRecSetOfTopLevel(RadioConst.RadioWide)[0];
-            var rxsplit = curassemblez.GetChild(RadioConst.TxFrequencySplit) as IRecSet;
+            var txsplit = curassemblez.GetChild(RadioConst.TxFrequencySplit) as IRecSet;
             int currentFreq = ConstraintUtility.FrequencyConvertBack(((self.GetSibling(CnvFreqOptionsConst.CnvPerConventionalChannelOptionsTxFrequency_A9414) as IDecimalField).Value), 1) * 5;
 
-            if (rxsplit != null)
+            if (txsplit != null)
             {
-                foreach (IRecord record in rxsplit)
+                foreach (IRecord record in txsplit)
                 {
                     if (((record.GetChild(RadioConst.RadWideLabtoolTxBandSplitName_A24799) as IListField).Value == RadWideLabtoolTxBandSplitName_A24799_Lov.ID_P_900M_1.Key
                         || (record.GetChild(RadioConst.RadWideLabtoolTxBandSplitName_A24799) as IListField).Value ==
@@ -986,12 +985,12 @@ namespace ASTRO.RadioFeatures.Constraints.ConventionalConfiguration
             bool is900MHzRange = false;
 
             var curassemblez = self.GetRecSetOfTopLevel(RadioConst.RadioWide)[0];
-            var rxsplit = curassemblez.GetChild(RadioConst.TxFrequencySplit) as IRecSet;
+            var txsplit = curassemblez.GetChild(RadioConst.TxFrequencySplit) as IRecSet;
             int currentFreq = ConstraintUtility.FrequencyConvertBack(((self.GetSibling(CnvFreqOptionsConst.CnvPerConventionalChannelOptionsTxFrequency_A9414) as IDecimalField).Value), 1) * 5;
 
-            if (rxsplit != null)
+            if (txsplit != null)
             {
-                foreach (IRecord record in rxsplit)
+                foreach (IRecord record in txsplit)
                 {
                     if (((record.GetChild(RadioConst.RadWideLabtoolTxBandSplitName_A24799) as IListField).Value == RadWideLabtoolTxBandSplitName_A24799_Lov.ID_P_900M_1.Key
                         || (record.GetChild(RadioConst.RadWideLabtoolTxBandSplitName_A24799) as IListField).Value ==

@@ -190,16 +190,15 @@ namespace ASTRO.RadioFeatures.Constraints.ConventionalConfiguration
         {
             // Radio-wide record 0 must exist; its zone clone flag being absent means the model has
             // no cloning, and the result is false without looking at zones.
-            IRecSet zonesRecSet = self.GetRecSetOfTopLevel(RadioWide_Lov.ID);
-            IBoolField zonesEnableIsCloned = zonesRecSet[0].GetField(RadWideFeaturesZoneCloneEnable_43130_Lov.ID) as IBoolField;
+            IRecSet radioWideRecSet = self.GetRecSetOfTopLevel(RadioWide_Lov.ID);
+            IBoolField zonesEnableIsCloned = radioWideRecSet[0].GetField(RadWideFeaturesZoneCloneEnable_43130_Lov.ID) as IBoolField;
             if (zonesEnableIsCloned != null)
             {
-                IRecSet radWideRecSet = self.GetRecSetOfTopLevel(Zones_Lov.ID);
+                IRecSet zonesRecSet = self.GetRecSetOfTopLevel(Zones_Lov.ID);
                 bool zoneEnableIsBeingCloned = false;
 
-                // Only the first zone record is checked, although the variable is named for the
-                // radio-wide set.
-                IBoolField zoneIsClonedGPSwitch = radWideRecSet[0].GetField(ZnChanCfgZoneZoneCloningEnable_43119_Lov.ID) as IBoolField;
+                // Only the first zone record is checked.
+                IBoolField zoneIsClonedGPSwitch = zonesRecSet[0].GetField(ZnChanCfgZoneZoneCloningEnable_43119_Lov.ID) as IBoolField;
 
                 if (zoneIsClonedGPSwitch != null && zoneIsClonedGPSwitch.Value)
                 {

@@ -371,19 +371,19 @@ namespace ASTRO.RadioFeatures.Constraints.DataProfiles
                 return false;
             }
             var curDataProfType = self.GetSibling("DataProfGeneralDataProfileType_A21320") as IListField;
-            var dataWidBTDUNPeerIPAddress = string.Empty;
+            var dataWideBTDUNSUIPAddress = string.Empty;
             if (curDataProfType.Value == ASTRO.RadioFeatures.Consts.DataProfGeneralDataProfileType_A21320_Lov.ID_TRUNKING.Key ||
                  curDataProfType.Value == ASTRO.RadioFeatures.Consts.DataProfGeneralDataProfileType_A21320_Lov.ID_TRUNKINGBROADBAND.Key)
             {
-                // Holds the radio-wide Bluetooth DUN SU IP despite the variable name; it is set
-                // only for trunking and trunking broadband profiles.
+                // The radio-wide Bluetooth DUN SU IP is read only for trunking and trunking
+                // broadband profiles.
                 var radioBTDUNSUIp = (self.GetRecSetOfTopLevel("Radios")[0].GetField("DataWideGeneralBTDUNSUIPAddress_A41120") as IStrField);
-                dataWidBTDUNPeerIPAddress = radioBTDUNSUIp.Value;
+                dataWideBTDUNSUIPAddress = radioBTDUNSUIp.Value;
             }
 
             // The eighth argument is always passed as an empty string by this constraint.
             if (!SharedUtility.SharedConstrains.ValidateDataProfileBluetoothDUNSubscriberIP(
-                    btDUNSUIPAddress.Value, dataWidBTDUNPeerIPAddress, curDataProfType.Value,
+                    btDUNSUIPAddress.Value, dataWideBTDUNSUIPAddress, curDataProfType.Value,
                      subscriberIPAddr.Value, mobileComputerIPAddress.Value, btDUNPeerIPAddress.Value, airSubIPAddress.Value,
                      string.Empty, ConvertToBTDUNPeerIPAddressAssignmentType_A41128(btDUNPeerIPAddressType.Value), out result))
             {

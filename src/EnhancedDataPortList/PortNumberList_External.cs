@@ -63,12 +63,10 @@ namespace ASTRO.RadioFeatures.Constraints.EnhancedDataPortList
             // Only the first DataWide record is read; the code expects that set to hold at least
             // one record and indexes it without a check.
             IRecord DataWideRecord = DataWideRec[0];
-            // The variable name does not match the field it holds: it is the DataWide
-            // authentication UDP port, not a delay.
-            IIntegerField CnvTxAddressDelayMs_A40607_Field = (DataWideRecord as INodePath).GetField("DataConfDataWidePortConAuthenticationUDPPort_A37608") as IIntegerField;
+            IIntegerField authenticationPortField = (DataWideRecord as INodePath).GetField("DataConfDataWidePortConAuthenticationUDPPort_A37608") as IIntegerField;
             // Five fixed port numbers are always rejected, and so is whatever port the DataWide
             // authentication setting currently holds.
-            if (host.Value == 4005 || host.Value == 4007 || host.Value == 162 || host.Value == 49223 || host.Value == 4000 || host.Value == CnvTxAddressDelayMs_A40607_Field.Value)
+            if (host.Value == 4005 || host.Value == 4007 || host.Value == 162 || host.Value == 49223 || host.Value == 4000 || host.Value == authenticationPortField.Value)
             {
                 self.SendInvalidError(CPSErrorCodes.DATAPORTLIST_DATAWIDE);
                 return false;

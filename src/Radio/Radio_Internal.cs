@@ -422,7 +422,7 @@ namespace ASTRO.RadioFeatures.Constraints.Radio
             // while writing to the node the serial number should be base 64 encoded
             string b64Encoded = System.Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(serialField.Value));
             //decode the  b64 encoded serial number to get the original serial number string
-            bool isInValidStr = false;
+            bool isValidStr = false;
             string decoded;
             try
             {
@@ -442,18 +442,16 @@ namespace ASTRO.RadioFeatures.Constraints.Radio
                 System.Text.RegularExpressions.Regex regexObj = new System.Text.RegularExpressions.Regex(@"[0-9A-Z]{10}");
                 if (regexObj.IsMatch(decoded))
                 {
-                    // Despite its name, isInValidStr is true when the serial number is valid, and
-                    // it is the value returned.
-                    isInValidStr = true;
+                    isValidStr = true;
                 }
             }
 
-            if (!isInValidStr)
+            if (!isValidStr)
             {
                 self.SendInvalidError(CPSErrorCodes.InvalidRadioSerialNumber);
             }
 
-            return isInValidStr;
+            return isValidStr;
         }
         #endregion
 

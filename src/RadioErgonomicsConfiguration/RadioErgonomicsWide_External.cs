@@ -738,15 +738,13 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
         [ReferSet("EmergencyWide")]
         public static bool conIsLongKeypressDurEmergencyValid(INode self)
         {
-            // This reads the emergency long keypress duration; the name says keep alive, but the
-            // value is the long keypress field.
-            var keepAliveDurationValue = ((IIntegerField)self.GetSibling("RadErgoWideAdvancedLongKeypressDurationforEmergencyms_A8451")).Value;
+            var longKeypressDurationValue = ((IIntegerField)self.GetSibling("RadErgoWideAdvancedLongKeypressDurationforEmergencyms_A8451")).Value;
             var comparingVal = ((IIntegerField)self.GetSibling("RadErgoWideAdvancedShortKeypressDurationforEmergencyms_A9126")).Value;
             var emergWideRecord = self.GetRecSetOfTopLevel("EmergencyWide")[0];
             var keepAliveEnabled = (IBoolField)emergWideRecord.GetField("EmerWideGeneralKeepAlive_A8360");
 
             // If keep alive field exists and button hold duration is zero
-            if (keepAliveDurationValue == 0 && keepAliveEnabled != null)
+            if (longKeypressDurationValue == 0 && keepAliveEnabled != null)
             {
                 // If keep alive is disabled, hold duratin is valid
                 if (!keepAliveEnabled.Value)
@@ -760,7 +758,7 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
             }
 
             // Otherwise long must be strictly greater than the short emergency duration.
-            if (keepAliveDurationValue > comparingVal)
+            if (longKeypressDurationValue > comparingVal)
             {
                 return true;
             }

@@ -44,15 +44,14 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
             // least two records. A record at any other position passes without checks.
             if (nRecSet[0] == self.Parent)
             {
-                // The name says primary, but this reads record one, the other half of the pair.
-                string MFKAssignmentPriFeature = ((IListField)((INodePath)nRecSet[1]).GetField("RadErgoControlSwitchsMFKFeatureAssignment_A38514")).Value;
+                string MFKAssignmentSecFeature = ((IListField)((INodePath)nRecSet[1]).GetField("RadErgoControlSwitchsMFKFeatureAssignment_A38514")).Value;
                 // A blank primary is rejected before the pairing check runs.
                 if (value == RadErgoControlSwitchsMFKFeatureAssignment_A38514_Lov.ID_BLANK.Key)
                 {
                     ((INodeInteraction)self).SendInvalidError((CPSErrorCodes)115900101);
                     returnValue = false;
                 }
-                else if (MFKAssignmentPriFeature == RadErgoControlSwitchsMFKFeatureAssignment_A38514_Lov.ID_VOLUMESELECT.Key)
+                else if (MFKAssignmentSecFeature == RadErgoControlSwitchsMFKFeatureAssignment_A38514_Lov.ID_VOLUMESELECT.Key)
                 {
                     // The partner already holds volume select, so this record must not.
                     returnValue = value != RadErgoControlSwitchsMFKFeatureAssignment_A38514_Lov.ID_VOLUMESELECT.Key;

@@ -294,10 +294,9 @@ namespace ASTRO.RadioFeatures.Constraints.ScanConfiguration
         if (scanTypeLstFld.Value == ScanLstGeneralScanType_A9058_Lov.ID_PRIORITYMON.Key ||
             scanTypeLstFld.Value == ScanLstGeneralScanType_A9058_Lov.ID_CONVENTIONAL.Key)
         {
-            // This reads the priority 2 member (GENERAL_SCANPRTYMBR2), despite the variable name.
             // The check stops priority 1 from referring to the same record already chosen for
             // priority 2.
-            IRefField priOneMbrLstFld = self.GetSibling(ScanListNodeKey.GENERAL_SCANPRTYMBR2) as IRefField;
+            IRefField priTwoMbrLstFld = self.GetSibling(ScanListNodeKey.GENERAL_SCANPRTYMBR2) as IRefField;
             IRefField scanListcursor = record.GetField(ScanListNodeKey.ZONE_SCANLIST_CHANNEL)as IRefField;
             IRefField scanZoneCursor = record.GetField(ScanListNodeKey.ZONE_SCANLIST_ZONE) as IRefField;
             bool isPriOneMbrPriOneOperatSel = scanP1TypeLstFld.Value == ScanLstGeneralPriority1Type_A8745_Lov.ID_FIXED.Key ||
@@ -309,10 +308,10 @@ namespace ASTRO.RadioFeatures.Constraints.ScanConfiguration
             // prepend value, and only while both priority types use a member (fixed or operator
             // select). The else branch then rejects rows whose zone or channel is a prepend value
             // whenever priority 1 uses a member.
-            if (!priOneMbrLstFld.IsValuePrepend &&
+            if (!priTwoMbrLstFld.IsValuePrepend &&
                 isPriOneMbrPriOneOperatSel &&
                 isPriTwoOperatSelOrFixed &&
-                record == priOneMbrLstFld.SelRecord)
+                record == priTwoMbrLstFld.SelRecord)
             {
                 self.SendInvalidError(ConstraintsErrorCodes.ConstraintsBaseErrorCodes.E12_BAD_PRIORITY_MBR);
                 return false;
@@ -342,7 +341,7 @@ namespace ASTRO.RadioFeatures.Constraints.ScanConfiguration
         {
             // This reads the priority 2 member, the same as in the older variant. Priority 1 may
             // not duplicate it.
-            IRefField priOneMbrLstFld = self.GetSibling(ScanListNodeKey.GENERAL_SCANPRTYMBR2) as IRefField;
+            IRefField priTwoMbrLstFld = self.GetSibling(ScanListNodeKey.GENERAL_SCANPRTYMBR2) as IRefField;
             IRefField scanListcursor = record.GetField(ScanListNodeKey.ZONE_SCANLIST_CHANNEL) as IRefField;
             IRefField scanZoneCursor = record.GetField(ScanListNodeKey.ZONE_SCANLIST_ZONE) as IRefField;
             bool isPriOneMbrPriOneOperatSel = scanP1TypeLstFld.Value == ScanLstGeneralPriority1Type_A8745_Lov.ID_FIXED.Key ||
@@ -350,10 +349,10 @@ namespace ASTRO.RadioFeatures.Constraints.ScanConfiguration
             bool isPriTwoOperatSelOrFixed = scanP2TypeLstFld.Value == ScanLstGeneralPriority2Type_A8748_Lov.ID_FIXED.Key ||
                                              scanP2TypeLstFld.Value == ScanLstGeneralPriority2Type_A8748_Lov.ID_OPERATORSELECT.Key;
 
-            if (!priOneMbrLstFld.IsValuePrepend &&
+            if (!priTwoMbrLstFld.IsValuePrepend &&
                 isPriOneMbrPriOneOperatSel &&
                 isPriTwoOperatSelOrFixed &&
-                record == priOneMbrLstFld.SelRecord)
+                record == priTwoMbrLstFld.SelRecord)
             {
                 self.SendInvalidError(ConstraintsErrorCodes.ConstraintsBaseErrorCodes.E12_BAD_PRIORITY_MBR);
                 return false;

@@ -33,7 +33,7 @@ namespace ASTRO.RadioFeatures.Constraints.TrunkingConfiguration
             IListField iDisplayAdvStsAlsExit = display.GetField("RadioErgDispAdvanceStatusAutoExit_42158") as IListField;
 
             // Get the  Menu value
-            IListField iHomeModeEnableValue = display.GetField("RadErgoWideDispMenu_A21430") as IListField;
+            IListField iDispMenuValue = display.GetField("RadErgoWideDispMenu_A21430") as IListField;
 
             // Get the  HomeModeEnabled value
             IBoolField iHomeModeEnableField = (self.GetRecSetOfTopLevel("RadioErgonomicsWide")[0].GetField("RadErgoWideHomeModeHomeModeSelection_A8202") as IBoolField);
@@ -72,7 +72,7 @@ namespace ASTRO.RadioFeatures.Constraints.TrunkingConfiguration
             {
                 if ((iHomeModeEnableField).TieredOut && UtilityMack.IsPortable(virtualRadioModel))
                 {
-                    if (iHomeModeEnableValue.Value == RadErgoWideDispMenu_A21430_Lov.ID_DISABLED.Key)
+                    if (iDispMenuValue.Value == RadErgoWideDispMenu_A21430_Lov.ID_DISABLED.Key)
                     {
                         self.SendInvalidError(CPSErrorCodes.ERR_ONETOUCH_CONSTRAINT_103);
                         return false;

@@ -963,12 +963,11 @@ namespace ASTRO.RadioFeatures.Constraints.Zones
                 return (self as IRefField).DefaultOriginal;
             }
 
-            // Four parents up from the personality field is the zone record set. Its records are
-            // zones, even though the variable name says channels.
-            IRecSet channelRecSet = self.Parent.Parent.Parent.Parent as IRecSet;
+            // Four parents up from the personality field is the zone record set.
+            IRecSet zoneRecSet = self.Parent.Parent.Parent.Parent as IRecSet;
             int numClonedZones = 0;
             // Find out the number of cloned-enabled zones
-            foreach (IRecord zoneRecord in channelRecSet)
+            foreach (IRecord zoneRecord in zoneRecSet)
             {
                 // This counts only the leading run of cloning-enabled zones. It stops at the first
                 // zone without cloning, so cloned zones are assumed to come first in the set.
