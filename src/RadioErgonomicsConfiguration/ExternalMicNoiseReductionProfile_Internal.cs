@@ -50,33 +50,31 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
                 string bitString1 = field.Value.Substring(0, 4);
                 string bitString2 = field.Value.Substring(4, 4);
                 // Convert.ToInt16 with base 16 reads four hex digits as a signed 16-bit value, so
-                // 8000 to FFFF come out negative. A character that is not a hex digit reports the
-                // error and returns false.
-                Int16 value1, value2;
+                // 8000 to FFFF come out negative. A character that is not a hex digit marks the
+                // field invalid.
                 try
                 {
-                    value1 = Convert.ToInt16(bitString1, 16);
-                    value2 = Convert.ToInt16(bitString2, 16);
+                    Int16 value1 = Convert.ToInt16(bitString1, 16);
+                    Int16 value2 = Convert.ToInt16(bitString2, 16);
+                    // Both bounds must lie between -23040 and 0, and the first must be no greater than
+                    // the second.
+                    if (value1 >= -23040 && value1 <= 0 && value2 >= -23040 &&  value2 <= 0 && value1 <= value2)
+                    {
+                        return true;
+                    }
                 }
                 catch (FormatException)
                 {
-                    self.SendInvalidError(CPSErrorCodes.autoNoiseBoundsLengthError);
-                    return false;
+                    // Falls through to the invalid error below.
                 }
                 catch (ArgumentException)
                 {
-                    self.SendInvalidError(CPSErrorCodes.autoNoiseBoundsLengthError);
-                    return false;
-                }
-                // Both bounds must lie between -23040 and 0, and the first must be no greater than
-                // the second.
-                if (value1 >= -23040 && value1 <= 0 && value2 >= -23040 &&  value2 <= 0 && value1 <= value2)
-                {
-                    return true;
+                    // Falls through to the invalid error below.
                 }
             }
 
-            // A wrong length and out-of-range values both report the same length error code.
+            // A wrong length, a digit that is not hex and out-of-range values all report the same
+            // length error code.
             self.SendInvalidError(CPSErrorCodes.autoNoiseBoundsLengthError);
             return false;
         }
