@@ -97,6 +97,18 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             Assert.Equal(true, Host.Evaluate(At(codeplug, profiles + "[1]/" + toneList + "[0]/EmergencyToneTrigger_42107"), "Applicable"));
         }
 
+        /// <summary>On the impact-detection route too, the legacy tone leaves minimum volume and tone period inapplicable.</summary>
+        [Theory]
+        [InlineData("ID_LEGACYEMERGENCYTONE", false)]
+        [InlineData("ID_TONE1", true)]
+        public void TheLegacyToneHidesVolumeAndPeriodUnderImpactDetection(string tone, bool applicable)
+        {
+            Codeplug codeplug = Load(Version, EmergencyWide(), Set("TrunkingEmergencyProfiles", F("TrkEmerProfImpactDetectionEn_A43392", "Bool", true)
+                + Set("TrunkingEmergencyToneList", F("TrkEmerTone_42108", "List", tone) + F("TrkEmerToneMinimumVolume_42109", "Integer", 3))));
+
+            Assert.Equal(applicable, Host.Evaluate(At(codeplug, "TrunkingEmergencyProfiles[0]/TrunkingEmergencyToneList[0]/TrkEmerToneMinimumVolume_42109"), "Applicable"));
+        }
+
         [Theory]
         [InlineData(false, false)]
         [InlineData(true, true)]

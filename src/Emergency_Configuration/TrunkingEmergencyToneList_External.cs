@@ -97,8 +97,7 @@ namespace ASTRO.RadioFeatures.Constraints.Emergency_Configuration
                     trkEmerToneType.Value != EmerTone_42046_Lov.ID_LEGACYEMERGENCYTONE.Key;
         }
         /// <summary>
-        /// The man-down route also requires a non-legacy tone. The impact-detection route does not
-        /// check the tone type at all.
+        /// Both routes, man down and impact detection, also require a non-legacy tone.
         /// </summary>
         [ProductCPVersion(Version = "17.00.00")]
         [HostNode("Applicable", "TrkEmerToneMinimumVolume_42109")]
@@ -128,7 +127,8 @@ namespace ASTRO.RadioFeatures.Constraints.Emergency_Configuration
                 }
                 if ((TrkEmerProfImpactDetectionEnField.Value))
                 {
-                    return impactDetectionConfigLevelField?.Value == ImpactDetectionConfigurabilityGranularityLevel_43384_Lov.ID_PEREMERGENCYPROFILE.Key;
+                    return trkEmerToneType?.Value != EmerTone_42046_Lov.ID_LEGACYEMERGENCYTONE.Key &&
+                        impactDetectionConfigLevelField?.Value == ImpactDetectionConfigurabilityGranularityLevel_43384_Lov.ID_PEREMERGENCYPROFILE.Key;
                 }
                 else
                 {
