@@ -140,6 +140,19 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             Assert.Equal(valid, Host.Evaluate(At(codeplug, Switch + "SwitchConventionalSwitchesPosition3_A7737"), "Valid_ItemValue", "ID_BLANK"));
         }
 
+        /// <summary>On DeanLi, conventional position 1 drives trunking position 2: Scan there puts Scan on it.</summary>
+        [Fact]
+        public void OnDeanLiConventionalPosition1DrivesTrunkingPosition2()
+        {
+            Codeplug codeplug = Portable(Switches("ID_SCAN_1", "ID_TXLOWPOWER"));
+            codeplug.Product = "DeanLi";
+            Field trunking2 = At(codeplug, Switch + "SwitchTrunkingSwitchesPosition2_A9467");
+
+            Host.Evaluate(trunking2, "PassiveValueSetter");
+
+            Assert.Equal("ID_SCAN_1", trunking2.Text);
+        }
+
         /// <summary>Scan on a trunking position conflicts with Scan in the trunking menu, also while the conventional menu is empty.</summary>
         [Theory]
         [InlineData("SwitchTrunkingSwitchesPosition1_A9466", CPSErrorCodes.CPScfgSwitchTblTrkPos1115800704)]

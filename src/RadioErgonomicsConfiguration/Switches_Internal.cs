@@ -224,7 +224,6 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
         {
             IListField switchTrunkingSwitchesPosition2_A9467Field = self as IListField;
             IListField switchConventionalSwitchesPosition1_A7734Field = self.GetSibling("SwitchConventionalSwitchesPosition1_A7734") as IListField;
-            IListField switchConventionalSwitchesPosition2_A7735Field = self.GetSibling("SwitchConventionalSwitchesPosition2_A7735") as IListField;
 
             // Secure TX Select on Conventional Position 1 makes Trunking Position 2 take Clear TX
             // Select. This is the same pairing that the concentric sync uses.
@@ -232,25 +231,25 @@ namespace ASTRO.RadioFeatures.Constraints.RadioErgonomicsConfiguration
             {
                 switchTrunkingSwitchesPosition2_A9467Field.Value = SwitchTrunkingSwitchesPosition2_A9467_Lov.ID_CLEARTXSELECT.Key;
             }
-            else if (switchConventionalSwitchesPosition2_A7735Field.Value == SwitchConventionalSwitchesPosition1_A7734_Lov.ID_TXLOWPOWER.Key)
+            else if (switchConventionalSwitchesPosition1_A7734Field.Value == SwitchConventionalSwitchesPosition1_A7734_Lov.ID_TXLOWPOWER.Key)
             {
                 switchTrunkingSwitchesPosition2_A9467Field.Value = SwitchTrunkingSwitchesPosition2_A9467_Lov.ID_TXLOWPOWER.Key;
             }
-            else if (switchConventionalSwitchesPosition2_A7735Field.Value == SwitchConventionalSwitchesPosition1_A7734_Lov.ID_SCAN_1.Key)
+            else if (switchConventionalSwitchesPosition1_A7734Field.Value == SwitchConventionalSwitchesPosition1_A7734_Lov.ID_SCAN_1.Key)
             {
                 switchTrunkingSwitchesPosition2_A9467Field.Value = SwitchTrunkingSwitchesPosition2_A9467_Lov.ID_SCAN_1.Key;
             }
-            else if (switchConventionalSwitchesPosition2_A7735Field.Value == SwitchConventionalSwitchesPosition1_A7734_Lov.ID_TALKAROUNDDIRECT.Key)
+            else if (switchConventionalSwitchesPosition1_A7734Field.Value == SwitchConventionalSwitchesPosition1_A7734_Lov.ID_TALKAROUNDDIRECT.Key)
             {
                 switchTrunkingSwitchesPosition2_A9467Field.Value = SwitchTrunkingSwitchesPosition2_A9467_Lov.ID_BLANK.Key;
             }
             else if ((switchConventionalSwitchesPosition1_A7734Field.Value != SwitchConventionalSwitchesPosition1_A7734_Lov.ID_SECURETXSELECT.Key
                   && switchTrunkingSwitchesPosition2_A9467Field.Value == SwitchTrunkingSwitchesPosition2_A9467_Lov.ID_CLEARTXSELECT.Key)
-                  || (switchConventionalSwitchesPosition2_A7735Field.Value != SwitchConventionalSwitchesPosition1_A7734_Lov.ID_TXLOWPOWER.Key
+                  || (switchConventionalSwitchesPosition1_A7734Field.Value != SwitchConventionalSwitchesPosition1_A7734_Lov.ID_TXLOWPOWER.Key
                   && switchTrunkingSwitchesPosition2_A9467Field.Value == SwitchTrunkingSwitchesPosition2_A9467_Lov.ID_TXLOWPOWER.Key)
-                  || (switchConventionalSwitchesPosition2_A7735Field.Value != SwitchConventionalSwitchesPosition1_A7734_Lov.ID_SCAN_1.Key
+                  || (switchConventionalSwitchesPosition1_A7734Field.Value != SwitchConventionalSwitchesPosition1_A7734_Lov.ID_SCAN_1.Key
                   && switchTrunkingSwitchesPosition2_A9467Field.Value == SwitchTrunkingSwitchesPosition2_A9467_Lov.ID_SCAN_1.Key)
-                  || (switchConventionalSwitchesPosition2_A7735Field.Value != SwitchConventionalSwitchesPosition1_A7734_Lov.ID_TALKAROUNDDIRECT.Key
+                  || (switchConventionalSwitchesPosition1_A7734Field.Value != SwitchConventionalSwitchesPosition1_A7734_Lov.ID_TALKAROUNDDIRECT.Key
                   && switchTrunkingSwitchesPosition2_A9467Field.Value == SwitchTrunkingSwitchesPosition2_A9467_Lov.ID_BLANK.Key))
             {
                 // Every remaining path ends in Blank.
