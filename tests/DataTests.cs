@@ -195,6 +195,12 @@ namespace ASTRO.RadioFeatures.Constraints.Tests
             Assert.Equal("ID_DYNAMIC", ((Field)codeplug.Find("DataProfiles[0]/" + types[0])).Text);
             Host.SetValue(type, "ID_CONVENTIONAL");
             Assert.All(types, t => Assert.Equal("ID_DYNAMIC", ((Field)codeplug.Find("DataProfiles[0]/" + t)).Text));
+
+            // Without DataWide the change goes through and the assignment types stay.
+            codeplug = Load(Version, Set("DataProfiles", F("DataProfGeneralDataProfileType_A21320", "List", "ID_CONVENTIONAL")
+                + string.Concat(types.Select(t => F(t, "List", "ID_DYNAMIC")))));
+            Assert.True(Host.SetValue((Field)codeplug.Find("DataProfiles[0]/DataProfGeneralDataProfileType_A21320"), "ID_TRUNKING"));
+            Assert.All(types, t => Assert.Equal("ID_DYNAMIC", ((Field)codeplug.Find("DataProfiles[0]/" + t)).Text));
         }
 
         /// <summary>Group IDs are unique in their list, unless the field is tiered out.</summary>

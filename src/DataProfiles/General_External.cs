@@ -212,7 +212,8 @@ namespace ASTRO.RadioFeatures.Constraints.DataProfiles
             IListField BTDUNPeerIPAssignmentTypeField = (IListField)dataProfile.GetField(DataProfilesGeneralBTDUNPeerIPAddressAssignmentType_A41128.NAME);
             // DataWide is an optional reference set, so a missing record ends the update without
             // changing anything.
-            IRecord wideRec = self.GetRecSetOfTopLevel("DataWide")[0];
+            IRecSet wideSet = self.GetRecSetOfTopLevel("DataWide");
+            IRecord wideRec = wideSet != null && wideSet.TotalNum > 0 ? wideSet[0] : null;
             if (wideRec == null)
             {
                 return;
