@@ -297,8 +297,7 @@ namespace ASTRO.RadioFeatures.Constraints.SecureConfiguration
             {
                 encrLen = value.Length;
             }
-            // encrLen is 0 when value is null, but PadLeft on line 281 is still called on value,
-            // so null reaches that call.
+            // encrLen is 0 when value is null, so null is padded as the empty string is.
             string compStr = "**********".Substring(0,Math.Min(encrLen, 10));
             
             // Values of ten characters or more are returned unchanged. Shorter values are padded
@@ -308,7 +307,7 @@ namespace ASTRO.RadioFeatures.Constraints.SecureConfiguration
             {
                 if (encrLen == 0)
                 {
-                    formattedValue = value.PadLeft(10, '*');
+                    formattedValue = (value ?? string.Empty).PadLeft(10, '*');
                 }
                 else
                 {
